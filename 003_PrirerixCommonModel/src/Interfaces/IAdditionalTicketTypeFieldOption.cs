@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace Prirerix.Common.Model.Interfaces
+{
+    public interface IAdditionalTicketTypeFieldOption : IBaseEntity
+    {
+        bool HasOptionText { get; set; }
+
+        int SortOrder { get; set; }
+
+        /// <summary>
+        /// Option values are keyed by an int key and may be null.
+        /// </summary>
+        IDictionary<int, string>? OptionValues { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Prirerix.Common.Model.Objects.Interfaces
+{
+    public interface IPriceOverhead
+    {
+        decimal OverheadAmount { get; set; }
+
+        decimal OverheadVatAmount { get; set; }
+    }
+}

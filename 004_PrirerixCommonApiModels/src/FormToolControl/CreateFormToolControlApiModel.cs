@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using Prirerix.Common.ApiModels.Base;
+
+namespace Prirerix.Common.ApiModels.FormToolControl
+{
+    /// <summary>
+    /// Create shape adds nothing, so it carries no Id.
+    /// </summary>
+    public class CreateFormToolControlApiModel: Base.FormToolControlApiModel
+    {
+    }
+}

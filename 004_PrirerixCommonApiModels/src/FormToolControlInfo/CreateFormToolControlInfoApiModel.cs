@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using Prirerix.Common.ApiModels.Base;
+
+namespace Prirerix.Common.ApiModels.FormToolControlInfo
+{
+    /// <summary>
+    /// Create shape adds nothing, so it carries no Id.
+    /// </summary>
+    public class CreateFormToolControlInfoApiModel: Base.FormToolControlInfoApiModel
+    {
+    }
+}

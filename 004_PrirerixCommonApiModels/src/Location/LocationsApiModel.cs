@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Prirerix.Common.ApiModels.Location
+{
+    public class LocationsApiModel
+    {
+        public IList<LocationApiModel> Locations { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Prirerix.Common.ApiModels.LocationInfo
+{
+    public class LocationInfosApiModel
+    {
+        public IList<LocationInfoApiModel> LocationInfos { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Prirerix.Common.ApiModels.SeatMap
+{
+	public class SeatMapTicketTypeApiModel
+	{
+		public int Id { get; set; }
+	}
+}

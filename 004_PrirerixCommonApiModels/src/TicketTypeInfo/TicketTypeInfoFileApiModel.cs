@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using Prirerix.Common.Extensions;
+
+namespace Prirerix.Common.ApiModels.TicketTypeInfo
+{
+    public class TicketTypeInfoFileApiModel
+    {
+        /// <summary>
+        /// Validation rejects any ticket type id below 1.
+        /// </summary>
+        [Required]
+        [Range(1, int.MaxValue)]
+        public int TicketTypeId { get; set; }
+
+        public int DefaultLanguageId { get; set; }
+
+        [Required]
+        public virtual string OriginalFileData { get; set; }
+        
+        /// <summary>
+        /// This file payload is parsed with GetImage, unlike the create and update models, which
+        /// use GetFile.
+        /// </summary>
+        public Tuple<string, string> GetOriginalFileData() => OriginalFileData.GetImage();
+    }
+
+    public class TicketTypeInfosApiModel
+    {
+        public IList<TicketTypeInfoApiModel> TicketTypeInfos { get; set; }
+    }
+}

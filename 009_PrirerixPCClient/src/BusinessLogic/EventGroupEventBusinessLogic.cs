@@ -1,0 +1,76 @@
+using Prirerix.Common.VellaTro;
+using Prirerix.Common.Utilities;
+using Prirerix.PCClient.BusinessLogic.Interfaces;
+using Prirerix.PCClient.Models;
+using Prirerix.PCClient.Repositories.Interfaces;
+
+namespace Prirerix.PCClient.BusinessLogic;
+
+/// <summary>
+/// Rebuilds the membership of one event group from the service.
+/// </summary>
+public class EventGroupEventBusinessLogic : IEventGroupEventBusinessLogic
+{
+    private readonly VellaTro _vellaTro;
+    private readonly IEventGroupEventRepository _eventGroupEventRepository;
+    private readonly IEventRepository _eventRepository;
+    
+    public EventGroupEventBusinessLogic(
+        VellaTro vellaTro,
+        IEventRepository eventRepository,
+        IEventGroupEventRepository eventGroupEventRepository)
+    {
+        _vellaTro = vellaTro;
+        _eventGroupEventRepository = eventGroupEventRepository;
+        _eventRepository = eventRepository;
+    }
+    
+    public async Task SyncEventGroupEvents(int eventGroupId, string LanguageCode)
+    {
+        // Fetches with the fixed code "de" and at most the first 100 members. The LanguageCode
+        // parameter is not used.
+        var result = _vellaTro.HasConnectionToApi 
+            ? await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", 100, 0)
+            : null;
+
+        // With no connection, a missing response or an empty response, the existing membership is
+        // left untouched rather than cleared.
+        if (result?.Events == null || result.Events.Count == 0)
+        {
+            return;
+        }
+
+        var eventIds = result.Events.Select(e => e.Id).ToList();
+        
+        var existingEventIds = _eventRepository.GetExistingEventsByIds(eventIds);
+
+        var eventGroupEvents = new List<EventGroupEvent>();
+        
+        foreach (var ev in result.Events)
+        {
+            // Only events already stored locally are linked; the rest are dropped, so event sync
+            // must run first for them to be kept.
+            if (!existingEventIds.Contains(ev.Id))
+            {
+                continue;
+            }
+            
+            eventGroupEvents.Add(new EventGroupEvent()
+            {
+                EventGroupId = eventGroupId,
+                EventId = ev.Id
+            });
+        }
+        
+        // The group's old links are deleted before the new set is inserted. If none of the
+        // returned events exist locally, the group ends up with no members.
+        _eventGroupEventRepository.DeleteEventGroupEvents(eventGroupId);
+
+        if (eventGroupEvents.Any())
+        {
+            _eventGroupEventRepository.InsertEventGroupEvents(eventGroupEvents);
+        }
+
+        _eventGroupEventRepository.Commit();
+    }
+}

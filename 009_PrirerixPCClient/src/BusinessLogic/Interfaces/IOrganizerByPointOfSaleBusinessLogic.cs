@@ -1,0 +1,6 @@
+namespace Prirerix.PCClient.BusinessLogic.Interfaces;
+
+public interface IOrganizerByPointOfSaleBusinessLogic
+{
+    Task SyncOrganizerByPointOfSales(int organizerId);
+}

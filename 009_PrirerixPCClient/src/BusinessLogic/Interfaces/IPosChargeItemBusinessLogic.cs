@@ -1,0 +1,6 @@
+namespace Prirerix.PCClient.BusinessLogic.Interfaces;
+
+public interface IPosChargeItemBusinessLogic
+{
+    Task SyncPosChargeItems(int posChargeGroupId);
+}

@@ -1,0 +1,6 @@
+namespace Prirerix.PCClient.BusinessLogic.Interfaces;
+
+public interface ITimeSlotDefinitionBusinessLogic
+{
+    Task SyncTimeSlotDefinitionsOfEvent(int eventId);
+}

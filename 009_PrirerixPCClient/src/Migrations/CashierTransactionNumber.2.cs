@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+#nullable disable
+
+namespace Prirerix.PCClient.Migrations
+{
+    /// <inheritdoc />
+    public partial class CashierTransactionNumber : Migration
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Prirerix.PCClient.Models.Base;
+
+namespace Prirerix.PCClient.Models;
+
+/// <summary>
+/// Order whose id comes from outside the local database.
+/// </summary>
+public class Order : BaseOrder, IBaseModel
+{
+}

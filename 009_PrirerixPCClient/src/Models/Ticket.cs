@@ -1,0 +1,12 @@
+using Prirerix.PCClient.Models.Base;
+
+namespace Prirerix.PCClient.Models
+{
+    /// <summary>
+    /// Adds only the occupancy link to the shared ticket fields.
+    /// </summary>
+    public class Ticket : BaseTicket, IBaseModel
+    {
+        public virtual Occupancy? Occupancy { get; set; }
+    }
+}
