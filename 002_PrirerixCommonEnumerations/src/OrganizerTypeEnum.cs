@@ -1,0 +1,11 @@
+namespace Prirerix.Common.Enumerations
+{
+    /// <summary>
+    /// Kind of organizer account.
+    /// </summary>
+    public enum OrganizerTypeEnum
+    {
+        EventOrganizer = 1,
+        DralaVik = 2
+    }
+}
