@@ -49,11 +49,11 @@ namespace Prirerix.Common.Model.Extensions
                 throw new Exception("Location info is null");
             }
 
-            // "_0" stands for LanguageEnum.UnKnown, so images without a language still get a fixed
+            // "_0" stands for LanguageEnum.Unknown, so images without a language still get a fixed
             // file-name slot next to the language-specific ones.
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -73,7 +73,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -97,7 +97,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -117,7 +117,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -138,7 +138,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -159,7 +159,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)locationInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }

@@ -44,16 +44,16 @@ namespace Prirerix.Common.Model.Extensions
             // Nothing with id "0".
             foreach (var loginUserRight in loginUser.LoginUserRights)
             {
-                var scopeDescription = RightScopeEnum.Nothing;
+                var scopeDescription = RightScopeEnum.RightScopeSystemWide;
                 var scopeId = 0;
                 if (loginUserRight.EventId.HasValue)
                 {
-                    scopeDescription = RightScopeEnum.Event;
+                    scopeDescription = RightScopeEnum.RightScopeEvent;
                     scopeId = (int)loginUserRight.EventId;
                 }
                 else if (loginUserRight.OrganizerId.HasValue)
                 {
-                    scopeDescription = RightScopeEnum.Organizer;
+                    scopeDescription = RightScopeEnum.RightScopeOrganizer;
                     scopeId = (int)loginUserRight.OrganizerId;
                 }
                 var loginUserRightClaim = new Claim(loginUserRight.Right.Description + scopeDescription, scopeId.ToString());

@@ -71,7 +71,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)ticketTypeInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -94,7 +94,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)ticketTypeInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }
@@ -119,7 +119,7 @@ namespace Prirerix.Common.Model.Extensions
 
             var suffixIsoCode = "_0";
             LanguageEnum languageId = (LanguageEnum)ticketTypeInfo.LanguageId;
-            if (languageId != LanguageEnum.UnKnown)
+            if (languageId != LanguageEnum.Unknown)
             {
                 suffixIsoCode = "_" + languageId.ToIsoCodeLanguage();
             }

@@ -25,12 +25,12 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
             {
                 // A free order is switched to invoice payment. Delivery falls back to e-ticket
                 // unless paperless email or e-ticket is already chosen.
-                order.PaymentMethodId = (int)PaymentMethodEnum.Invoice;
+                order.PaymentMethodId = (int)PaymentTypeEnum.Invoice;
 
-                if ((order.DeliveryMethodId != (int)DeliveryMethodEnum.PaperlessTicketEmailEnum)
-                    && (order.DeliveryMethodId != (int)DeliveryMethodEnum.ETicketEnum))
+                if ((order.DeliveryMethodId != (int)DeliveryMethodEnum.PrintAtHome)
+                    && (order.DeliveryMethodId != (int)DeliveryMethodEnum.PrintAtHome))
                 {
-                    order.DeliveryMethodId = (int)DeliveryMethodEnum.ETicketEnum;
+                    order.DeliveryMethodId = (int)DeliveryMethodEnum.PrintAtHome;
                 }
 
 
@@ -39,12 +39,12 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
             else if ((order.Total - (order.VoucherAmount ?? 0)) > 0)
             {
                 // if voucher is used then swith payment method to Invoice exclude : PayPal
-                if (order.PaymentMethodId == (int)PaymentMethodEnum.PayPal)
+                if (order.PaymentMethodId == (int)PaymentTypeEnum.Paypal)
                 {
                     // When something is left to pay after the voucher, PayPal is replaced by
                     // invoice. A voucher that covers the whole total leaves the payment method
                     // unchanged.
-                    order.PaymentMethodId = (int)PaymentMethodEnum.Invoice;
+                    order.PaymentMethodId = (int)PaymentTypeEnum.Invoice;
                 }
 
             }

@@ -79,7 +79,8 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
         public static void ApplyOrderPromotion(this IPromotion promotion, IList<ITicket> tickets)
         {
-            decimal discount = promotion.OrderLevel;
+            // Unfinished in the source: OrderLevel is a bool, not an amount.
+            // decimal discount = promotion.OrderLevel;
         }
 
     }

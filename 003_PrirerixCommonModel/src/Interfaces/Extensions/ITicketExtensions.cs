@@ -43,7 +43,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
       if (posChargeItem != null)
       {
-        if (posChargeItem.TypeOfCharge == TicketBasePriceType.Percentage)
+        if (posChargeItem.TypeOfCharge == (int)PointOfSaleTypeOfChargeEnum.Percentage)
         {
           // The percentage applies to the original-currency price less its overhead, then is
           // converted. A null OverheadAmount falls back to subtracting the negated overhead VAT,
@@ -99,7 +99,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
       {
         OverheadAmount = 0,
         OverheadVatAmount = 0,
-        OverheadCalculationStatus = TicketCalculationStatusEnum.FreeTicket
+        OverheadCalculationStatus = TicketCalculationStatusEnum.OverheadNotIncludedAndNotCalculated
       };
 
       // A zero converted price counts as a free ticket and keeps zero overhead; the overhead
@@ -110,7 +110,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
         overhead.OverheadAmount = priceOverhead.OverheadAmount;
         overhead.OverheadVatAmount = priceOverhead.OverheadVatAmount;
-        overhead.OverheadCalculationStatus = TicketCalculationStatusEnum.CalculatedOverhead;
+        overhead.OverheadCalculationStatus = TicketCalculationStatusEnum.OverheadIncludedAndCalculated;
       }
 
       return overhead;
@@ -202,7 +202,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
       // below, carry no stale values.
       ticket.OverheadAmount = 0;
       ticket.OverheadVatAmount = 0;
-      ticket.OverheadCalculationStatus = (int)TicketCalculationStatusEnum.FreeTicket;
+      ticket.OverheadCalculationStatus = (int)TicketCalculationStatusEnum.OverheadNotIncludedAndNotCalculated;
       ticket.PosCharge = 0;
       ticket.PosChargeVat = 0;
 
@@ -210,7 +210,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
       if (newTicketPrice > 0)
       {
-        if (ticketType.VatTypeId == VatTypeEnum.OnTop)
+        if (ticketType.VatTypeId == (int)VatTypeEnum.VatWillBeAddedToBasePrice)
         {
           // VAT on top is added to both prices; included VAT below is only extracted, leaving
           // prices unchanged. Example: 119 included at 19 percent gives 119 - 119/1.19 = 19.
@@ -220,7 +220,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
           ticket.Price = ticket.Price + vat;
         }
-        else if (ticketType.VatTypeId == VatTypeEnum.IncludedVAT)
+        else if (ticketType.VatTypeId == (int)VatTypeEnum.VatIncludedInBasePrice)
         {
           vat = ticket.Price.GetValueOrDefault() - (ticket.Price.GetValueOrDefault() / (1 + ticketType.VatPercentage / 100));
           originalVat = ticket.OriginalPrice - (ticket.OriginalPrice / (1 + ticketType.VatPercentage / 100));

@@ -22,7 +22,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
       if (price > 0)
       {
-        if (ticketType.VatTypeId == VatTypeEnum.OnTop)
+        if (ticketType.VatTypeId == (int)VatTypeEnum.VatWillBeAddedToBasePrice)
         {
           price = price + (price * (ticketType.VatPercentage / 100)).RoundByCurrency(ticketType.Currency);
         }
@@ -45,7 +45,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
       // sold-out state.
       if (!ticketType.IsBookable(eventOfTheTicketType, pointOfSale, pointsOfSaleIdsOfTicketType, date, isOrderFromPcClient))
       {
-        return TicketBookableStatusEnum.Unknown;
+        return TicketBookableStatusEnum.TicketTypeNotActive;
       }
       if (ticketType.IsSoldOut == true)
       {
@@ -63,15 +63,15 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
       }
       if (ticketsNotCancelledOfTicketType >= ticketType.TicketsTotal)
       {
-        return TicketBookableStatusEnum.OptionSoldOut;
+        return TicketBookableStatusEnum.CurrentlyUnavailable;
       }
       if (ticketsNotCancelledOfEvent >= eventOfTheTicketType.MaxTickets)
       {
-        return TicketBookableStatusEnum.OptionSoldOut;
+        return TicketBookableStatusEnum.CurrentlyUnavailable;
       }
       if (promotion?.MaxNumberOfTicketsPerEvent != null && promotion.MaxNumberOfTicketsPerEvent <= numberOfTicketsWithPromotionCodeBookedToday)
       {
-        return TicketBookableStatusEnum.LimitReached;
+        return TicketBookableStatusEnum.MaximumTicketNumberReached;
       }
 
       var maxTicketsPerOrder = ticketType.MaxNumberOfTicketsPerOrder.GetValueOrDefault();
@@ -115,15 +115,15 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
       if (numberOfTicketsInTheOrder + numberOfTicketsToInsertToDatabase > maxTicketsPerOrder)
       {
-        return TicketBookableStatusEnum.LimitReached;
+        return TicketBookableStatusEnum.MaximumTicketNumberReached;
       }
       if (ticketsNotCancelledOfTicketType + numberOfTicketsToInsertToDatabase > ticketType.TicketsTotal)
       {
-        return TicketBookableStatusEnum.LimitReached;
+        return TicketBookableStatusEnum.MaximumTicketNumberReached;
       }
       if (ticketsNotCancelledOfEvent + numberOfTicketsToInsertToDatabase > eventOfTheTicketType.MaxTickets)
       {
-        return TicketBookableStatusEnum.LimitReached;
+        return TicketBookableStatusEnum.MaximumTicketNumberReached;
       }
 
       if (ticketType.MaxMemberTickets > 0 && ticketType.BookWithTicketTypeId.HasValue)
@@ -135,7 +135,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
 
         if (totalTicketsToOrder > maximumAvailable)
         {
-          return TicketBookableStatusEnum.LimitReached;
+          return TicketBookableStatusEnum.MaximumTicketNumberReached;
         }
       }
 
@@ -152,7 +152,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
         numberOfBookableTickets = Math.Min(numberOfTicketsAvailableInTimeSlot.Value, numberOfTicketsToBeBookable);
       }
 
-      return TicketBookableStatusEnum.Ok;
+      return TicketBookableStatusEnum.Available;
     }
 
     public static bool IsActiveShop(this ITicketType ticketType, IEvent eventOfTicketType, IPointOfSale pointOfSale, IList<int> pointsOfSaleIdsOfTicketType)
@@ -223,7 +223,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
         return false;
       }
 
-      if (eventOfTicketType.Status != (int)EventEnum.Online)
+      if (eventOfTicketType.Status != (int)EventStatusEnum.ActiveForSale)
       {
         return false;
       }

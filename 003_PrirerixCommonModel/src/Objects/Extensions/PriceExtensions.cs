@@ -9,7 +9,7 @@ namespace Prirerix.Common.Model.Objects.Extensions
         /// Example: 50 at 10% plus 0.50 gives 5.50; with a minimum of 6 it becomes 6, and 21% VAT
         /// adds 1.26.
         /// </summary>
-        public static IPriceOverhead CalculateOverhead(decimal price, string currency, decimal commission, decimal clickPrice, decimal minimumFee, decimal overheadVatPercentage, bool noVatOnCommission)
+        public static IPriceOverhead CalculateOverhead(this decimal price, string currency, decimal commission, decimal clickPrice, decimal minimumFee, decimal overheadVatPercentage, bool noVatOnCommission)
         {
             var p = new PriceOverhead
             {

@@ -1,0 +1,9 @@
+namespace Prirerix.Common.Model.Interfaces
+{
+    /// <summary>
+    /// Marker of model entities.
+    /// </summary>
+    public interface IBaseEntity
+    {
+    }
+}

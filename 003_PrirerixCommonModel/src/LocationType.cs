@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Prirerix.Common.Model.Base;
+
+namespace Prirerix.Common.Model;
+
+/// <summary>
+/// Type of a location; its names are in LocationTypeInfos.
+/// </summary>
+[Serializable]
+public class LocationType : BaseEntity
+{
+    public int Id { get; set; }
+    public virtual ICollection<LocationTypeInfo> LocationTypeInfos { get; set; }
+    public virtual ICollection<LocationToLocationType> LocationToLocationTypes { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Prirerix.Common.Utilities.Structs;
+
+public struct Point<T>
+{
+    public T X { get; set; }
+    public T Y { get; set; }
+}
