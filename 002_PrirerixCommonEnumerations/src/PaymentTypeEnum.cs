@@ -137,5 +137,6 @@ namespace Prirerix.Common.Enumerations
         [PaymentMethodLocalizedDescription("ExperienceBankDescription", typeof(PaymentMethodEnumDescriptions))]
         [PaymentMethodLocalizedInfo("ExperienceBankInfo", typeof(PaymentMethodEnumDescriptions))]
         ExperienceBank = 18,
+        Stripe = 19,
     }
 }

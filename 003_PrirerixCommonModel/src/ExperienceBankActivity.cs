@@ -19,6 +19,7 @@ namespace Prirerix.Common.Model
         /// Id of organizer
         /// </summary>
         public int OrganizerId { get; set; }
+        public string Name { get; set; }
 
         /// <summary>
         /// Id of the event group

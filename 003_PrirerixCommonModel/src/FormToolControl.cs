@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Prirerix.Common.Model.Base;
 
@@ -26,4 +27,6 @@ public class FormToolControl : BaseEntity
     public DateTime? CreatedDate { get; set; }
     public DateTime? ModifiedDate { get; set; }
     public virtual FormTool FormTool { get; set; }
+    public virtual IList<FormToolControlInfo> FormToolControlInfos { get; set; }
+    public virtual IList<FormToolControlOption> FormToolControlOptions { get; set; }
 }

@@ -14,5 +14,5 @@ public class HomepageEventLinkType : BaseEntity
     public string Code { get; set; }
     public string Title { get; set; }
     public int SortOrder { get; set; }
-    public virtual ICollection<HomepageEvent> HomepageEvents { get; set; }
+    public virtual IList<HomepageEvent> HomepageEvents { get; set; }
 }

@@ -11,6 +11,6 @@ namespace Prirerix.Common.Model;
 public class LocationType : BaseEntity
 {
     public int Id { get; set; }
-    public virtual ICollection<LocationTypeInfo> LocationTypeInfos { get; set; }
-    public virtual ICollection<LocationToLocationType> LocationToLocationTypes { get; set; }
+    public virtual IList<LocationTypeInfo> LocationTypeInfos { get; set; }
+    public virtual IList<LocationToLocationType> LocationToLocationTypes { get; set; }
 }

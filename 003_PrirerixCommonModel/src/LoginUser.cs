@@ -16,6 +16,7 @@ public class LoginUser : BaseEntity
     public string PasswordHash { get; set; }
     public string PrirerixPasswordHash { get; set; }
     public bool IsActive { get; set; }
+    public int Status { get; set; }
     public string IpAddress { get; set; }
     public DateTime? DateCreated { get; set; }
     public string PasswordResetToken { get; set; }

@@ -99,4 +99,5 @@ public class Order : BaseEntity, IOrder
     /// The total of <see cref="IOrder.TotalAmount"/>, readable on the class itself.
     /// </summary>
     public decimal TotalAmount => ((IOrder)this).TotalAmount;
+    public virtual OrderOption OrderOption { get; set; }
 }

@@ -20,6 +20,8 @@ namespace Prirerix.Common.Model
         public bool? IsActive { get; set; }
         public bool IsGuest { get; set; }
         public bool NoVatOnCommission { get; set; }
+        public int? StaffSale { get; set; }
+        public int? StaffSupport { get; set; }
         /// <summary>
         /// TenantId is non-nullable, so a new instance defaults to 0 unless it is set.
         /// </summary>
@@ -368,6 +370,7 @@ namespace Prirerix.Common.Model
         public virtual Event Event { get; set; }
         public virtual IList<EventCalculationLog> EventCalculationLogs { get; set; }
         public virtual IList<OrganizerEventCalculateDetail> OrganizerEventCalculateDetails { get; set; }
+        public virtual IList<OrganizerEventCalculateVatDetail> OrganizerEventCalculateVatDetails { get; set; }
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ namespace Prirerix.Common.Model
     {
         public int Id { get; set; }
         public int OrganizerId { get; set; }
+        public string Name { get; set; }
         public DateTime CreatedDate { get; set; }
         public virtual Organizer Organizer { get; set; }
         /// <summary>

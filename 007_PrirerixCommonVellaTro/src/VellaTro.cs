@@ -43,6 +43,13 @@ using Prirerix.Common.ApiModels.Event.ManageEvents;
 using Prirerix.Common.ApiModels.TicketTypeByPointOfSale;
 using Prirerix.Common.ApiModels.Base;
 using Prirerix.Common.Enumerations;
+using EventApiModel = Prirerix.Common.ApiModels.Event.ManageEvents.EventApiModel;
+using TicketTypeApiModel = Prirerix.Common.ApiModels.TicketType.TicketTypeApiModel;
+using TicketApiModel = Prirerix.Common.ApiModels.Ticket.TicketApiModel;
+using PointOfSaleApiModel = Prirerix.Common.ApiModels.PointOfSale.PointOfSaleApiModel;
+using DeliveryPaymentFeeApiModel = Prirerix.Common.ApiModels.DeliveryPaymentFee.DeliveryPaymentFeeApiModel;
+using LocationApiModel = Prirerix.Common.ApiModels.Location.LocationApiModel;
+using SeatMapShapeZoneApiModel = Prirerix.Common.ApiModels.SeatMap.SeatMapShapeZoneApiModel;
 
 namespace Prirerix.Common.VellaTro
 {
@@ -234,7 +241,7 @@ namespace Prirerix.Common.VellaTro
         string currency = "CHF",
         TenantEnum tenant = TenantEnum.Prirerix,
         string abbreviation = null,
-            PaymentTypeEnum paymentType = PaymentTypeEnum.CreditCard,
+            PaymentTypeEnum paymentType = PaymentTypeEnum.CreditcardOnsite,
             DeliveryMethodEnum deliveryMethod = DeliveryMethodEnum.PrintAtHome
             )
         {
@@ -243,7 +250,7 @@ namespace Prirerix.Common.VellaTro
                 AffiliateShopId = affiliateShopId,
                 Currency = currency,
                 TenantId = tenant,
-                LanguageId = LanguageEnum.en_UK,
+                LanguageId = LanguageEnum.English,
                 PaymentType = paymentType,
                 DeliveryMethod = deliveryMethod,
                 PointOfSaleId = pointOfSaleId,
@@ -2484,7 +2491,7 @@ namespace Prirerix.Common.VellaTro
             return JsonConvert.DeserializeObject<ZonesApiModel>(await response.Content.ReadAsStringAsync());
         }
 
-        public async Task<IList<GetSeatApiModel>> GetSeatsOfZone(int zoneId, int? eventId = null)
+        public async Task<SeatsApiModel> GetSeatsOfZone(int zoneId, int? eventId = null)
         {
             var requestUri = $"/Zone/{zoneId}/Seats";
 
@@ -2500,7 +2507,7 @@ namespace Prirerix.Common.VellaTro
                 return null;
             }
 
-            return JsonConvert.DeserializeObject<IList<GetSeatApiModel>>(await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<SeatsApiModel>(await response.Content.ReadAsStringAsync());
         }
 
         public async Task<IList<SeatOccupancyApiModel>> GetSeatOccupanciesOfEvent(int eventId)

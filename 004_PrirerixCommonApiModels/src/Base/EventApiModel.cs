@@ -156,16 +156,16 @@ namespace Prirerix.Common.ApiModels.Base
         /// CreatedDate are read with .Value, so a record with any of them null throws
         /// InvalidOperationException here.
         /// </summary>
-        public EventApiModel(Event theEvent)
+        public EventApiModel(Model.Event theEvent)
         {
             CountryId = theEvent.CountryId;
             DefaultLanguageId = theEvent.DefaultLanguageId;
             MaxTickets = theEvent.MaxTickets;
             MaxTicketsProOrder = theEvent.MaxTicketsProOrder;
             EventGenreValue = theEvent.EventGenreValue;
-            Start = theEvent.Start.Value;
-            End = theEvent.End.Value;
-            OpenDoor = theEvent.OpenDoor.Value;
+            Start = theEvent.Start;
+            End = theEvent.End;
+            OpenDoor = theEvent.OpenDoor;
             ShippingFee = theEvent.ShippingFee;
             VATNumber = theEvent.VATNumber;
             PostSaleCloseStatus = theEvent.PostSaleCloseStatus;

@@ -64,7 +64,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public EventCalculationDefinitionApiModel(EventCalculationDefinition eventCalculationDefinition)
+        public EventCalculationDefinitionApiModel(Model.EventCalculationDefinition eventCalculationDefinition)
         {
             FromDate = eventCalculationDefinition.FromDate;
             // Stored 0 stands for "not limited to one organizer or event" and becomes null, so the

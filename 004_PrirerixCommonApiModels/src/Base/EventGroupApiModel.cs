@@ -23,12 +23,12 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// CreatedDate is read with .Value and throws if the stored group has no creation date.
         /// </summary>
-        public EventGroupApiModel(EventGroup eventGroup)
+        public EventGroupApiModel(Model.EventGroup eventGroup)
         {
             Id = eventGroup.Id;
             Name = eventGroup.GroupName;
             OrganizerId = eventGroup.OrganizerId;
-            DateCreated = eventGroup.CreatedDate.Value;
+            DateCreated = eventGroup.CreatedDate;
             GoogleAnalytics4Tracker = eventGroup.GoogleAnalytics4Tracker;
             FacebookPixelId = eventGroup.FacebookPixelId;
         }

@@ -81,7 +81,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// The stored NotesForPointOfSales is exposed as PosRemark; the copy makes no length
         /// checks, so stored text longer than a limit only fails on a later validation.
         /// </summary>
-        public EventInfoApiModel(EventInfo eventInfo)
+        public EventInfoApiModel(Model.EventInfo eventInfo)
         {
             Name = eventInfo.Name;
             OrganizerNameOnTickets = eventInfo.OrganizerNameOnTickets;

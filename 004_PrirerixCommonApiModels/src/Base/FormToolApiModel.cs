@@ -23,7 +23,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public FormToolApiModel(FormTool formTool)
+        public FormToolApiModel(Model.FormTool formTool)
         {
             EventId = formTool.EventId;
             Name = formTool.Name;

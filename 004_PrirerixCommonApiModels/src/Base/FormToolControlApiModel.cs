@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Prirerix.Common.ApiModels.ValidationAttributes.FormToolControl;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Model;
 
@@ -8,7 +7,6 @@ namespace Prirerix.Common.ApiModels.Base
     /// <summary>
     /// Besides the property attributes, the class-level attribute validates the control as a whole.
     /// </summary>
-    [ValidateFormToolControlApiModel]
     public class FormToolControlApiModel : BaseApiModel
     {
         #region Getters/Setters
@@ -52,7 +50,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public FormToolControlApiModel(FormToolControl formToolControl)
+        public FormToolControlApiModel(Model.FormToolControl formToolControl)
         {
             FormToolId = formToolControl.FormToolId;
             DataSaveTypeId = formToolControl.DataSaveTypeId;

@@ -35,7 +35,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public FormToolControlInfoApiModel(FormToolControlInfo formToolControlInfo)
+        public FormToolControlInfoApiModel(Model.FormToolControlInfo formToolControlInfo)
         {
             FormToolControlId = formToolControlInfo.FormToolControlId;
             LanguageId = formToolControlInfo.LanguageId;

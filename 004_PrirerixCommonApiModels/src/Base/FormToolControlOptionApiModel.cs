@@ -28,7 +28,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public FormToolControlOptionApiModel(FormToolControlOption formToolControlOption)
+        public FormToolControlOptionApiModel(Model.FormToolControlOption formToolControlOption)
         {
             FormToolControlId = formToolControlOption.FormToolControlId;
             HasOptionText = formToolControlOption.HasOptionText;

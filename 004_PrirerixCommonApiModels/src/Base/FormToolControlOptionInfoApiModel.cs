@@ -35,7 +35,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public FormToolControlOptionInfoApiModel(FormToolControlOptionInfo formToolControlOptionInfo)
+        public FormToolControlOptionInfoApiModel(Model.FormToolControlOptionInfo formToolControlOptionInfo)
         {
             FormToolControlOptionId = formToolControlOptionInfo.FormToolControlOptionId;
             LanguageId = formToolControlOptionInfo.LanguageId;

@@ -53,7 +53,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// Copies the stored record field by field, so location must not be null.
         /// </summary>
-        public LocationApiModel(Location location)
+        public LocationApiModel(Model.Location location)
         {
             CountryId = location.CountryId;
             IsActive = location.IsActive;

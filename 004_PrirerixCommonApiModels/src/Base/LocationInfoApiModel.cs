@@ -80,7 +80,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// Copies the stored translation, so locationInfo must not be null.
         /// </summary>
-        public LocationInfoApiModel(LocationInfo locationInfo)
+        public LocationInfoApiModel(Model.LocationInfo locationInfo)
         {
             LocationId = locationInfo.LocationId;
             LanguageId = locationInfo.LanguageId;

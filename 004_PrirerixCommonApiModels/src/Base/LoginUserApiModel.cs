@@ -15,7 +15,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// Copies only the id from the stored user, so loginUser must not be null.
         /// </summary>
-        public LoginUserApiModel(LoginUser loginUser)
+        public LoginUserApiModel(Model.LoginUser loginUser)
         {
             Id = loginUser.Id;
         }

@@ -38,7 +38,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// loginUserCockpitPageSettings must not be null.
         /// </summary>
-        public LoginUserCockpitPageSettingsApiModel(LoginUserCockpitPageSettings loginUserCockpitPageSettings)
+        public LoginUserCockpitPageSettingsApiModel(Model.LoginUserCockpitPageSettings loginUserCockpitPageSettings)
         {
             CockpitPageId = loginUserCockpitPageSettings.CockpitPageId;
             LoginUserId = loginUserCockpitPageSettings.LoginUserId;

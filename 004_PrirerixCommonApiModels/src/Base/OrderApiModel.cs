@@ -121,7 +121,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// Nullable amounts are copied as they stand, except insurance and delivery-fee VAT, which
         /// become 0 when missing. order must not be null.
         /// </summary>
-        public OrderApiModel(Order order)
+        public OrderApiModel(Model.Order order)
         {
             // The buyer id comes from the stored order's user id.
             OrganizerBuyerId = order.UserId;

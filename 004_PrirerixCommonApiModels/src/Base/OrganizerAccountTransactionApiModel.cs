@@ -57,7 +57,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// organizerAccountTransaction must not be null.
         /// </summary>
-        public OrganizerAccountTransactionApiModel(OrganizerAccountTransaction organizerAccountTransaction)
+        public OrganizerAccountTransactionApiModel(Model.OrganizerAccountTransaction organizerAccountTransaction)
         {
             OrganizerAccountId = organizerAccountTransaction.OrganizerAccountId;
             TransactionType = organizerAccountTransaction.TransactionType;

@@ -18,7 +18,7 @@ namespace Prirerix.Common.ApiModels.Base
         {
         }
 
-        public OrganizerApiModel(Organizer organizer)
+        public OrganizerApiModel(Model.Organizer organizer)
         {
             Id = organizer.Id;
             // A missing address becomes 0. Callers therefore cannot tell "no address" from id 0.

@@ -109,7 +109,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// stored names use underscores, e.g. Organizer_PaidShare maps to OrganizerPaidShare, and
         /// TotalNoOfSale_Paid maps to TotalNoOfSalePaid. Renaming either side needs both updated.
         /// </summary>
-        public OrganizerEventCalculateApiModel(OrganizerEventCalculate organizerEventCalculate)
+        public OrganizerEventCalculateApiModel(Model.OrganizerEventCalculate organizerEventCalculate)
         {
             EventId = organizerEventCalculate.EventId;
             TotalSellAmount = organizerEventCalculate.TotalSellAmount;

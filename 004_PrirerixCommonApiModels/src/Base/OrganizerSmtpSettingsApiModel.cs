@@ -39,7 +39,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// <summary>
         /// organizerSmtpSettings must not be null.
         /// </summary>
-        public OrganizerSmtpSettingsApiModel(OrganizerSmtpSettings organizerSmtpSettings)
+        public OrganizerSmtpSettingsApiModel(Model.OrganizerSmtpSettings organizerSmtpSettings)
         {
             OrganizerId = organizerSmtpSettings.OrganizerId;
             SmtpHost = organizerSmtpSettings.SmtpHost;

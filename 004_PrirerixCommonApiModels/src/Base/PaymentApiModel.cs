@@ -60,7 +60,7 @@ public class PaymentApiModel : BaseApiModel
     /// <summary>
     /// DonatedAmount is not filled from the record, so it stays null on models built here.
     /// </summary>
-    public PaymentApiModel(Payment payment)
+    public PaymentApiModel(Model.Payment payment)
     {
         PaymentMethod = payment.PaymentMethod;
         // Trim is called without a null check, so a Payment with a null ReferenceNumber throws

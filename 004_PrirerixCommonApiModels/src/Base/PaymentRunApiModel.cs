@@ -26,7 +26,7 @@ public class PaymentRunApiModel : BaseApiModel
     /// <summary>
     /// Values are copied as they are; no defaults are applied and nothing is validated here.
     /// </summary>
-    public PaymentRunApiModel(PaymentRun paymentRun)
+    public PaymentRunApiModel(Model.PaymentRun paymentRun)
     {
         DateTransaction = paymentRun.DateTransaction;
         TotalAmount = paymentRun.TotalAmount;

@@ -100,7 +100,7 @@ public class PointOfSaleApiModel
 
     public PointOfSaleApiModel() { }
 
-    public PointOfSaleApiModel(PointOfSale pointOfSale)
+    public PointOfSaleApiModel(Model.PointOfSale pointOfSale)
     {
         Name = pointOfSale.Name;
         UserName = pointOfSale.UserName;

@@ -16,7 +16,7 @@ namespace Prirerix.Common.ApiModels.Base
 
         public PromotionCodeApiModel() { }
 
-        public PromotionCodeApiModel(PromotionCode promotionCode)
+        public PromotionCodeApiModel(Model.PromotionCode promotionCode)
         {
             Id = promotionCode.Id;
             PromotionId = promotionCode.PromotionId;

@@ -46,7 +46,7 @@ public class ScanLogApiModel : BaseApiModel, IScanLogApiModel
 
     public ScanLogApiModel() { }
 
-    public ScanLogApiModel(ScanLog scanLog)
+    public ScanLogApiModel(Model.ScanLog scanLog)
     {
         Id = scanLog.Id;
         IsDeleted = scanLog.IsDeleted;

@@ -187,7 +187,7 @@ public class TicketApiModel : BaseApiModel, ITicketApiModel
 
     public TicketApiModel() { }
 
-    public TicketApiModel(Ticket ticket)
+    public TicketApiModel(Model.Ticket ticket)
     {
         OrderId = ticket.OrderId;
         TicketTypeId = ticket.TicketTypeId;

@@ -72,7 +72,7 @@ namespace Prirerix.Common.ApiModels.Base
         /// The custom text mandatory flags default to false when null; Deleted is copied as is and
         /// can stay null.
         /// </summary>
-        public TicketTypeInfoApiModel(TicketTypeInfo ticketTypeInfo)
+        public TicketTypeInfoApiModel(Model.TicketTypeInfo ticketTypeInfo)
         {
             Name = ticketTypeInfo.Name;
             Description = ticketTypeInfo.Description;

@@ -25,7 +25,7 @@ namespace Prirerix.Common.ApiModels.Base
 
         public TicketTypePriceOverrideApiModel() { }
 
-        public TicketTypePriceOverrideApiModel(TicketTypePriceOverride ticketTypePriceOverride)
+        public TicketTypePriceOverrideApiModel(Model.TicketTypePriceOverride ticketTypePriceOverride)
         {
             TicketTypeId = ticketTypePriceOverride.TicketTypeId;
             MinTicketCount = ticketTypePriceOverride.MinTicketCount;

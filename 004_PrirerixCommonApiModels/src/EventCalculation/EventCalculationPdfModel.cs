@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Prirerix.Common.Model;
 
 namespace Prirerix.Common.ApiModels.EventCalculation
 {
+    using Prirerix.Common.Model;
     /// <summary>
     /// Wraps an OrganizerEventCalculate for PDF reporting. Most properties read and write straight
     /// through to the wrapped object, so a change here changes the underlying calculation. The

@@ -1,10 +1,10 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
-using Order = Prirerix.Common.Model.Order;
 
 namespace Prirerix.Common.ApiModels.ExperienceBank
 {
+    using Order = Prirerix.Common.Model.Order;
     /// <summary>
     /// Response body returned to the experience-booking partner after a booking is made here; the
     /// partner's fields live under a "data" envelope.

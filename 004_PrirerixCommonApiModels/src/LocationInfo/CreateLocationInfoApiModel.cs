@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Prirerix.Common.ApiModels.Base;
 using Prirerix.Common.ApiModels.ValidationAttributes;
-using Prirerix.Common.ApiModels.ValidationAttributes.EntityTypeCollection;
 using Prirerix.Common.Extensions;
 using Prirerix.Common.Model;
-using Base64Image = Prirerix.Common.Utilities.Base64Image;
 
 namespace Prirerix.Common.ApiModels.LocationInfo
 {

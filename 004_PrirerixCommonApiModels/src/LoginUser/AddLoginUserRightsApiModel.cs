@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Prirerix.Common.ApiModels.ValidationAttributes.EntityTypeCollection;
 
 namespace Prirerix.Common.ApiModels.LoginUser
 {

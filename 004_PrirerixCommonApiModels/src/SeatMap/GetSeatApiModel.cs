@@ -55,7 +55,7 @@ namespace Prirerix.Common.ApiModels.SeatMap
 			}
 		}
 
-		public GetSeatApiModel(Model.Seat seat, Model.Row row, Model.SeatOccupancy seatOccupancy, IList<TicketType> ticketTypes, bool coordinatesFlag, int seatPositionX, int seatPositionY) : this(seat, row, coordinatesFlag, seatPositionX, seatPositionY)
+		public GetSeatApiModel(Model.Seat seat, Model.Row row, Model.SeatOccupancy seatOccupancy, IList<Model.TicketType> ticketTypes, bool coordinatesFlag, int seatPositionX, int seatPositionY) : this(seat, row, coordinatesFlag, seatPositionX, seatPositionY)
 		{
 			// A stored seat status of 6 always wins; otherwise an occupancy record overrides the
 			// stored status, falling back to it when there is no occupancy.

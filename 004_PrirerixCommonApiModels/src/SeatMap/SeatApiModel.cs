@@ -56,7 +56,7 @@ namespace Prirerix.Common.ApiModels.SeatMap
 			}
 		}
 		
-		public SeatApiModel(Model.Seat seat, Model.Row row, Model.SeatOccupancy seatOccupancy, IList<TicketType> ticketTypes, bool coordinatesFlag, int seatPositionX, int seatPositionY) : this(seat, row, coordinatesFlag, seatPositionX, seatPositionY)
+		public SeatApiModel(Model.Seat seat, Model.Row row, Model.SeatOccupancy seatOccupancy, IList<Model.TicketType> ticketTypes, bool coordinatesFlag, int seatPositionX, int seatPositionY) : this(seat, row, coordinatesFlag, seatPositionX, seatPositionY)
 		{
 			// Status 6 on the seat is kept as is; any other status yields to the occupancy's
 			// status when one is given.

@@ -42,7 +42,7 @@ namespace Prirerix.Common.ApiModels.SeatMap
         /// Copies a zone entity; nullable entity values fall back to fixed defaults so the model
         /// never carries nulls for them.
         /// </summary>
-        public ZoneApiModel(Zone zone)
+        public ZoneApiModel(Model.Zone zone)
         {
             Id = zone.Id;
             SeatMapId = zone.ZoneMapId;

@@ -47,7 +47,7 @@ namespace Prirerix.Common.ApiModels.ShopBasket
 		/// Defaults here apply whenever the client omits these fields.
 		/// </summary>
 		[EnumDataType(typeof(LanguageEnum))]
-		public LanguageEnum LanguageId { get; set; } = LanguageEnum.De;
+		public LanguageEnum LanguageId { get; set; } = LanguageEnum.German;
 
 		/// <summary>
 		/// Null means no tags were sent, as opposed to an empty array.
@@ -58,7 +58,7 @@ namespace Prirerix.Common.ApiModels.ShopBasket
 		public PaymentTypeEnum PaymentType { get; set; } = PaymentTypeEnum.Stripe;
 
 		[EnumDataType(typeof(DeliveryMethodEnum))]
-		public DeliveryMethodEnum DeliveryMethod { get; set; } = DeliveryMethodEnum.DigitalTicket;
+		public DeliveryMethodEnum DeliveryMethod { get; set; } = DeliveryMethodEnum.PrintAtHome;
 
 		[EnumDataType(typeof(CountryEnum))]
 		public CountryEnum Country { get; set; } = CountryEnum.Germany;

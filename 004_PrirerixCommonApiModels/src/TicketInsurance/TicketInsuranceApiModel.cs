@@ -18,7 +18,7 @@ namespace Prirerix.Common.ApiModels.TicketInsurance
 
         public TicketInsuranceApiModel() { }
 
-        public TicketInsuranceApiModel(Model.Ticket ticket, Order order, decimal premiumPrice)
+        public TicketInsuranceApiModel(Model.Ticket ticket, Model.Order order, decimal premiumPrice)
         {
             // The cancel date wins whenever it is set, even if the ticket is not flagged as
             // cancelled.

@@ -1,5 +1,4 @@
 using System;
-using Prirerix.Common.ApiModels.Generic;
 
 namespace Prirerix.Common.ApiModels.Webhook
 {

@@ -18,9 +18,9 @@ namespace Prirerix.Common.ApiModels.ValidationAttributes.LoginUser
             }
 
             // This right is refused through this model whatever the scope.
-            if(right.RightId == (int)RightEnum.PrirerixEmployeeMasterOrgAdmin)
+            if(right.RightId == (int)RightEnum.Admin)
             {
-                return new ValidationResult($"The right \"{RightEnum.PrirerixEmployeeMasterOrgAdmin}\" can not be set using the API.");
+                return new ValidationResult($"The right \"{RightEnum.Admin}\" can not be set using the API.");
             }
 
             return ValidationResult.Success;

@@ -46,7 +46,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         [JsonIgnore]
         public override int? ZoneMapId { get => base.ZoneMapId; set => base.ZoneMapId = value; }
         [JsonIgnore]
-        public override PostSaleCloseStatus PostSaleCloseStatus { get => base.PostSaleCloseStatus; set => base.PostSaleCloseStatus = value; }
+        public override int PostSaleCloseStatus { get => base.PostSaleCloseStatus; set => base.PostSaleCloseStatus = value; }
         [JsonIgnore]
         public override int? MasterEventId { get => base.MasterEventId; set => base.MasterEventId = value; }
         [JsonIgnore]
@@ -89,7 +89,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// eventInfos must not be null, or Select throws; a null location yields a null Location
         /// together with its infos.
         /// </summary>
-        public EventApiModel(Model.Event theEvent, IList<EventInfo> eventInfos, Prirerix.Common.Model.Location location, IList<LocationInfo> locationInfos) : base(theEvent)
+        public EventApiModel(Model.Event theEvent, IList<Model.EventInfo> eventInfos, Prirerix.Common.Model.Location location, IList<Model.LocationInfo> locationInfos) : base(theEvent)
         {
             EventInfos = eventInfos.Select(ei => new EventInfoApiModel(ei)).ToList();
             // locationInfos is only read when location is set, so it may be null for an event

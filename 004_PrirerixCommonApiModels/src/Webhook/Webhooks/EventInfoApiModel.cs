@@ -37,7 +37,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// <summary>
         /// Id is copied after the base constructor, because the base model does not carry it.
         /// </summary>
-        public EventInfoApiModel(EventInfo eventInfo) : base(eventInfo)
+        public EventInfoApiModel(Model.EventInfo eventInfo) : base(eventInfo)
         {
             this.Id = eventInfo.Id;
         }

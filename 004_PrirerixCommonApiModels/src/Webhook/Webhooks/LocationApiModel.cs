@@ -28,7 +28,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// locationInfos must not be null, or Select throws; EventApiModel only calls this with a
         /// non-null location.
         /// </summary>
-        public LocationApiModel(Model.Location location, IList<LocationInfo> locationInfos) : base(location)
+        public LocationApiModel(Model.Location location, IList<Model.LocationInfo> locationInfos) : base(location)
         {
             LocationInfos = locationInfos.Select(li => new LocationInfoApiModel(li)).ToList();
         }

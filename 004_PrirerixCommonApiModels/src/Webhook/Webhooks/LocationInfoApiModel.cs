@@ -26,7 +26,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
 
         public LocationInfoApiModel() { }
 
-        public LocationInfoApiModel(LocationInfo locationInfo) : base(locationInfo)
+        public LocationInfoApiModel(Model.LocationInfo locationInfo) : base(locationInfo)
         {
             Id = locationInfo.Id;
         }

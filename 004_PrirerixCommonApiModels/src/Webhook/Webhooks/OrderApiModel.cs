@@ -51,7 +51,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// Every dictionary is keyed by id and must hold an entry for each id the tickets reach. A
         /// missing key throws KeyNotFoundException instead of leaving the entry out.
         /// </summary>
-        public OrderApiModel(Model.Order order, IList<Model.Ticket> tickets, Model.Organizer organizer, Address address, IDictionary<int, Model.TicketType> ticketTypes, IDictionary<int, IList<TicketTypeInfo>> ticketTypeInfos, IDictionary<int, Model.Event> events, IDictionary<int, IList<EventInfo>> eventInfos, IDictionary<int, Model.Location> locations, IDictionary<int, IList<LocationInfo>> locationInfos) : base(order)
+        public OrderApiModel(Model.Order order, IList<Model.Ticket> tickets, Model.Organizer organizer, Model.Address address, IDictionary<int, Model.TicketType> ticketTypes, IDictionary<int, IList<Model.TicketTypeInfo>> ticketTypeInfos, IDictionary<int, Model.Event> events, IDictionary<int, IList<Model.EventInfo>> eventInfos, IDictionary<int, Model.Location> locations, IDictionary<int, IList<Model.LocationInfo>> locationInfos) : base(order)
         {
             // A null ticket list leaves Tickets null; an empty list gives an empty Tickets list.
             if (tickets != null)
@@ -61,13 +61,13 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
                     // The lookups run in a chain: ticket to ticket type, ticket type to event,
                     // event to location. Each step needs the key found by the step before.
                     Model.TicketType ticketType = ticketTypes[t.TicketTypeId];
-                    IList<TicketTypeInfo> theTicketTypeInfos = ticketTypeInfos[t.TicketTypeId];
+                    IList<Model.TicketTypeInfo> theTicketTypeInfos = ticketTypeInfos[t.TicketTypeId];
                     Model.Event theEvent = events[ticketType.EventId];
-                    IList<EventInfo> theEventInfos = eventInfos[theEvent.Id];
+                    IList<Model.EventInfo> theEventInfos = eventInfos[theEvent.Id];
                     // Both location dictionaries are read only when the event has a LocationId;
                     // otherwise location and its infos stay null.
                     Model.Location location = theEvent.LocationId.HasValue ? locations[theEvent.LocationId.Value] : null;
-                    IList<LocationInfo> theLocationInfos = theEvent.LocationId.HasValue ? locationInfos[theEvent.LocationId.Value] : null;
+                    IList<Model.LocationInfo> theLocationInfos = theEvent.LocationId.HasValue ? locationInfos[theEvent.LocationId.Value] : null;
 
                     return new TicketApiModel(t, ticketType, theTicketTypeInfos, theEvent, theEventInfos, location, theLocationInfos);
                 }).ToList();

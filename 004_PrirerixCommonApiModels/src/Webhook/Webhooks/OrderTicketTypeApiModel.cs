@@ -15,7 +15,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// <summary>
         /// Always builds the nested Event, so theEvent and eventInfos must not be null.
         /// </summary>
-        public OrderTicketTypeApiModel(Model.TicketType ticketType, IList<TicketTypeInfo> ticketTypeInfos, Model.Event theEvent, IList<EventInfo> eventInfos, Model.Location location, IList<LocationInfo> locationInfos) : base(ticketType, ticketTypeInfos)
+        public OrderTicketTypeApiModel(Model.TicketType ticketType, IList<Model.TicketTypeInfo> ticketTypeInfos, Model.Event theEvent, IList<Model.EventInfo> eventInfos, Model.Location location, IList<Model.LocationInfo> locationInfos) : base(ticketType, ticketTypeInfos)
         {
             Event = new EventApiModel(theEvent, eventInfos, location, locationInfos);
         }

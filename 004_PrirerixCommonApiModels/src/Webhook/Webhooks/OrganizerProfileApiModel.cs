@@ -34,6 +34,6 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// <summary>
         /// Passes organizer and address straight to the base, with nothing added.
         /// </summary>
-        public OrganizerProfileApiModel(Model.Organizer organizer, Address address) : base(organizer, address) { }
+        public OrganizerProfileApiModel(Model.Organizer organizer, Model.Address address) : base(organizer, address) { }
     }
 }

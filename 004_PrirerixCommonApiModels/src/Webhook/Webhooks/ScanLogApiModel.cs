@@ -16,7 +16,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         public OrganizerProfileApiModel Organizer { get; set; }
 
         public ScanLogApiModel() { }
-        public ScanLogApiModel(Model.ScanLog scanLog, Model.Ticket ticket, Model.Organizer organizer, Address address) : base(scanLog)
+        public ScanLogApiModel(Model.ScanLog scanLog, Model.Ticket ticket, Model.Organizer organizer, Model.Address address) : base(scanLog)
         {
             // A null ticket or organizer gives a null property rather than an exception.
             Ticket = ticket != null ? new Prirerix.Common.ApiModels.Ticket.TicketApiModel(ticket) : null;

@@ -29,7 +29,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// All lookups are done by the caller; this builds the nested ticket type, and through it
         /// the event, every time.
         /// </summary>
-        public TicketApiModel(Model.Ticket ticket, Model.TicketType ticketType, IList<TicketTypeInfo> ticketTypeInfos, Model.Event theEvent, IList<EventInfo> eventInfos, Model.Location location, IList<LocationInfo> locationInfos) : base(ticket)
+        public TicketApiModel(Model.Ticket ticket, Model.TicketType ticketType, IList<Model.TicketTypeInfo> ticketTypeInfos, Model.Event theEvent, IList<Model.EventInfo> eventInfos, Model.Location location, IList<Model.LocationInfo> locationInfos) : base(ticket)
         {
             TicketType = new OrderTicketTypeApiModel(ticketType, ticketTypeInfos, theEvent, eventInfos, location, locationInfos);
         }

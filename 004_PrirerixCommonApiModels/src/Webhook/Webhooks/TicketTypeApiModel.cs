@@ -102,7 +102,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// ticketTypeInfos must not be null, or Select throws; an empty list gives an empty
         /// TicketTypeInfos.
         /// </summary>
-        public TicketTypeApiModel(Model.TicketType ticketType, IList<TicketTypeInfo> ticketTypeInfos) : base(ticketType)
+        public TicketTypeApiModel(Model.TicketType ticketType, IList<Model.TicketTypeInfo> ticketTypeInfos) : base(ticketType)
         {
             TicketTypeInfos = ticketTypeInfos.Select(tti => new TicketTypeInfoApiModel(tti)).ToList();
         }

@@ -57,7 +57,7 @@ namespace Prirerix.Common.ApiModels.Webhook.Webhooks
         /// <summary>
         /// Id is copied after the base constructor; the URL and upload fields stay null.
         /// </summary>
-        public TicketTypeInfoApiModel(TicketTypeInfo ticketTypeInfo) : base(ticketTypeInfo)
+        public TicketTypeInfoApiModel(Model.TicketTypeInfo ticketTypeInfo) : base(ticketTypeInfo)
         {
             Id = ticketTypeInfo.Id;
         }

@@ -1,0 +1,6 @@
+namespace Prirerix.Common.ApiModels.Guidle
+{
+    public class GuidleMediaDetailApiModel
+    {
+    }
+}

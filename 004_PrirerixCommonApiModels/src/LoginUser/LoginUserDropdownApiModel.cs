@@ -1,0 +1,6 @@
+namespace Prirerix.Common.ApiModels.LoginUser
+{
+    public class LoginUserDropdownApiModel
+    {
+    }
+}
