@@ -3,7 +3,6 @@ using Prirerix.Common.DataAccess.EntityFramework.Configurations.Interfaces;
 using Prirerix.Common.Model;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using Prirerix.Common.Enum;
 
 namespace Prirerix.Common.DataAccess.EntityFramework.Configurations
 {

@@ -1,7 +1,6 @@
 using System;
 using Prirerix.Common.DataAccess.EntityFramework.Configurations.Interfaces;
 using Prirerix.Common.Model;
-using Prirerix.Common.Enum;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore;
 

@@ -1,7 +1,5 @@
 using System.Data.SqlTypes;
-using Prirerix.Common.DataAccess.Abstract.Interfaces;
 using Prirerix.Common.DataAccess.EntityFramework.Configurations.Interfaces;
-using Prirerix.Common.DataAccess.EntityFramework.Contexts;
 using Prirerix.Common.Model;
 using Prirerix.Common.Model.Interfaces;
 using Microsoft.EntityFrameworkCore;

@@ -22,7 +22,7 @@ namespace Prirerix.Common.Business.Services
         /// <param name="useTheFirstOneInCaseOfMissingLanguage">if set to <c>true</c> [use the first one in case of missing language].</param>
         /// <returns>TSource.</returns>
         /// <exception cref="System.ArgumentNullException">source</exception>
-        public static TSource MostRecentByLanguage<TSource, TOrderBy>(LanguageEnum language, IList<TSource> source, System.Func<TSource, TOrderBy> orderByDescending, LanguageEnum fallbackLanguage = LanguageEnum.Default, bool useTheFirstOneInCaseOfMissingLanguage = true) where TSource : class, IGlobalizedEntity
+        public static TSource MostRecentByLanguage<TSource, TOrderBy>(LanguageEnum language, IList<TSource> source, System.Func<TSource, TOrderBy> orderByDescending, LanguageEnum fallbackLanguage = LanguageEnum.German, bool useTheFirstOneInCaseOfMissingLanguage = true) where TSource : class, IGlobalizedEntity
         {
             int languageToUse;
 

@@ -9,7 +9,6 @@ using Prirerix.Common.DataAccess.Abstract.Base;
 using Prirerix.Common.DataAccess.EntityFramework.Configurations;
 using Prirerix.Common.DataAccess.EntityFramework.Extensions;
 using Prirerix.Common.DataAccess.EntityFramework.LoggerProviders;
-using Prirerix.Common.DataAccess.EntityFramework.LoggerProviders.Extensions;
 using Prirerix.Common.Model;
 using Microsoft.Extensions.Logging;
 
@@ -979,6 +978,7 @@ namespace Prirerix.Common.DataAccess.EntityFramework.DbContexts
 
             modelBuilder.RegisterEntityMapping<OrganizerEventCalculate, OrganizerEventCalculateConfiguration>();
             modelBuilder.RegisterEntityMapping<OrganizerEventCalculateDetail, OrganizerEventCalculateDetailConfiguration>();
+            modelBuilder.RegisterEntityMapping<OrganizerEventCalculateVatDetail, OrganizerEventCalculateVatDetailConfiguration>();
             modelBuilder.RegisterEntityMapping<EventCalculationLog, EventCalculationLogConfiguration>();
 
             modelBuilder.RegisterEntityMapping<OrderCommunicationLog, OrderCommunicationLogConfiguration>();

@@ -1,0 +1,6 @@
+namespace Prirerix.Common.DataAccess.Abstract.Base
+{
+    public interface IPrirerixDbContext
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Prirerix.Common.Business.Abstract.BusinessObjects
+{
+    public interface IPingenOrderStatus
+    {
+    }
+}

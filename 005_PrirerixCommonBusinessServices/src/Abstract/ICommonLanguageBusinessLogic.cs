@@ -1,0 +1,6 @@
+namespace Prirerix.Common.Business.Abstract
+{
+    public interface ICommonLanguageBusinessLogic
+    {
+    }
+}
