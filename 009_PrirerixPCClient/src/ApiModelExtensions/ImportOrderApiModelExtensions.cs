@@ -38,9 +38,7 @@ namespace Prirerix.PCClient.ApiModelExtensions
             importOrderApiModel.Currency = localOrder.Currency;
             // A missing insurance total or delivery fee VAT is sent as 0, not as null.
             importOrderApiModel.TotalInsuranceAmount = localOrder.TotalInsuranceAmount ?? 0;
-            // ClimatePartnerHandlingCost takes the same source value as
-            // PrirerixClimatePartnerCosts below, so the two fields always match.
-            importOrderApiModel.ClimatePartnerHandlingCost = localOrder.PrirerixClimatePartnerCosts;
+            importOrderApiModel.ClimatePartnerHandlingCost = localOrder.ClimatePartnerHandlingCost;
             importOrderApiModel.ClimatePartnerAmountWithoutVat = localOrder.ClimatePartnerAmountWithoutVat;
             importOrderApiModel.ClimatePartnerVat = localOrder.ClimatePartnerVat;
             importOrderApiModel.PrirerixClimatePartnerCosts = localOrder.PrirerixClimatePartnerCosts;

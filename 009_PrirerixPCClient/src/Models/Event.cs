@@ -110,6 +110,10 @@ public class Event : SyncModel, IEvent
 	/// </summary>
 	public int ForceEmptySeats { get; set; }
 
+	public DateTime? PreSaleStart { get; set; }
+
+	public DateTime? PreSaleEnd { get; set; }
+
 	#endregion
 
 	#region Navigation

@@ -28,6 +28,8 @@ namespace Prirerix.PCClient.Models
 
         public virtual IList<LocalTicket> ChildrenTickets { get; set; }
 
+        public virtual LocalOrder LocalOrder { get; set; }
+
         #endregion
     }
 }

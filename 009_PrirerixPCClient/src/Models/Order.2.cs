@@ -5,7 +5,7 @@ namespace Prirerix.PCClient.Models;
 /// <summary>
 /// Combines the shared order fields with the buyer organizer and ticket navigations.
 /// </summary>
-public class Order : BaseOrder, IBaseModel
+public partial class Order : BaseOrder, IBaseModel
 {
     //ownership
     public int? OrganizerBuyerId { get; set; }

@@ -5,6 +5,6 @@ namespace Prirerix.PCClient.Models;
 /// <summary>
 /// Order whose id comes from outside the local database.
 /// </summary>
-public class Order : BaseOrder, IBaseModel
+public partial class Order : BaseOrder, IBaseModel
 {
 }

@@ -28,6 +28,8 @@ namespace Prirerix.PCClient.Models
 
 		public virtual IList<OrganizerByPointOfSale> OrganizerByPointOfSales { get; set; }
 
+		public virtual IList<Order> OrdersOfUser { get; set; }
+
 		#endregion
 	}
 }

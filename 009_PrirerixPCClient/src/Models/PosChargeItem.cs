@@ -1,6 +1,5 @@
 using Prirerix.Common.Model;
 using Prirerix.Common.Model.Interfaces;
-using Prirerix.Common.Model.PointOfSale;
 using Prirerix.PCClient.Models.Base;
 
 namespace Prirerix.PCClient.Models

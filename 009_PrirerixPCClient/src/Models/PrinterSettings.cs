@@ -1,5 +1,4 @@
 using System;
-using Prirerix.PCClient.Dictionaries;
 
 namespace Prirerix.PCClient.Models
 {

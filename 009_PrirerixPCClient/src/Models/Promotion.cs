@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Prirerix.Common.Model;
-using Prirerix.Common.Model.Enumerations;
 using Prirerix.Common.Model.Interfaces;
 using Prirerix.PCClient.Models.Base;
 

@@ -25,6 +25,7 @@ namespace Prirerix.PCClient.Models
         /// </summary>
         public bool IsDeleted { get; set; }
         public DateTime? DeleteDate { get; set; }
+        public int? EntryStatusId { get; set; }
         public Ticket? Ticket { get; set; }
         public Event? Event { get; set; }
         public TicketType? TicketType { get; set; }

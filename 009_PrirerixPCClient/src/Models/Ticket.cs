@@ -7,6 +7,12 @@ namespace Prirerix.PCClient.Models
     /// </summary>
     public class Ticket : BaseTicket, IBaseModel
     {
+        public int? OccupancyId { get; set; }
+
         public virtual Occupancy? Occupancy { get; set; }
+
+        public virtual Order Order { get; set; }
+
+        public virtual IList<ScanLog> ScanLogs { get; set; }
     }
 }

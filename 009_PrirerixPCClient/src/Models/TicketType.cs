@@ -103,6 +103,7 @@ namespace Prirerix.PCClient.Models
         /// </summary>
         public int ValidationType { get; set; }
         public bool AllowExitScans { get; set; }
+        public bool ManualCheck { get; set; }
         /// <summary>
         /// Free-form text for extra fields, parsed by whoever reads it.
         /// </summary>

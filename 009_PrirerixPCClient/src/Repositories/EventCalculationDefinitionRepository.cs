@@ -197,7 +197,7 @@ public class EventCalculationDefinitionRepository : PcClientRepository, IEventCa
                     break;
 
                 // PayOnSite and Pass are both checked against the organizer payment flag.
-                case PaymentTypeEnum.PayOnSite:
+                case PaymentTypeEnum.Organizer:
                     result = result.Where(ecd => ecd.PaymentMethodOrganizer == true);
                     break;
 
@@ -205,7 +205,7 @@ public class EventCalculationDefinitionRepository : PcClientRepository, IEventCa
                     result = result.Where(ecd => ecd.PaymentMethodFree == true);
                     break;
 
-                case PaymentTypeEnum.Pos:
+                case PaymentTypeEnum.POS:
                     result = result.Where(ecd => ecd.PaymentMethodPos == true);
                     break;
 
@@ -213,7 +213,7 @@ public class EventCalculationDefinitionRepository : PcClientRepository, IEventCa
                     result = result.Where(ecd => ecd.PaymentMethodVisa == true);
                     break;
 
-                case PaymentTypeEnum.Amexco:
+                case PaymentTypeEnum.Amex:
                     result = result.Where(ecd => ecd.PaymentMethodAmexco == true);
                     break;
 
@@ -229,7 +229,7 @@ public class EventCalculationDefinitionRepository : PcClientRepository, IEventCa
                     result = result.Where(ecd => ecd.PaymentMethodSofort == true);
                     break;
 
-                case PaymentTypeEnum.Elv:
+                case PaymentTypeEnum.SepaDirectDebit:
                     result = result.Where(ecd => ecd.PaymentMethodELV == true);
                     break;
 

@@ -104,7 +104,7 @@ namespace Prirerix.PCClient.Repositories
 				if (long.TryParse(filterText, out num)) {
 					// A numeric filter matches events whose Id starts with the digits, so "12"
 					// matches 12, 120 and 1234. An event needs at least one EventInfo to match.
-					query = query.Where(e => e.EventInfos.Any(ei => Convert.ToString(e.Id).StartsWith(filterText)));
+					query = query.Where(e => e.EventInfos.Any(ei => e.Id.ToString().StartsWith(filterText)));
 				} else {
 					// Both sides are lowercased, so the name match ignores case; an event matches
 					// if any one of its EventInfos names contains the text.

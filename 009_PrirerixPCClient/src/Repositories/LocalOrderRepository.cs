@@ -67,7 +67,7 @@ namespace Prirerix.PCClient.Repositories
 
             // Oldest orders come first, so upload pages follow creation order and Skip and Take
             // return consistent slices.
-            var query = GetLocalOrders(includeTickets, includeChildrenTickets:includeChildrenTickets).Where(lo => lo.HasToBeSynchronized && lo.IsCompleted == true).OrderBy(lo => lo.DateCreated);
+            IQueryable<LocalOrder> query = GetLocalOrders(includeTickets, includeChildrenTickets:includeChildrenTickets).Where(lo => lo.HasToBeSynchronized && lo.IsCompleted == true).OrderBy(lo => lo.DateCreated);
 
             // Skip and Take are added only when the caller moves them off their defaults, which
             // return every matching order.
@@ -85,7 +85,7 @@ namespace Prirerix.PCClient.Repositories
 
         public int CountNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string filter = null, string stationId = null, DateTime? fromDate = null, DateTime? toDate = null)
         {
-            var localOrders = GetLocalOrders(ticketTypeIds: ticketTypeIds, filter: filter, fromDate: fromDate, toDate: toDate);
+            var localOrders = GetLocalOrders(ticketTypeIds: ticketTypeIds, stationId: stationId, filter: filter, fromDate: fromDate, toDate: toDate);
 
             // Only completed orders still flagged for synchronization are counted.
             return localOrders.Where(lo => lo.HasToBeSynchronized == true && lo.IsCompleted == true).Count();
@@ -152,6 +152,9 @@ namespace Prirerix.PCClient.Repositories
             {
                 localOrders = localOrders.Where(lo => lo.LocalTickets.Any(t => ticketTypeIds.Contains(t.TicketTypeId)));
             }
+
+            if (stationId != null)
+                localOrders = localOrders.Where(lo => lo.PointOfSaleId == 6561 && lo.Abbreviation == stationId);
 
             if (fromDate.HasValue)
             {

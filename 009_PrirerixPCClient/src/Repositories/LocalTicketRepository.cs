@@ -133,7 +133,7 @@ namespace Prirerix.PCClient.Repositories
             {
                 filter = filter.Trim().ToLower();
 
-                if (ulong.TryParse(filter, out _))
+                if (!ulong.TryParse(filter, out _))
                     query = query.Where(lt => lt.LocalOrder.FirstName.ToLower().StartsWith(filter) || lt.LocalOrder.LastName.ToLower().StartsWith(filter));
             }
 
@@ -145,6 +145,9 @@ namespace Prirerix.PCClient.Repositories
                 query = query.Where(t => t.BookedDate <= toDate);
 
             query = query.AsQueryable().Where(t => ticketTypeIds.Contains(t.TicketTypeId));
+
+            if (stationId != null)
+                query = query.Where(lt => lt.LocalOrder.PointOfSaleId == 6561 && lt.LocalOrder.Abbreviation == stationId);
 
             return query;
         }

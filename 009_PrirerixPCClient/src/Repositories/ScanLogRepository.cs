@@ -15,7 +15,7 @@ public class ScanLogRepository(PcClientDbContext dbContext) : PcClientRepository
 {
     public IList<ScanLog> GetScanLogsByIds(IList<int> scanLogIds)
     {
-        return DbContext.ScanLogs.Where(sl => scanLogIds.Contains(sl.Id)).ToList();
+        return DbContext.ScanLogs.Where(sl => scanLogIds.Contains(sl.ScanLogId.Value)).ToList();
     }
 
     public void InsertScanLogs(IList<ScanLog> scanLogs)
@@ -82,6 +82,6 @@ public class ScanLogRepository(PcClientDbContext dbContext) : PcClientRepository
     public DateTime? GetLastSynchronizedDateOfScanLogsByEvent(int eventId)
     {
         return DbContext.ScanLogs.Where(sl => sl.EventId == eventId)
-            .OrderByDescending(sl => sl.LastTimeSynchronized).Select(sl => sl.LastTimeSynchronized).FirstOrDefault();
+            .OrderByDescending(sl => sl.LastTimeSynchronized).Select(sl => (DateTime?)sl.LastTimeSynchronized).FirstOrDefault();
     }
 }

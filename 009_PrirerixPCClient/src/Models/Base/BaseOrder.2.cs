@@ -7,7 +7,7 @@ namespace Prirerix.PCClient.Models.Base;
 /// Order state shared by Order; amounts are decimals, so fees and totals are kept without binary
 /// rounding error.
 /// </summary>
-public class BaseOrder : SyncModel, IOrder
+public partial class BaseOrder : SyncModel, IOrder
 {
     public int? OrganizerId { get; set; }
     public string Abbreviation { get; set; }
@@ -100,6 +100,12 @@ public class BaseOrder : SyncModel, IOrder
     public long? PromotionCodeId { get; set; }
 
     public decimal DiscountOrderPromotion { get; set; }
+
+    public long? VoucherDetailId { get; set; }
+
+    public decimal? VoucherAmount { get; set; }
+
+    public decimal? PaidMoney { get; set; }
 
     public int InvoiceNr { get; set; }
 }

@@ -5,6 +5,6 @@ namespace Prirerix.PCClient.Models.Base;
 /// <summary>
 /// Shared order shape for both synced and locally created orders.
 /// </summary>
-public class BaseOrder : SyncModel, IOrder, IBaseEntity
+public partial class BaseOrder : SyncModel, IOrder, IBaseEntity
 {
 }

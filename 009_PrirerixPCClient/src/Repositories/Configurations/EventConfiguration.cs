@@ -16,5 +16,7 @@ public class EventConfiguration : Prirerix.Common.DataAccess.EntityFramework.Con
 		// The foreign key to SeatMap is ZoneMapId, not a SeatMapId. SeatMap has no inverse
 		// collection, so events for a seat map are found by querying on ZoneMapId.
 		builder.HasOne<Prirerix.PCClient.Models.SeatMap>((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.Event, Prirerix.PCClient.Models.SeatMap>>)((Prirerix.PCClient.Models.Event m) => m.SeatMap)).WithMany((string)null).HasForeignKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.Event, object>>)((Prirerix.PCClient.Models.Event e) => e.ZoneMapId));
+		// Column dropped by migration EntryStatusAddedToScalLog.
+		builder.Ignore((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.Event, object>>)((Prirerix.PCClient.Models.Event m) => m.EmailTemplate));
 	}
 }

@@ -23,19 +23,5 @@ public class LocalTicketConfiguration : IEntityMappingConfiguration<LocalTicket>
         builder.HasMany(t => t.ChildrenTickets)
             .WithOne(t => t.ParentTicket)
             .HasForeignKey(t => t.MasterTicketId);
-
-        // The link uses the promotion code's Code rather than its key, so Code becomes an
-        // alternate key and must be unique.
-        builder.HasOne(t => t.PromotionCode)
-            .WithMany(pc => pc.LocalTickets)
-            .HasForeignKey(m => m.PromotionCodeCode)
-            .HasPrincipalKey(m => m.Code);
-
-        // No inverse collection, so a promotion code cannot list the tickets that generated it;
-        // the link is still matched on Code.
-        builder.HasOne(t => t.GeneratedPromotionCode)
-            .WithMany()
-            .HasForeignKey(m => m.GeneratedPromotionCodeCode)
-            .HasPrincipalKey(m => m.Code);
     }
 }

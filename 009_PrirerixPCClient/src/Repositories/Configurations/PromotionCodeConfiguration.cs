@@ -17,6 +17,9 @@ namespace Prirerix.PCClient.Repositories.Configurations
             builder.HasOne(pcd => pcd.Promotion)
                 .WithMany(pc => pc.PromotionCodes)
                 .HasForeignKey(pcd => pcd.PromotionId);
+            // Local tickets refer to a code by its text only (migration RemovePromotionCodeKey
+            // dropped the key on Code), so no relationship is mapped.
+            builder.Ignore(pc => pc.LocalTickets);
         }
     }
 }

@@ -21,6 +21,9 @@ namespace Prirerix.PCClient.Repositories.Configurations
             builder.HasMany(m => m.SeatTicketTypes)
                    .WithOne(stt => stt.TicketType)
                    .HasForeignKey(stt => stt.TicketTypeId);
+
+            // Column dropped by migration TypeTypeScanSettings.
+            builder.Ignore(m => m.SenderEmail);
         }
     }
 }

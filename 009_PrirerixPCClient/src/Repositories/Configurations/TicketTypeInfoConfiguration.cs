@@ -15,6 +15,14 @@ namespace Prirerix.PCClient.Repositories.Configurations
             builder.HasOne(ti => ti.TicketType)
                 .WithMany(tt => tt.TicketTypeInfos)
                 .HasForeignKey(ti => ti.TicketTypeId);
+
+            // Columns dropped by migration RemoveTicketTypeInfoCustomTexts.
+            builder.Ignore(ti => ti.CustomText1);
+            builder.Ignore(ti => ti.CustomText2);
+            builder.Ignore(ti => ti.CustomText3);
+            builder.Ignore(ti => ti.CustomText4);
+            builder.Ignore(ti => ti.CustomText1Mandatory);
+            builder.Ignore(ti => ti.CustomText2Mandatory);
         }
     }
 }

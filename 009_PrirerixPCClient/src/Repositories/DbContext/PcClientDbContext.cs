@@ -15,6 +15,10 @@ public class PcClientDbContext : Microsoft.EntityFrameworkCore.DbContext
 
 	public Microsoft.EntityFrameworkCore.DbSet<Prirerix.PCClient.Models.Organizer> Organizers { get; set; }
 
+	public Microsoft.EntityFrameworkCore.DbSet<Prirerix.PCClient.Models.Order> Orders { get; set; }
+
+	public Microsoft.EntityFrameworkCore.DbSet<Prirerix.PCClient.Models.LocalOrder> LocalOrders { get; set; }
+
 	public Microsoft.EntityFrameworkCore.DbSet<Prirerix.PCClient.Models.Ticket> Tickets { get; set; }
 
 	public Microsoft.EntityFrameworkCore.DbSet<Prirerix.PCClient.Models.LocalTicket> LocalTickets { get; set; }
@@ -158,6 +162,7 @@ public class PcClientDbContext : Microsoft.EntityFrameworkCore.DbContext
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.LoginUserPCClientSettings, Prirerix.PCClient.Repositories.Configurations.LoginUserPCClientSettingsConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.EventGroup, Prirerix.PCClient.Repositories.Configurations.EventGroupConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.PromotionTicketType, Prirerix.PCClient.Repositories.Configurations.PromotionTicketTypeConfiguration>(modelBuilder);
+		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.UnlockedPromotionTicketType, Prirerix.PCClient.Repositories.Configurations.UnlockedPromotionTicketTypeConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.SeatMap, Prirerix.PCClient.Repositories.Configurations.SeatMapConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.Zone, Prirerix.PCClient.Repositories.Configurations.ZoneConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.Seat, Prirerix.PCClient.Repositories.Configurations.SeatConfiguration>(modelBuilder);

@@ -17,6 +17,12 @@ namespace Prirerix.PCClient.Repositories.Interfaces
         void DeleteNotCompletedLocalOrders(int currentLocalOrderId);
         int CountLocalOrdersToSynchronize();
         int CountNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string filter = null, string stationId = null, DateTime? fromDate = null, DateTime? toDate = null);
+        LocalOrder GetLocalOrderById(int localOrderId, bool includeTickets = false, bool includeChildrenTickets = false, bool includeTicketTypes = false, bool includeTicketTypeInfos = false);
+        void InsertLocalOrder(LocalOrder localOrder);
+        void UpdateLocalOrder(LocalOrder localOrder);
+        IList<LocalOrder> GetLocalOrdersByDates(DateTime fromDate, DateTime toDate, bool includeTickets = false);
+        IList<LocalOrder> GetLocalOrdersToSynchronize(bool includeTickets = false, bool includeChildrenTickets = false, int numberToSkip = 0, int numberToTake = int.MaxValue);
+        IList<LocalOrder> GetNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string filter = null, string stationId = null, DateTime? fromDate = null, DateTime? toDate = null, bool includeTickets = false, int numberToTake = int.MaxValue, int numberToSkip = 0);
 
     }
 }

@@ -77,6 +77,12 @@ namespace Prirerix.PCClient.Resources.GuestList {
             }
         }
         
+        public static string Bankomat {
+            get {
+                return ResourceManager.GetString("Bankomat", resourceCulture);
+            }
+        }
+        
         public static string Begin {
             get {
                 return ResourceManager.GetString("Begin", resourceCulture);
@@ -92,6 +98,12 @@ namespace Prirerix.PCClient.Resources.GuestList {
         public static string CannotCheckin {
             get {
                 return ResourceManager.GetString("CannotCheckin", resourceCulture);
+            }
+        }
+        
+        public static string Cash {
+            get {
+                return ResourceManager.GetString("Cash", resourceCulture);
             }
         }
         
@@ -164,6 +176,12 @@ namespace Prirerix.PCClient.Resources.GuestList {
         public static string CreditcardOnsite {
             get {
                 return ResourceManager.GetString("CreditcardOnsite", resourceCulture);
+            }
+        }
+        
+        public static string CreditCardTerminal {
+            get {
+                return ResourceManager.GetString("CreditCardTerminal", resourceCulture);
             }
         }
         

@@ -87,6 +87,15 @@ namespace Prirerix.PCClient.Resources.TicketBooking {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Alipay.
+        /// </summary>
+        public static string Alipay {
+            get {
+                return ResourceManager.GetString("Alipay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Amount Already Paid.
         /// </summary>
         public static string AmountAlreadyPaid {
@@ -492,6 +501,15 @@ namespace Prirerix.PCClient.Resources.TicketBooking {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The order is already completed..
+        /// </summary>
+        public static string OrderAlreadyCompleted {
+            get {
+                return ResourceManager.GetString("OrderAlreadyCompleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Order and Ticket Code.
         /// </summary>
         public static string OrderAndTicketCode {
@@ -686,6 +704,15 @@ namespace Prirerix.PCClient.Resources.TicketBooking {
         public static string PaymentTimeout {
             get {
                 return ResourceManager.GetString("PaymentTimeout", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to PayPal.
+        /// </summary>
+        public static string Paypal {
+            get {
+                return ResourceManager.GetString("Paypal", resourceCulture);
             }
         }
         
@@ -965,6 +992,15 @@ namespace Prirerix.PCClient.Resources.TicketBooking {
         public static string StringTotalAmount {
             get {
                 return ResourceManager.GetString("StringTotalAmount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Stripe.
+        /// </summary>
+        public static string Stripe {
+            get {
+                return ResourceManager.GetString("Stripe", resourceCulture);
             }
         }
         
