@@ -138,5 +138,10 @@ namespace Prirerix.Common.Enumerations
         [PaymentMethodLocalizedInfo("ExperienceBankInfo", typeof(PaymentMethodEnumDescriptions))]
         ExperienceBank = 18,
         Stripe = 19,
+        OnlinePayment = 20,
+        PrirerixPaymentService = 21,
+        Pass = 22,
+        Bankomat = 23,
+        Alipay = 24,
     }
 }

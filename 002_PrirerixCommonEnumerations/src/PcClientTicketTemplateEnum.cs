@@ -16,6 +16,7 @@ namespace Prirerix.Common.Enumerations
         /// <summary>
         /// PcClientTicketTemplateEnum_BocaLemurRPrinter
         /// </summary>
-        BocaLemurRPrinter = 3
+        BocaLemurRPrinter = 3,
+        Prirerix_user_email = 4
     }
 }

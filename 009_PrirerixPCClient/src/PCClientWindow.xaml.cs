@@ -1,3 +1,4 @@
+using System.IO;
 using System.Resources;
 using System.Windows.Media;
 using Prirerix.Common.Enumerations.Extensions;
@@ -565,8 +566,6 @@ namespace Prirerix.PCClient
             using var scope = _scopeFactory.CreateScope();
             var userSettingBusinessLogic = scope.ServiceProvider.GetRequiredService<IUserSettingBusinessLogic>();
             var loggedInUserPassword = userSettingBusinessLogic.GetLoggedInUserPassword();
-            
-            string hashPassword = PasswordHash.GetHashPassword(e.Password);
 
             if (loggedInUserPassword == e.Password)
             {
@@ -782,9 +781,10 @@ namespace Prirerix.PCClient
                 });
             }
 
-            if (eventGroupBusinessLogic.CountEventGroupsOfOrganizer(selectedOrganizerId) > 0)
+            var numberOfEventGroups = eventGroupBusinessLogic.CountEventGroupsOfOrganizer(selectedOrganizerId);
+            if (numberOfEventGroups > 0)
             {
-                for (int i = 0; i <= numberOfEvents; i += eventBatchSize)
+                for (int i = 0; i <= numberOfEventGroups; i += eventBatchSize)
                 {
                     await eventGroupBusinessLogic.SyncEventGroups(selectedOrganizerId, eventBatchSize, i);
                 }
@@ -865,7 +865,6 @@ namespace Prirerix.PCClient
                 var numberOfLiveOrders = orderBusinessLogic.CountLiveOrdersOfEvent(selectedEventId);
                 if (numberOfLiveOrders <= 0)
                 {
-                    _orderSynching = false;
                     continue;
                 }
 
@@ -889,7 +888,6 @@ namespace Prirerix.PCClient
                 var numberOfLiveTickets = ticketBusinessLogic.CountLiveTicketsOfEvent(selectedEventId);
                 if (numberOfLiveTickets <= 0)
                 {
-                    _orderSynching = false;
                     continue;
                 }
 
@@ -914,7 +912,6 @@ namespace Prirerix.PCClient
                 var numberOfLiveScanLogs = scanLogBusinessLogic.CountLiveScanLogsOfEvent(selectedEventId);
                 if (numberOfLiveScanLogs <= 0)
                 {
-                    _orderSynching = false;
                     continue;
                 }
                 
@@ -1567,13 +1564,13 @@ namespace Prirerix.PCClient
         #region SyncCashierTransaction
         private void SetSyncCashierTransactionTimer()
         {
-            _localOrderSyncTimer = new System.Timers.Timer(600000);
-            _localOrderSyncTimer.Elapsed += async (sender, e) =>
+            _cashierTransactionsSyncTimer = new System.Timers.Timer(600000);
+            _cashierTransactionsSyncTimer.Elapsed += async (sender, e) =>
             {
                 await HandleSetSyncCashierTransactionSyncTimer();
             };
-            _localOrderSyncTimer.AutoReset = true;
-            _localOrderSyncTimer.Enabled = true;
+            _cashierTransactionsSyncTimer.AutoReset = true;
+            _cashierTransactionsSyncTimer.Enabled = true;
         }
 
         public async Task HandleSetSyncCashierTransactionSyncTimer()

@@ -241,13 +241,13 @@ public class BadgeSettingsBusinessLogic : IBadgeSettingsBusinessLogic
                 }
                 if (badgeSettingsToUpdate.Any() == true || badgeSettingsToDelete.Any() == true)
                 {
-                    if (badgeSettingsToUpdate.Any() == true)
-                    {
-                        _badgeSettingsRepository.UpdateBadgeSettingsList(badgeSettingsToUpdate);
-                    }
                     if (badgeSettingsToDelete.Any() == true)
                     {
                         _badgeSettingsRepository.DeleteBadgeSettings(badgeSettingsToDelete);
+                    }
+                    if (badgeSettingsToUpdate.Any() == true)
+                    {
+                        _badgeSettingsRepository.UpdateBadgeSettingsList(badgeSettingsToUpdate);
                     }
                     _badgeSettingsRepository.Commit();
                 }

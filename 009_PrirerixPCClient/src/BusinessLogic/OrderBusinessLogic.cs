@@ -46,7 +46,7 @@ namespace Prirerix.PCClient.BusinessLogic
             // with no live orders.
             return _vellaTro.HasConnectionToApi
                         ? Task.Run(() =>
-                                _vellaTro.CountOrders(eventId: eventId, isLiveOrder: true)).Result
+                                _vellaTro.CountOrders(eventId: eventId)).Result
                         : 0;
         }
 
@@ -66,7 +66,7 @@ namespace Prirerix.PCClient.BusinessLogic
                 return false;
             try
             {
-                var apiResult = await Task.Run(() =>  _vellaTro.GetOrders(eventId: eventId, isLiveOrder: true, numberToSkip: numberToSkip));
+                var apiResult = await Task.Run(() =>  _vellaTro.GetOrders(eventId: eventId, numberToSkip: numberToSkip));
                 if (apiResult?.OrderList == null || apiResult.OrderList.Count == 0)
                     return false;
 
@@ -218,7 +218,7 @@ namespace Prirerix.PCClient.BusinessLogic
             var localTicketList = _ticketRepository.GetTicketsOfOrganizerByOrderId(orderId, organizerId);
             // The local order is only loaded when this organizer holds tickets in it; otherwise it
             // starts as null and is created from the API result.
-            var localOrder = localTicketList.Any() ? _orderRepository.GetOrderById(orderId, isOrganizerBuyer: true) : null;
+            var localOrder = localTicketList.Any() ? _orderRepository.GetOrderById(orderId, includeBuyerAddress: true) : null;
             if (localOrder != null)
                 localOrder.Tickets = localTicketList;
 
@@ -296,7 +296,7 @@ namespace Prirerix.PCClient.BusinessLogic
             }
 
             //Tickets
-            if (localOrder.Tickets == null || (apiResult.Tickets != null && apiResult.Tickets.Count > 0))
+            if (localOrder.Tickets == null)
                 localOrder.Tickets = new List<Ticket>();
 
             foreach (var ticketApiModel in apiResult.Tickets ?? new List<Prirerix.Common.ApiModels.Ticket.TicketApiModel>())

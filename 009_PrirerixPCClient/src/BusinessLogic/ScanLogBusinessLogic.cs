@@ -7,7 +7,6 @@ using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Models.Extensions;
 using Prirerix.PCClient.Repositories.Interfaces;
-using Prirerix.PCClient.Utilities;
 
 namespace Prirerix.PCClient.BusinessLogic
 {

@@ -855,6 +855,9 @@ namespace Prirerix.PCClient.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("INTEGER");
 
+                    b.Property<int?>("OccupancyId")
+                        .HasColumnType("INTEGER");
+
                     b.Property<string>("AdditionalCompany")
                         .HasColumnType("TEXT");
 

@@ -8,6 +8,8 @@ namespace Prirerix.PCClient.Models
     /// </summary>
     public class LocalTicket : BaseTicket, IBaseModel
     {
+        public int? OccupancyId { get; set; }
+
         #region Methods
 
         /// <summary>

@@ -7,15 +7,15 @@ namespace Prirerix.PCClient.ValidationRules
     {
         public bool isRequired { get; set; }
         /// <summary>
-        /// The number must fit into an int, so more than ten digits, or numbers above 2147483647,
-        /// fail. A leading sign is accepted.
+        /// The number must fit into a long (up to 18 digits always pass). A leading sign is
+        /// accepted.
         /// </summary>
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             if (!string.IsNullOrEmpty((string)value))
             {
-                int res;
-                if(!int.TryParse(value.ToString(), out res))
+                long res;
+                if(!long.TryParse(value.ToString(), out res))
                 {
                     return new ValidationResult(false, ValidationMessage.GetMessage("InvalidPhoneNumber"));
                 }                

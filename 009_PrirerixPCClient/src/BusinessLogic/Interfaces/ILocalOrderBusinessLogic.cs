@@ -1,3 +1,6 @@
+using Prirerix.Common.Enumerations;
+using Prirerix.PCClient.Models;
+
 namespace Prirerix.PCClient.BusinessLogic.Interfaces;
 
 public interface ILocalOrderBusinessLogic
@@ -17,4 +20,24 @@ public interface ILocalOrderBusinessLogic
     /// </summary>
     int CountNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filter = null,
         string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null);
+
+    LocalOrder CreateLocalOrder(int organizerId, int pointOfSaleId, string currency, string stationId, PaymentTypeEnum paymentType);
+    void CheckOrderConfirmStatus(LocalOrder localOrder);
+    void SetLocalOrderPaymentMethod(LocalOrder localOrder, PaymentTypeEnum paymentType);
+    void ConfirmLocalOrder(LocalOrder localOrder);
+    bool ApplyPromotionCode(LocalOrder localOrder, string code, out IList<int> unlockedTicketTypeIds, out string errorMessage);
+    bool RemovePromotionCode(LocalOrder localOrder, string code);
+
+    /// <summary>
+    /// Each tuple is (ticketTypeId, zoneId, seatId, quantity, promotionCode, timeSlotFrom, timeSlotTo).
+    /// </summary>
+    void AddTicketsToLocalOrder(LocalOrder localOrder, List<Tuple<int, int?, int?, int, string, TimeSpan?, TimeSpan?>> ticketsToAdd);
+    void DeleteTicketsFromLocalOrder(LocalOrder localOrder, List<int> localTicketIds);
+    Task UpdateLocalOrderAddress(LocalOrder localOrder);
+    LocalOrder GetLocalOrderById(int orderId, bool includeLocalTickets = false, bool includeOrderHistories = false, bool includeCashRegisterOperations = false);
+    IList<LocalOrder> GetLocalOrdersByDates(DateTime fromDate, DateTime toDate, bool includeTickets = false);
+    IList<LocalOrder> GetLocalOrdersToSynchronize(int numberToSkip, int numberToTake);
+    IList<LocalOrder> GetNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filterBy = null,
+        string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null, bool isOrderByDesc = true,
+        bool includeLocalTickets = false, int numberOfRowsToTake = int.MaxValue, int numberToSkip = 0);
 }

@@ -1,3 +1,5 @@
+using Prirerix.PCClient.Models;
+
 namespace Prirerix.PCClient.BusinessLogic.Interfaces;
 
 public interface IOrderBusinessLogic
@@ -32,4 +34,13 @@ public interface IOrderBusinessLogic
         DateTime? toDate = null);
 
     IList<string> GetStationIdsByTicketTypeIds(IList<int> ticketTypeIds);
+
+    Order GetOrderDetailsById(int orderId, bool includeTickets = false, bool includeBuyerAddress = false);
+
+    Order GetOrderById(int orderId, int organizerId, Prirerix.Common.Enumerations.LanguageEnum selectedLanguage);
+
+    IList<Order> GetOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filter = null,
+        bool includePCClientOrdersOnly = false, string? stationId = null, DateTime? fromDate = null,
+        DateTime? toDate = null, bool includeTickets = false, bool includeOrderAddress = false,
+        int numberToTake = int.MaxValue, int numberToSkip = 0);
 }

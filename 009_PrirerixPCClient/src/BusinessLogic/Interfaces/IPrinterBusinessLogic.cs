@@ -20,11 +20,11 @@ public interface IPrinterBusinessLogic
     /// Placeholders in the chosen template are replaced from the substitution table before
     /// printing.
     /// </summary>
-    DocumentPaginator GetTicket(PcClientTicketTemplateEnum ticketTemplate, Hashtable substitutionTable);
+    DocumentPaginator GetTicket(PcClientTicketTemplateEnum ticketTemplate, Hashtable ticketDetails);
 
     DocumentPaginator GetCancelTicket(Hashtable substitutionTable);
 
-    DocumentPaginator GetReceipt(string templatePath, IList<TicketReceiptViewModel> tickets, Hashtable orderValues);
+    DocumentPaginator GetReceipt(string templateContentPath, IList<TicketReceiptViewModel> ticketReceiptViewModels, Hashtable receiptDetails);
 
     DocumentPaginator GetCancelReceipt(string templatePath, IList<TicketReceiptViewModel> tickets,
         Hashtable orderValues);

@@ -74,7 +74,7 @@ namespace Prirerix.PCClient.ViewModels.EventSelection
             this.Name =
                 (theEvent.EventInfos.Any()
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)selectedLanguageId, theEvent.EventInfos, ei => ei.Id,
-                        defaultLanguageId.HasValue ? (LanguageEnum)defaultLanguageId.Value : LanguageEnum.UserLanguage).Name : "") + "  " + theEvent.Start.ToString("dd.MM.yyyy HH:mm");
+                        defaultLanguageId.HasValue ? (LanguageEnum)defaultLanguageId.Value : (LanguageEnum)selectedLanguageId).Name : "") + "  " + theEvent.Start.ToString("dd.MM.yyyy HH:mm");
             this.TicketTypes = new ObservableCollection<TicketTypeViewModel>();
             // Inactive ticket types are left out, so an event can end up with an empty TicketTypes
             // list.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Prirerix.Common.Model.Interfaces;
-using Prirerix.PCClient.Logic.Helpers;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Resources;
 using Prirerix.PCClient.ViewModels.Base;

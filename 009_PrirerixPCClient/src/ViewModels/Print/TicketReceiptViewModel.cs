@@ -29,5 +29,9 @@ namespace Prirerix.PCClient.ViewModels.Print
         public string Code { get; set; }
 
         public string vatNumber { get; set; }
+
+        public int EventId { get; set; }
+
+        public int SortOrder { get; set; }
     }
 }

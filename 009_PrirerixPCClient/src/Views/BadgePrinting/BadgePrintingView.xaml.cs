@@ -123,7 +123,7 @@ namespace Prirerix.PCClient.Views.BadgePrinting
 
             // The QR code and ticket id fields are left out, so they never get a text box on this
             // form.
-            var settingsFields = jsonSettings.Fields.Where(bf => bf.FieldId != (int)BadgeFieldEnum.qrCode && bf.FieldId != (int)BadgeFieldEnum.Ticketid).ToList();
+            var settingsFields = jsonSettings.Fields.Where(bf => bf.FieldId != (int)BadgeFieldEnum.QRCode).ToList();
 
             if (settingsFields == null || settingsFields?.Count == 0)
             {

@@ -14,6 +14,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Prirerix.Common.Business.Services;
 using Prirerix.Common.Enumerations;
+using Prirerix.Common.Model.Interfaces;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Models.Extensions;
@@ -188,7 +189,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
                 _cashierViewModel.SelectedCashierTransaction.StartDate = DateTime.Now;
                 _cashierViewModel.SelectedCashierTransaction.OrganizerId = _selectedOrganizerId;
-                _cashierViewModel.SelectedCashierTransaction.Status = (int)CashierTransactionStatusEnum.New;
+                _cashierViewModel.SelectedCashierTransaction.Status = (int)CashierTransactionStatusEnum.CheckedIn;
                 _cashierViewModel.SelectedCashierTransaction.StationId = _stationId;
                 _cashierViewModel.SelectedCashierTransaction.SequenceNumber = _nextCashRegisterBillNumber;
 
@@ -308,8 +309,8 @@ namespace Prirerix.PCClient.Views.Cashier
                 _cashierViewModel.SelectedCashierTransaction.EndDate ?? DateTime.Now,
                 true);
 
-            // Printing goes ahead when only one of the two lists is null. PrintCashRegister
-            // swallows any error this causes.
+            // Printing goes ahead when only one of the two lists is null; a missing order list
+            // is printed as empty.
             if (localOrders == null
                 && cancelledTickets == null)
             {
@@ -317,7 +318,7 @@ namespace Prirerix.PCClient.Views.Cashier
                 return;
             }
 
-            PrintCashRegister(localOrders, cancelledTickets);
+            PrintCashRegister(localOrders ?? new List<LocalOrder>(), cancelledTickets);
         }
 
         /// <summary>
@@ -512,14 +513,14 @@ namespace Prirerix.PCClient.Views.Cashier
                     return;
                 }
 
-                var cashPaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)NetPayPaymentMethod.Cash).ToList();
-                var creditCardPaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)NetPayPaymentMethod.CreditCard).ToList();
-                var invoicePaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)NetPayPaymentMethod.Invoice).ToList();
-                var freeOrders = localOrders.Where(o => o.PaymentMethodId == (int)NetPayPaymentMethod.Free).ToList();
+                var cashPaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.POS).ToList();
+                var creditCardPaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.CreditcardOnsite).ToList();
+                var invoicePaidOrders = localOrders.Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.Invoice).ToList();
+                var freeOrders = localOrders.Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.Free).ToList();
 
                 // These ids feed one batch lookup of ticket types. Duplicates are left in.
                 var ids = localOrders.SelectMany(o => o.LocalTickets)?.Select(lt => lt.TicketTypeId).ToList();
-                var typeTickets = new Dictionary<int, TicketType>();
+                IDictionary<int, TicketType> typeTickets = new Dictionary<int, TicketType>();
 
                 if (ids?.Count > 0)
                 {
@@ -538,7 +539,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
                 if (cashPaidOrders?.Count > 0)
                 {
-                    totalAmountOfAllCashPaidTickets = cashPaidOrders.Sum(o => o.TotalAmount);
+                    totalAmountOfAllCashPaidTickets = cashPaidOrders.Sum(o => ((IOrder)o).TotalAmount);
 
                     var tickets = cashPaidOrders.SelectMany(lo => lo.LocalTickets).ToList();
 
@@ -559,7 +560,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
                 if (creditCardPaidOrders?.Count > 0)
                 {
-                    totalAmountOfAllCreditPaidTickets = creditCardPaidOrders.Sum(o => o.TotalAmount);
+                    totalAmountOfAllCreditPaidTickets = creditCardPaidOrders.Sum(o => ((IOrder)o).TotalAmount);
 
                     var tickets = creditCardPaidOrders.SelectMany(lo => lo.LocalTickets).ToList();
 
@@ -574,7 +575,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
                 if (invoicePaidOrders?.Count > 0)
                 {
-                    totalAmountOfAllInvoicePaidTickets = invoicePaidOrders.Sum(o => o.TotalAmount);
+                    totalAmountOfAllInvoicePaidTickets = invoicePaidOrders.Sum(o => ((IOrder)o).TotalAmount);
 
                     var tickets = invoicePaidOrders.SelectMany(lo => lo.LocalTickets).ToList();
 
@@ -614,7 +615,7 @@ namespace Prirerix.PCClient.Views.Cashier
                             totalDiscount =
                                 g.Sum(t => t.TicketTypePrice.GetValueOrDefault()) -
                                 (g.Sum(t => t.OriginalPrice) - g.Sum(t => t.OriginalVat) -
-                                 g.Sum(t => (t.OverheadCalculationStatus == (int)TransactionCalculationStatus.Completed ?
+                                 g.Sum(t => (t.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated ?
                                       (t.OverheadAmount + t.OverheadVatAmount) : 0) ?? 0))
                         }).ToList();
 
@@ -648,7 +649,7 @@ namespace Prirerix.PCClient.Views.Cashier
                         var actualTicketsAmount = allTicket.Sum(t => t.TicketTypePrice.GetValueOrDefault());
 
                         var originalAmount = allTicket.Sum(t => t.OriginalPrice) - allTicket.Sum(t => t.OriginalVat);
-                        var overheadAmount = allTicket.Sum(t => (t.OverheadCalculationStatus == (int)TransactionCalculationStatus.Completed ?
+                        var overheadAmount = allTicket.Sum(t => (t.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated ?
                                                   (t.OverheadAmount + t.OverheadVatAmount) : 0) ?? 0);
 
                         // This is the same discount formula as the per-type rows, applied over all
@@ -890,9 +891,9 @@ namespace Prirerix.PCClient.Views.Cashier
                 return;
             }
 
-            if (transaction.Status == (int)CashierTransactionStatusEnum.New)
+            if (transaction.Status == (int)CashierTransactionStatusEnum.CheckedIn)
             {
-                transaction.Status = (int)CashierTransactionStatusEnum.Counting;
+                transaction.Status = (int)CashierTransactionStatusEnum.CountingCash;
 
                 await _cashierTransactionBusinessLogic.UpdateCashierTransaction(transaction);
 
@@ -903,7 +904,7 @@ namespace Prirerix.PCClient.Views.Cashier
                     return;
                 }
 
-                cashierTransaction.Status = (int)CashierTransactionStatusEnum.Counting;
+                cashierTransaction.Status = (int)CashierTransactionStatusEnum.CountingCash;
                 cashierTransaction.StatusText = _resourceManager.GetString(((CashierTransactionStatusEnum)transaction.Status).ToString());
 
                 _cashierViewModel.SelectedCashierTransaction = cashierTransaction;

@@ -8,17 +8,12 @@ using System.Windows.Threading;
 using Serilog;
 using Prirerix.Common.ApiModels;
 using Prirerix.Common.Model;
-using Prirerix.PCClient.Resources.Common.CashPaymentConfirmation;
 using Prirerix.PCClient.Views.PCClientEventArgs;
 
 namespace Prirerix.PCClient.Views.Common;
 
 public partial class CashPaymentConfirmationPopUp : Window
 {
-    /// <summary>
-    /// Set up in the constructor but never read in this file.
-    /// </summary>
-    private readonly ResourceManager _resourceManager;
     public event EventHandler<CashPaymentEventArgs> ConfirmPaymentButtonClick;
     public event EventHandler CancelButtonClick;
     /// <summary>
@@ -35,7 +30,6 @@ public partial class CashPaymentConfirmationPopUp : Window
     {
         InitializeComponent();
         this.Loaded += OnWindowLoaded;
-        _resourceManager = new ResourceManager(typeof(CashPaymentConfirmation));
     }
 
     private void OnWindowLoaded(object sender, RoutedEventArgs e)

@@ -3,7 +3,6 @@ using System.Resources;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Prirerix.PCClient.Resources.Common.CashPaymentConfirmation;
 using Prirerix.PCClient.Views.PCClientEventArgs;
 
 namespace Prirerix.PCClient.Views.Common
@@ -11,12 +10,6 @@ namespace Prirerix.PCClient.Views.Common
     public partial class LoggedInUserConfirmationPopUp : Window
     {
 
-
-        /// <summary>
-        /// Resource strings come from the cash payment confirmation resources, not a file of this
-        /// window's own.
-        /// </summary>
-        private readonly ResourceManager _resourceManager = new ResourceManager(typeof(CashPaymentConfirmation));
 
         public event EventHandler<ConfirmUserPasswordEventArgs> ConfirmPasswordClick;
         public event EventHandler CancelButtonClick;

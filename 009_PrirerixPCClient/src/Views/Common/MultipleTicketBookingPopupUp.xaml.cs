@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Automation.Peers;
-using Prirerix.PCClient.Resources.Common.MultipleTicketBooking;
 using Prirerix.PCClient.Views.PCClientEventArgs;
 
 namespace Prirerix.PCClient.Views.Common
@@ -21,7 +20,6 @@ namespace Prirerix.PCClient.Views.Common
         /// Kept between showings because the window is reused; ShowConfirmation sets it each time.
         /// </summary>
         private int TicketTypeId { get; set; }
-        private readonly ResourceManager _resourceManager = new ResourceManager(typeof(MultipleTicketBooking));
         public event EventHandler<TicketBookingEventArgs> AddTicketsButtonClick;
         public event EventHandler CancelButtonClick;
 

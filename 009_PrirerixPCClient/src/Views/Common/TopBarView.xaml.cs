@@ -5,10 +5,8 @@ using Prirerix.Common.Enumerations;
 using Prirerix.Common.Extensions;
 using Prirerix.Common.VellaTro;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
-using Prirerix.PCClient.BusinessLogic.Services;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Resources.TopBar;
-using Prirerix.PCClient.Utilities;
 using Prirerix.PCClient.ViewModels.TopBar;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
@@ -48,7 +46,7 @@ public partial class TopBarView : UserControl
 
         var selectedEventIds = _userSettingBusinessLogic.GetSelectedEventIds();
         var selectedTicketTypeIds = _userSettingBusinessLogic.GetSelectedTicketTypeIds();
-        var language = (int) LanguageEnum.De;
+        var language = (int) LanguageEnum.German;
         
         // Several events, or one event narrowed to specific ticket types, show only a generic
         // label; a single event with no ticket-type filter shows that event's own name and start.
@@ -65,7 +63,7 @@ public partial class TopBarView : UserControl
             {
                 // Falls back to English when the event defines no default language, so a name can
                 // still be picked if no info matches the display language.
-                var defaultLanguageId = (LanguageEnum)(selectedEvent.DefaultLanguageId.HasValue ? selectedEvent.DefaultLanguageId.Value : (int)LanguageEnum.En);
+                var defaultLanguageId = (LanguageEnum)(selectedEvent.DefaultLanguageId.HasValue ? selectedEvent.DefaultLanguageId.Value : (int)LanguageEnum.English);
                  // The label combines the chosen name and the start, e.g. "Name  24.12.2024
                  // 18:30", separated by two spaces.
                  _topBarViewModel.EventName = CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)language, selectedEvent.EventInfos, ei => ei.Id, defaultLanguageId).Name + "  " + selectedEvent.Start.ToString("dd.MM.yyyy HH:mm");

@@ -33,7 +33,6 @@ namespace Prirerix.PCClient.Views.GuestList
     using System.Windows.Documents;
     using System.Windows.Media;
     using Models;
-    using Constants;
 
     public partial class GuestListView : UserControl
     {
@@ -467,8 +466,8 @@ namespace Prirerix.PCClient.Views.GuestList
                 : null;
 
             this._totalNumberOfTickets = this._ticketBusinessLogic.CountTicketsByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
-                onlyTageskasseTickets: this._guestListViewModel.OnlyTageskasseTickets,
+                filter: this._filterText,
+                includePCClientOrdersOnly: this._guestListViewModel.OnlyTageskasseTickets,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate);
@@ -476,7 +475,7 @@ namespace Prirerix.PCClient.Views.GuestList
             // Offline tickets are counted separately, so the pager can size itself by the larger
             // of the two stores.
             this._totalNumberOfLocalTickets = this._localTicketBusinessLogic.CountNotSynchronizedLocalTicketsByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
+                filter: this._filterText,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate);
@@ -515,13 +514,13 @@ namespace Prirerix.PCClient.Views.GuestList
                 : null;
 
             this._totalNumberOfOrders = this._orderBusinessLogic.CountOrdersByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
-                onlyTageskasseTickets: this._guestListViewModel.OnlyTageskasseTickets,
+                filter: this._filterText,
+                includePCClientOrdersOnly: this._guestListViewModel.OnlyTageskasseTickets,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate);
             this._totalNumberOfLocalOrders = this._localOrderBusinessLogic.CountNotSynchronizedLocalOrdersByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
+                filter: this._filterText,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate);
@@ -572,16 +571,15 @@ namespace Prirerix.PCClient.Views.GuestList
             // Newest first. Server rows and offline rows are paged with the same skip and take, so
             // one page can hold up to twice the page size.
             var tickets = this._ticketBusinessLogic.GetTicketsByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
-                onlyTageskasseTickets: this._guestListViewModel.OnlyTageskasseTickets,
+                filter: this._filterText,
+                includePCClientOrdersOnly: this._guestListViewModel.OnlyTageskasseTickets,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate,
-                isOrderByDesc: true,
-                includeTicketType: true,
-                includeApplicationUser: true,
-                includeOrder: true,
-                numberOfRowsToTake: this._numberOfRowsToTake,
+                includeTicketTypeInfos: true,
+                includeScanLogs: true,
+                includeOrderAddress: true,
+                numberToTake: this._numberOfRowsToTake,
                 numberToSkip: numberToSkip);
 
             var viewModels = new List<TicketViewModel>();
@@ -624,14 +622,13 @@ namespace Prirerix.PCClient.Views.GuestList
             }
 
             var localTickets = this._localTicketBusinessLogic.GetNotSynchronizedLocalTicketsByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
+                filter: this._filterText,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate,
-                isOrderByDesc: true,
-                includeTicketType: true,
+                includeTicketTypeInfos: true,
                 includeLocalOrder: true,
-                numberOfRowsToTake: this._numberOfRowsToTake,
+                numberToTake: this._numberOfRowsToTake,
                 numberToSkip: numberToSkip);
 
             foreach (var localTicket in localTickets)
@@ -714,14 +711,13 @@ namespace Prirerix.PCClient.Views.GuestList
                 : null;
 
             var orders = this._orderBusinessLogic.GetOrdersByTicketTypeIds(ticketTypeIds: this._ticketTypeIds!,
-                filterBy: this._filterText,
-                onlyTageskasseTickets: this._guestListViewModel.OnlyTageskasseTickets,
+                filter: this._filterText,
+                includePCClientOrdersOnly: this._guestListViewModel.OnlyTageskasseTickets,
                 stationId: stationId,
                 fromDate: fromDate,
                 toDate: toDate,
-                isOrderByDesc: true,
                 includeTickets: true,
-                numberOfRowsToTake: this._numberOfRowsToTake,
+                numberToTake: this._numberOfRowsToTake,
                 numberToSkip: numberToSkip);
 
             List<OrderViewModel> viewModels = new();
@@ -924,13 +920,13 @@ namespace Prirerix.PCClient.Views.GuestList
             {
                 // The check-in, ticket and badge actions are disabled only when explicitly set to
                 // Deactive. An unset value leaves them active.
-                selectedTicket.InactiveCheckIn = this._pcClientSettings?.GuestListMarkAsEntered == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedTicket.InactiveTicketPrint = this._pcClientSettings?.GuestListPrintTicket == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedTicket.InactiveBadgePrint = this._pcClientSettings?.GuestListPrintBadge == (int)PcClientGuestListFunctionEnum.Deactive;
+                selectedTicket.InactiveCheckIn = this._pcClientSettings?.GuestListMarkAsEntered == (int)PcClientWorkFlowEnum.Inactice;
+                selectedTicket.InactiveTicketPrint = this._pcClientSettings?.GuestListPrintTicket == (int)PcClientWorkFlowEnum.Inactice;
+                selectedTicket.InactiveBadgePrint = this._pcClientSettings?.GuestListPrintBadge == (int)PcClientWorkFlowEnum.Inactice;
                 // The ticket PDF and receipt actions work the other way round: they are disabled
                 // when the setting is unset or set to Deactive.
-                selectedTicket.InactiveTicketPdfPrint = this._pcClientSettings?.GuestListPrintTicketPdf.HasValue != true || this._pcClientSettings?.GuestListPrintTicketPdf == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedTicket.InactiveReceiptPrint = this._pcClientSettings?.GuestListPrintReceipt.HasValue != true || this._pcClientSettings?.GuestListPrintReceipt == (int)PcClientGuestListFunctionEnum.Deactive;
+                selectedTicket.InactiveTicketPdfPrint = this._pcClientSettings?.GuestListPrintTicketPdf.HasValue != true || this._pcClientSettings?.GuestListPrintTicketPdf == (int)PcClientWorkFlowEnum.Inactice;
+                selectedTicket.InactiveReceiptPrint = this._pcClientSettings?.GuestListPrintReceipt.HasValue != true || this._pcClientSettings?.GuestListPrintReceipt == (int)PcClientWorkFlowEnum.Inactice;
             }
 
             
@@ -1098,9 +1094,8 @@ namespace Prirerix.PCClient.Views.GuestList
 
             if (this._guestListViewModel.SelectedTicket.IsOfflineTicket)
             {
-                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
+                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(id: this._guestListViewModel.SelectedTicket.Id,
                     includeLocalOrder: true,
-                    includeScanLogs: false,
                     includeTicketType: false);
 
                 if (localTicket == null)
@@ -1143,14 +1138,13 @@ namespace Prirerix.PCClient.Views.GuestList
                 // recompute the row status.
                 this._scanLogBusinessLogic.ResetTicketCheckInStatus(ticketId: this._guestListViewModel.SelectedTicket.Id);
 
-                var ticket = this._ticketBusinessLogic.GetTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
-                    barcode: null,
+                var ticket = this._ticketBusinessLogic.GetTicket(id: this._guestListViewModel.SelectedTicket.Id,
+                    uniqueKey: null,
                     includeScanLogs: false,
                     includeTicketType: false,
                     includeAddress: false,
                     includeOrder: false,
-                    includeExternalAccessEvent: false,
-                    includeTicketInfo: false);
+                    includeTicketTypeInfos: false);
 
                 // Only the matching server row is updated in place. The page is not reloaded, so
                 // paging and selection stay as they are.
@@ -1241,9 +1235,8 @@ namespace Prirerix.PCClient.Views.GuestList
             var badgeDetails = JsonSerializer.Deserialize<BadgeDetails>(badgeSettingsEntity.SettingsText);
             if (this._guestListViewModel.SelectedTicket.IsOfflineTicket)
             {
-                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
+                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(id: this._guestListViewModel.SelectedTicket.Id,
                     includeLocalOrder: true,
-                    includeScanLogs: false,
                     includeTicketType: false);
 
                 if (localTicket == null)
@@ -1252,19 +1245,18 @@ namespace Prirerix.PCClient.Views.GuestList
                 // Offline tickets are printed without organizer name and logo.
                 badgeData.MapLocalTicket(badgeDetails!,
                     localTicket,
-                    organizerName: null,
-                    organizerLogoPath: null);
+                    null,
+                    null);
             }
             else
             {
-                var ticket = this._ticketBusinessLogic.GetTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
-                    barcode: null,
+                var ticket = this._ticketBusinessLogic.GetTicket(id: this._guestListViewModel.SelectedTicket.Id,
+                    uniqueKey: null,
                     includeScanLogs: false,
                     includeTicketType: true,
                     includeAddress: false,
                     includeOrder: true,
-                    includeExternalAccessEvent: false,
-                    includeTicketInfo: true);
+                    includeTicketTypeInfos: true);
 
                 if (ticket == null)
                     return;
@@ -1290,9 +1282,8 @@ namespace Prirerix.PCClient.Views.GuestList
             // the server scan log.
             if (this._guestListViewModel.SelectedTicket.IsOfflineTicket)
             {
-                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
+                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(id: this._guestListViewModel.SelectedTicket.Id,
                     includeLocalOrder: false,
-                    includeScanLogs: false,
                     includeTicketType: false);
 
                 if (localTicket == null)
@@ -1324,14 +1315,13 @@ namespace Prirerix.PCClient.Views.GuestList
             }
             else
             {
-                var ticket = this._ticketBusinessLogic.GetTicket(ticketId: this._guestListViewModel.SelectedTicket.Id,
-                    barcode: null,
+                var ticket = this._ticketBusinessLogic.GetTicket(id: this._guestListViewModel.SelectedTicket.Id,
+                    uniqueKey: null,
                     includeScanLogs: true,
                     includeTicketType: false,
                     includeAddress: false,
                     includeOrder: false,
-                    includeExternalAccessEvent: false,
-                    includeTicketInfo: false);
+                    includeTicketTypeInfos: false);
                 
                 if (ticket == null)
                 {
@@ -1373,22 +1363,20 @@ namespace Prirerix.PCClient.Views.GuestList
         {
             // If no template is configured, the standard one is assumed. Only the Generic template
             // gets the extra keys added below.
-            var printerTicketTemplateId = this._printerSettings?.TicketTemplate ?? (int)PcClientTicketTemplateEnum.Standard;
+            var printerTicketTemplateId = this._printerSettings?.TicketTemplate ?? (int)PcClientTicketTemplateEnum.NormalEpsonPrinter;
             var printerTicketTemplate = (PcClientTicketTemplateEnum)printerTicketTemplateId;
             Hashtable? resultHashtable;
             if (IsOfflineTicket)
             {
-                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(ticketId: ticketId,
+                var localTicket = this._localTicketBusinessLogic.GetLocalTicket(id: ticketId,
                     includeLocalOrder: true,
-                    includeScanLogs: false,
                     includeTicketType: true);
 
                 if (localTicket == null)
                     return null;
 
                 var localEvent = this._eventBusinessLogic.GetEventById(eventId: localTicket.TicketType.EventId,
-                   includeAddress: true,
-                   includeEventInfos: false,
+                   includeEventInfo: true,
                    includeTicketTypes: false);
 
                 // If the event has no default language, English is the second choice when names
@@ -1397,20 +1385,20 @@ namespace Prirerix.PCClient.Views.GuestList
                 var localEventLanguage = (LanguageEnum)localEventLanguageId;
                 var eventName = localEvent.EventInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: localEvent.EventInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: localEventLanguage,
-                        useDefaultIfNull: true)!.Name
+                        (LanguageEnum)this._selectedLanguage,
+                        localEvent.EventInfos,
+                        ei => ei.Id,
+                        localEventLanguage,
+                        true)!.Name
                     : "";
 
                 var ticketTypeName = localTicket.TicketType.TicketTypeInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: localTicket.TicketType.TicketTypeInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: localEventLanguage,
-                        useDefaultIfNull: true)!.Name
+                        (LanguageEnum)this._selectedLanguage,
+                        localTicket.TicketType.TicketTypeInfos,
+                        ei => ei.Id,
+                        localEventLanguage,
+                        true)!.Name
                     : "";
 
                 // If the event has no location, the list stays empty, and @place is printed as an
@@ -1477,7 +1465,7 @@ namespace Prirerix.PCClient.Views.GuestList
                     },
                     {
                         "@originalPrice",
-                        Math.Round(localTicket.Price ?? (localTicket.Vat.HasValue ? 0 - localTicket.Vat.Value : 0), 2).ToString("0.00")
+                        Math.Round((localTicket.Price ?? 0) - (localTicket.Vat ?? 0), 2).ToString("0.00")
                     },
                     {
                         "@ticketVatPercentage",
@@ -1509,18 +1497,18 @@ namespace Prirerix.PCClient.Views.GuestList
                 };
 
                 //ticket generic for print
-                if (printerTicketTemplate != PcClientTicketTemplateEnum.Generic)
+                if (printerTicketTemplate != PcClientTicketTemplateEnum.BocaTicketPrinter)
                     return resultHashtable;
 
                 // From here on, the keys are only needed by the Generic template. The other
                 // templates return above with the base set.
                 var organizerName = localEvent.EventInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: localEvent.EventInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: localEventLanguage,
-                        useDefaultIfNull: true)!.OrganizerNameOnTickets
+                        (LanguageEnum)this._selectedLanguage,
+                        localEvent.EventInfos,
+                        ei => ei.Id,
+                        localEventLanguage,
+                        true)!.OrganizerNameOnTickets
                     : "";
                 
                 // The name is always "First Last" with a single space, so a ticket with no names
@@ -1554,54 +1542,51 @@ namespace Prirerix.PCClient.Views.GuestList
                 // Both branches currently load the same includes. The split only separates the
                 // Generic and non-Generic cases.
                 var ticket = new Models.Ticket();
-                if (printerTicketTemplate == PcClientTicketTemplateEnum.Generic)
+                if (printerTicketTemplate == PcClientTicketTemplateEnum.BocaTicketPrinter)
                 {
                     //includeZoneMap true
-                    ticket = this._ticketBusinessLogic.GetTicket(ticketId: ticketId,
-                        barcode: null,
+                    ticket = this._ticketBusinessLogic.GetTicket(id: ticketId,
+                        uniqueKey: null,
                         includeScanLogs: false,
                         includeTicketType: true,
                         includeAddress: true,
                         includeOrder: true,
-                        includeExternalAccessEvent: false,
-                        includeTicketInfo: true);
+                        includeTicketTypeInfos: true);
                 }
                 else
                 {
                     //includeZoneMap false
-                    ticket = this._ticketBusinessLogic.GetTicket(ticketId: ticketId,
-                        barcode: null,
+                    ticket = this._ticketBusinessLogic.GetTicket(id: ticketId,
+                        uniqueKey: null,
                         includeScanLogs: false,
                         includeTicketType: true,
                         includeAddress: true,
                         includeOrder: true,
-                        includeExternalAccessEvent: false,
-                        includeTicketInfo: true);
+                        includeTicketTypeInfos: true);
                 }
 
                 var eventEntity = this._eventBusinessLogic.GetEventById(eventId: (int)ticket.TicketType.EventId!,
-                    includeAddress: true,
-                    includeEventInfos: false,
+                    includeEventInfo: true,
                     includeTicketTypes: false);
 
                 var defaultLanguageId = eventEntity.DefaultLanguageId ?? (int)LanguageEnum.English;
                 var defaultLanguage = (LanguageEnum)defaultLanguageId;
                 var eventName = eventEntity.EventInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: eventEntity.EventInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: defaultLanguage,
-                        useDefaultIfNull: true)!.Name
+                        (LanguageEnum)this._selectedLanguage,
+                        eventEntity.EventInfos,
+                        ei => ei.Id,
+                        defaultLanguage,
+                        true)!.Name
                     : "";
 
                 var ticketTypeName = ticket.TicketType.TicketTypeInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: ticket.TicketType.TicketTypeInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: defaultLanguage,
-                        useDefaultIfNull: true)!.Name
+                        (LanguageEnum)this._selectedLanguage,
+                        ticket.TicketType.TicketTypeInfos,
+                        ei => ei.Id,
+                        defaultLanguage,
+                        true)!.Name
                     : "";
 
                 IList<LocationInfo> locationInfos = new List<LocationInfo>();
@@ -1673,7 +1658,7 @@ namespace Prirerix.PCClient.Views.GuestList
                     },
                     {
                         "@originalPrice",
-                        Math.Round(ticket.Price ?? (ticket.Vat.HasValue ? 0 - ticket.Vat.Value : 0), 2).ToString("0.00")
+                        Math.Round((ticket.Price ?? 0) - (ticket.Vat ?? 0), 2).ToString("0.00")
                     },
                     {
                         "@ticketVatPercentage",
@@ -1696,7 +1681,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 };
 
                 //ticket generic for print
-                if (printerTicketTemplate != PcClientTicketTemplateEnum.Generic)
+                if (printerTicketTemplate != PcClientTicketTemplateEnum.BocaTicketPrinter)
                     return resultHashtable;
 
                 // The non-generic table for server tickets leaves these labels out. They are added
@@ -1718,11 +1703,11 @@ namespace Prirerix.PCClient.Views.GuestList
 
                 var organizerName = eventEntity.EventInfos.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                        preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                        items: eventEntity.EventInfos,
-                        idSelector: ei => ei.Id,
-                        secondLanguage: defaultLanguage,
-                        useDefaultIfNull: true)!.OrganizerNameOnTickets
+                        (LanguageEnum)this._selectedLanguage,
+                        eventEntity.EventInfos,
+                        ei => ei.Id,
+                        defaultLanguage,
+                        true)!.OrganizerNameOnTickets
                     : "";
 
                 // A missing ticket holder name falls back to the buyer's address, part by part.
@@ -1928,7 +1913,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 // Events are loaded newest first. The first one supplies the organizer name and
                 // VAT number for the whole receipt, even when the order spans several events.
                 var eventIds = localTicketTypes.Values.ToList().Select(tt => tt.EventId).Distinct().ToList();
-                events = this._eventBusinessLogic.GetEvents(eventIds: eventIds, isOrderByDesc: true);
+                events = this._eventBusinessLogic.GetEvents(eventIds: eventIds, includeEventInfo: true);
                 if (events.Count > 0)
                 {
                     eventEntity = events.First().Value;
@@ -1939,11 +1924,11 @@ namespace Prirerix.PCClient.Views.GuestList
 
                         organizerName = eventEntity.EventInfos.Any() == true
                             ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                items: eventEntity.EventInfos,
-                                idSelector: ei => ei.Id,
-                                secondLanguage: defaultLanguage,
-                                useDefaultIfNull: true)!.OrganizerNameOnTickets
+                                (LanguageEnum)this._selectedLanguage,
+                                eventEntity.EventInfos,
+                                ei => ei.Id,
+                                defaultLanguage,
+                                true)!.OrganizerNameOnTickets
                             : "";
                     }
                 }
@@ -1955,7 +1940,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 // Fees are the delivery/payment fee plus insurance, POS charge and the climate
                 // contribution with its VAT, each counted as 0 when missing. For example, 1.50 +
                 // 2.00 + 0 + 0.80 + 0.16 = 4.46.
-                var orderPrice = localOrder.TotalAmount;
+                var orderPrice = ((IOrder)localOrder).TotalAmount;
                 var totalFee = localOrder.DeliverPaymentFee;
                 totalFee += localOrder.TotalInsuranceAmount ?? 0;
                 totalFee += localOrder.TotalPosCharge ?? 0;
@@ -1964,9 +1949,9 @@ namespace Prirerix.PCClient.Views.GuestList
                 var paymentMethod = "";
                 // Only cash, Bankomat and card-terminal payments have translated labels. Other
                 // methods print the enum name.
-                if (localOrder.PaymentMethodId == (int)PaymentTypeEnum.Cash ||
+                if (localOrder.PaymentMethodId == (int)PaymentTypeEnum.POS ||
                     localOrder.PaymentMethodId == (int)PaymentTypeEnum.Bankomat ||
-                    localOrder.PaymentMethodId == (int)PaymentTypeEnum.CreditCardTerminal)
+                    localOrder.PaymentMethodId == (int)PaymentTypeEnum.CreditcardOnsite)
                     paymentMethod = this._resourceManager.GetString(
                         ((PaymentTypeEnum)localOrder.PaymentMethodId!).ToString())!;
                 else paymentMethod = ((PaymentTypeEnum)localOrder.PaymentMethodId!).ToString();
@@ -2055,11 +2040,11 @@ namespace Prirerix.PCClient.Views.GuestList
                     if (localTicketTypes.TryGetValue(ticket.TicketTypeId, out var ticketType))
                         ticketTypeName = ticketType.TicketTypeInfos.Any() == true
                             ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                items: ticketType.TicketTypeInfos,
-                                idSelector: tti => tti.Id,
-                                secondLanguage: defaultLanguage,
-                                useDefaultIfNull: true)!.Name
+                                (LanguageEnum)this._selectedLanguage,
+                                ticketType.TicketTypeInfos,
+                                tti => tti.Id,
+                                defaultLanguage,
+                                true)!.Name
                             : "";
 
                     var ticketCode = string.IsNullOrEmpty(ticket.UniqueKey)
@@ -2072,11 +2057,11 @@ namespace Prirerix.PCClient.Views.GuestList
                         if (event1 != null)
                             eventName = event1.EventInfos.Any() == true
                                 ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                    preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                    items: event1.EventInfos,
-                                    idSelector: ei => ei.Id,
-                                    secondLanguage: defaultLanguage,
-                                    useDefaultIfNull: true)!.Name
+                                    (LanguageEnum)this._selectedLanguage,
+                                    event1.EventInfos,
+                                    ei => ei.Id,
+                                    defaultLanguage,
+                                    true)!.Name
                                 : "";
 
                     // Discount is the ticket type price minus the net original price, minus
@@ -2088,13 +2073,13 @@ namespace Prirerix.PCClient.Views.GuestList
                         TicketTypeName = ticketTypeName,
                         Currency = localOrder.Currency,
                         Price = Math.Round(ticket.Price ?? 0, 2),
-                        OriginalPrice = Math.Round(ticket.Price ?? (0 - ticket.Vat) ?? 0, 2),
+                        OriginalPrice = Math.Round((ticket.Price ?? 0) - (ticket.Vat ?? 0), 2),
                         VatPercentage = Math.Round(ticket.TicketVATPercentage ?? 0, 2),
                         VatAmount = Math.Round(ticket.Vat ?? 0, 2),
                         Code = ticketCode,
                         TicketTypePrice = ticket.TicketTypePrice ?? 0,
                         Discount = (ticket.TicketTypePrice ?? 0) - (ticket.OriginalPrice - ticket.OriginalVat) - (
-                            ticket.OverheadCalculationStatus == (int)OverheadCalculationStatusEnum.Excluded
+                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated
                                 ? (ticket.OverheadAmount + ticket.OverheadVatAmount) ?? 0
                                 : 0)
                     };
@@ -2133,8 +2118,7 @@ namespace Prirerix.PCClient.Views.GuestList
             }
 
             var order = this._orderBusinessLogic.GetOrderDetailsById(orderId: this._guestListViewModel.IsTicketsSelected ? this._guestListViewModel.SelectedTicket.OrderId : this._guestListViewModel.SelectedOrder.Id,
-                includeTickets: true,
-                includeOrderHistories: false);
+                includeTickets: true);
 
             if (order == null)
                 return;
@@ -2153,7 +2137,7 @@ namespace Prirerix.PCClient.Views.GuestList
 
                 var eventIds = ticketTypes.Values.ToList().Select(tt => tt.EventId).Distinct().ToList();
                 // Newest event first. Its organizer and VAT number stand for the whole order.
-                events = this._eventBusinessLogic.GetEvents(eventIds: eventIds, isOrderByDesc: true);
+                events = this._eventBusinessLogic.GetEvents(eventIds: eventIds, includeEventInfo: true);
                 if (events.Count > 0)
                 {
                     eventEntity = events.First().Value;
@@ -2164,11 +2148,11 @@ namespace Prirerix.PCClient.Views.GuestList
 
                         organizerName = eventEntity.EventInfos.Any() == true
                             ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                items: eventEntity.EventInfos,
-                                idSelector: ei => ei.Id,
-                                secondLanguage: defaultLanguage,
-                                useDefaultIfNull: true)!.OrganizerNameOnTickets
+                                (LanguageEnum)this._selectedLanguage,
+                                eventEntity.EventInfos,
+                                ei => ei.Id,
+                                defaultLanguage,
+                                true)!.OrganizerNameOnTickets
                             : "";
                     }
                 }
@@ -2177,16 +2161,16 @@ namespace Prirerix.PCClient.Views.GuestList
             //try prevent print for orders that created another pc client
             try
             {
-                var orderPrice = order.TotalAmount;
+                var orderPrice = ((IOrder)order).TotalAmount;
                 var totalFee = order.DeliverPaymentFee;
                 totalFee += order.TotalInsuranceAmount ?? 0;
                 totalFee += order.TotalPosCharge ?? 0;
                 totalFee += order.ClimatePartnerAmountWithoutVat ?? 0;
                 totalFee += order.ClimatePartnerVat ?? 0;
                 var paymentMethod = "";
-                if (order.PaymentMethodId == (int)PaymentTypeEnum.Cash ||
+                if (order.PaymentMethodId == (int)PaymentTypeEnum.POS ||
                     order.PaymentMethodId == (int)PaymentTypeEnum.Bankomat ||
-                    order.PaymentMethodId == (int)PaymentTypeEnum.CreditCardTerminal)
+                    order.PaymentMethodId == (int)PaymentTypeEnum.CreditcardOnsite)
                     paymentMethod = this._resourceManager.GetString(
                         ((PaymentTypeEnum)order.PaymentMethodId!).ToString())!;
                 else paymentMethod = ((PaymentTypeEnum)order.PaymentMethodId!).ToString();
@@ -2270,11 +2254,11 @@ namespace Prirerix.PCClient.Views.GuestList
                     if (ticketTypes.TryGetValue(ticket.TicketTypeId, out var ticketType))
                         ticketTypeName = ticketType.TicketTypeInfos.Any() == true
                             ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                items: ticketType.TicketTypeInfos,
-                                idSelector: tti => tti.Id,
-                                secondLanguage: defaultLanguage,
-                                useDefaultIfNull: true)!.Name
+                                (LanguageEnum)this._selectedLanguage,
+                                ticketType.TicketTypeInfos,
+                                tti => tti.Id,
+                                defaultLanguage,
+                                true)!.Name
                             : "";
 
                     var eventName = "";
@@ -2282,11 +2266,11 @@ namespace Prirerix.PCClient.Views.GuestList
                         if (event1 != null)
                             eventName = event1.EventInfos.Any() == true
                                 ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                                    preferredLanguage: (LanguageEnum)this._selectedLanguage,
-                                    items: event1.EventInfos,
-                                    idSelector: ei => ei.Id,
-                                    secondLanguage: defaultLanguage,
-                                    useDefaultIfNull: true)!.Name
+                                    (LanguageEnum)this._selectedLanguage,
+                                    event1.EventInfos,
+                                    ei => ei.Id,
+                                    defaultLanguage,
+                                    true)!.Name
                                 : "";
 
                     var ticketCode = string.IsNullOrEmpty(ticket.UniqueKey)
@@ -2300,13 +2284,13 @@ namespace Prirerix.PCClient.Views.GuestList
                         TicketTypeName = ticketTypeName,
                         Currency = order.Currency,
                         Price = Math.Round(ticket.Price ?? 0, 2),
-                        OriginalPrice = Math.Round(ticket.Price ?? 0 - ticket.Vat ?? 0, 2),
+                        OriginalPrice = Math.Round((ticket.Price ?? 0) - (ticket.Vat ?? 0), 2),
                         VatPercentage = Math.Round(ticket.TicketVATPercentage ?? 0, 2),
                         VatAmount = Math.Round(ticket.Vat ?? 0, 2),
                         Code = ticketCode,
                         TicketTypePrice = ticket.TicketTypePrice ?? 0,
                         Discount = (ticket.TicketTypePrice ?? 0) - (ticket.OriginalPrice - ticket.OriginalVat) - (
-                            ticket.OverheadCalculationStatus == (int)OverheadCalculationStatusEnum.Excluded
+                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated
                                 ? (ticket.OverheadAmount + ticket.OverheadVatAmount) ?? 0
                                 : 0)
                     };
@@ -2342,11 +2326,11 @@ namespace Prirerix.PCClient.Views.GuestList
             var selectedOrder = (OrderViewModel)this.dgOrderList.SelectedItem;
             if (selectedOrder != null)
             {
-                selectedOrder.InactiveCheckIn = this._pcClientSettings?.GuestListMarkAsEntered == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedOrder.InactiveTicketPrint = this._pcClientSettings?.GuestListPrintTicket == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedOrder.InactiveBadgePrint = this._pcClientSettings?.GuestListPrintBadge == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedOrder.InactiveTicketPdfPrint = this._pcClientSettings?.GuestListPrintTicketPdf.HasValue != true || this._pcClientSettings?.GuestListPrintTicketPdf == (int)PcClientGuestListFunctionEnum.Deactive;
-                selectedOrder.InactiveReceiptPrint = this._pcClientSettings?.GuestListPrintReceipt.HasValue != true || this._pcClientSettings?.GuestListPrintReceipt == (int)PcClientGuestListFunctionEnum.Deactive;
+                selectedOrder.InactiveCheckIn = this._pcClientSettings?.GuestListMarkAsEntered == (int)PcClientWorkFlowEnum.Inactice;
+                selectedOrder.InactiveTicketPrint = this._pcClientSettings?.GuestListPrintTicket == (int)PcClientWorkFlowEnum.Inactice;
+                selectedOrder.InactiveBadgePrint = this._pcClientSettings?.GuestListPrintBadge == (int)PcClientWorkFlowEnum.Inactice;
+                selectedOrder.InactiveTicketPdfPrint = this._pcClientSettings?.GuestListPrintTicketPdf.HasValue != true || this._pcClientSettings?.GuestListPrintTicketPdf == (int)PcClientWorkFlowEnum.Inactice;
+                selectedOrder.InactiveReceiptPrint = this._pcClientSettings?.GuestListPrintReceipt.HasValue != true || this._pcClientSettings?.GuestListPrintReceipt == (int)PcClientWorkFlowEnum.Inactice;
             }
 
             

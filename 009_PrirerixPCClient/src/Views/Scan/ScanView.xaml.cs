@@ -182,9 +182,9 @@ namespace Prirerix.PCClient.Views.Scan
 
             // A flag is true only for the Inactive value. Null settings leave all three flags
             // false.
-            _scanViewModel.InactiveCheckIn = _pcClientSettings?.ScanListMarkAsEntered is (int)CheckInSettingsEnum.Inactive;
-            _scanViewModel.InactiveTicketPrint = _pcClientSettings?.ScanListPrintTicket is (int)CheckInSettingsEnum.Inactive;
-            _scanViewModel.InactiveBadgePrint = _pcClientSettings?.ScanListPrintBadge is (int)CheckInSettingsEnum.Inactive;
+            _scanViewModel.InactiveCheckIn = _pcClientSettings?.ScanListMarkAsEntered is (int)PcClientWorkFlowEnum.Inactice;
+            _scanViewModel.InactiveTicketPrint = _pcClientSettings?.ScanListPrintTicket is (int)PcClientWorkFlowEnum.Inactice;
+            _scanViewModel.InactiveBadgePrint = _pcClientSettings?.ScanListPrintBadge is (int)PcClientWorkFlowEnum.Inactice;
         }
 
         private void GetPrinterSettings()
@@ -361,7 +361,7 @@ namespace Prirerix.PCClient.Views.Scan
         {
             // Only the Active setting checks in automatically. Any other value, or missing
             // settings, leaves check-in to the button.
-            if (_pcClientSettings?.ScanListMarkAsEntered is not (int)CheckInSettingsEnum.Active)
+            if (_pcClientSettings?.ScanListMarkAsEntered is not (int)PcClientWorkFlowEnum.Automaltically)
             {
                 return;
             }
@@ -394,7 +394,7 @@ namespace Prirerix.PCClient.Views.Scan
         private void PrintBadgeAutomatically(bool hasEntered)
         {
             // Automatic badge printing runs only when the setting is Active.
-            if (_pcClientSettings?.ScanListPrintBadge is not (int)CheckInSettingsEnum.Active)
+            if (_pcClientSettings?.ScanListPrintBadge is not (int)PcClientWorkFlowEnum.Automaltically)
             {
                 return;
             }
@@ -518,9 +518,9 @@ namespace Prirerix.PCClient.Views.Scan
 
             // Names fall back to the event's default language, and to Deutsch when the event has
             // none.
-            var eventLanguageId = (LanguageEnum)(_ticketEvent.DefaultLanguageId ?? (int)LanguageEnum.Deutsch);
+            var eventLanguageId = (LanguageEnum)(_ticketEvent.DefaultLanguageId ?? (int)LanguageEnum.German);
             // The default template is used when no template is configured.
-            var ticketTemplateEnum = (PcClientTicketTemplateEnum)(_printerSettings?.TicketTemplate ?? (int)PcClientTicketTemplateEnum.Default);
+            var ticketTemplateEnum = (PcClientTicketTemplateEnum)(_printerSettings?.TicketTemplate ?? (int)PcClientTicketTemplateEnum.NormalEpsonPrinter);
 
             // Names come from the info entry best matching the selected language. With no info
             // entries the name is an empty string.
@@ -586,7 +586,7 @@ namespace Prirerix.PCClient.Views.Scan
                 { "@stationId", _ticket.Order.Abbreviation ?? "" },
                 { "@uniqueKey", string.IsNullOrEmpty(_ticket.DbCode) ? _ticket.UniqueKey : _ticket.DbCode},
                 { "@vatAmount", Math.Round(_ticket.Vat ?? 0 ,2) },
-                { "@originalPrice", Math.Round(_ticket.Price ?? 0 - _ticket.Vat ?? 0 , 2)},
+                { "@originalPrice", Math.Round((_ticket.Price ?? 0) - (_ticket.Vat ?? 0), 2)},
                 { "@ticketVatPercentage", Math.Round(_ticket.TicketVATPercentage ?? 0 , 2) },
                 { "@vatNumber", _ticketEvent.VATNumber ?? "" },
                 { "@headerImage", headerimage },
@@ -603,7 +603,7 @@ namespace Prirerix.PCClient.Views.Scan
 
             // This template needs extra labels and values. Other templates receive only the common
             // parameters.
-            if (ticketTemplateEnum == PcClientTicketTemplateEnum.MitMingwer)
+            if (ticketTemplateEnum == PcClientTicketTemplateEnum.BocaTicketPrinter)
             {
                 ticketParameter.Add("@textDate", _resourceManager.GetString("Date"));
                 ticketParameter.Add("@textOpenDoor", _resourceManager.GetString("DoorOpening"));

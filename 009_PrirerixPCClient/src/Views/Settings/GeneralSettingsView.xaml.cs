@@ -92,15 +92,15 @@ public partial class GeneralSettingsView : UserControl
         {
             // This tells the organizer selection which menu to return to when the user goes back.
             mainWindow.SelectedMenu = "GeneralSettings";
-            mainWindow.ShowOrganizerSelection(canBack: true);
+            mainWindow.ShowOrganizerSelection(true);
         }
     }
     private void SetLanguages()
     {
         _generalSettingsViewModel.Languages = [];
-        foreach (var item in Enum.GetValues(typeof(Common.Enumerations.LanguageEnum)))
+        foreach (var item in Enum.GetValues(typeof(Prirerix.Common.Enumerations.LanguageEnum)))
         {
-            var languageViewModel = new LanguageViewModel((Common.Enumerations.LanguageEnum)item);
+            var languageViewModel = new LanguageViewModel((Prirerix.Common.Enumerations.LanguageEnum)item);
             _generalSettingsViewModel.Languages.Add(languageViewModel);
         }
     }
@@ -118,7 +118,7 @@ public partial class GeneralSettingsView : UserControl
         _pcClientSettings.LanguageId = languageViewModel.Id;
         SaveLoginUserPCClientSettings();
 
-        var culture = new CultureInfo(((Common.Enumerations.LanguageEnum)languageViewModel.Id).ToTwoLettersIsoCodeLanguage());
+        var culture = new CultureInfo(((Prirerix.Common.Enumerations.LanguageEnum)languageViewModel.Id).ToTwoLettersIsoCodeLanguage());
         // The decimal separator is fixed to "." for every language, so numbers parse and print the
         // same whatever culture is chosen.
         culture.NumberFormat.NumberDecimalSeparator = ".";
@@ -152,7 +152,7 @@ public partial class GeneralSettingsView : UserControl
             StartInfo = new ProcessStartInfo
             {
                 UseShellExecute = true,
-                FileName = $"https://cockpit.organizer-portal.example/{((Common.Enumerations.LanguageEnum)_generalSettingsViewModel.ActiveLanguageId).ToTwoLettersIsoCodeLanguage()}" +
+                FileName = $"https://cockpit.organizer-portal.example/{((Prirerix.Common.Enumerations.LanguageEnum)_generalSettingsViewModel.ActiveLanguageId).ToTwoLettersIsoCodeLanguage()}" +
                            $"/Dashboard?organizerId={_generalSettingsViewModel.ActiveOrganizerId}"
             }
         }.Start();

@@ -23,7 +23,6 @@ using Prirerix.Common.Business.Services;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Enumerations.Extensions;
 using Prirerix.Common.Extensions;
-using Prirerix.PCClient.ViewModels.Printing;
 
 namespace Prirerix.PCClient.Views.Settings;
 
@@ -385,7 +384,7 @@ public partial class TicketSalesSettingsView
             // Ticket types are looked up once for every ticket in the range, including free
             // bookings, because the detail section groups all orders.
             var ticketTypeIds = localOrders.SelectMany(o => o.LocalTickets).Select(lt => lt.TicketTypeId).ToList();
-            var ticketTypes = new Dictionary<int, TicketType>();
+            IDictionary<int, TicketType> ticketTypes = new Dictionary<int, TicketType>();
             if (ticketTypeIds?.Count > 0)
             {
                 ticketTypes = _ticketTypeBusinessLogic.GetTicketTypesByIds(ticketTypeIds, true);

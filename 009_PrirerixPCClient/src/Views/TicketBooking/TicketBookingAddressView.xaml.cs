@@ -33,6 +33,7 @@ public partial class TicketBookingAddressView : UserControl
     private readonly TicketBookingAddressViewModel _ticketBookingAddressViewModel;
     private readonly MsgBox _msgBox;
     private int _selectedLanguageId;
+    private LocalOrder _localOrder;
     private readonly ResourceManager _resourceManager;
     private readonly Style _txbStyle;
     private readonly Style _txtStyle;
@@ -429,7 +430,7 @@ public partial class TicketBookingAddressView : UserControl
                 if(additionalField.SaveToField.HasValue)
                 {
                     // custom text or email field
-                    if(additionalField.FieldControl is TicketFieldControlEnum.Textbox or TicketFieldControlEnum.Phone or TicketFieldControlEnum.CheckBox)
+                    if(additionalField.FieldControl is TicketFieldControlEnum.Textbox or TicketFieldControlEnum.TelephoneNumberTextbox or TicketFieldControlEnum.CheckboxList)
                     {
                         // A field with no title in the selected language is left out of the tab
                         // entirely.
@@ -473,7 +474,7 @@ public partial class TicketBookingAddressView : UserControl
                         rowIndex++;
                     }
                     // email
-                    else if(additionalField.FieldControl == TicketFieldControlEnum.EMail && additionalField.SaveToField.HasValue)
+                    else if(additionalField.FieldControl == TicketFieldControlEnum.EmailTextbox && additionalField.SaveToField.HasValue)
                     {
                         var textField = CreateTicketEmailField(additionalField.SaveToField.HasValue ? additionalField.SaveToField.GetValueOrDefault().ToString() : null, ticketAddressViewModel.TicketType.EmailMandatory);
 
@@ -485,7 +486,7 @@ public partial class TicketBookingAddressView : UserControl
                         rowIndex++;
                     }
                     // dropdown
-                    else if(additionalField.FieldControl == TicketFieldControlEnum.DropDown)
+                    else if(additionalField.FieldControl == TicketFieldControlEnum.Dropdown)
                     {
                         if(additionalField.Title.TryGetValue(_selectedLanguageId, out var text))
                         {

@@ -18,7 +18,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
     /// <summary>
     /// Interaction logic for TicketBookingView.xaml
     /// </summary>
-    public partial class TicketBookingView : System.Windows.Controls.UserControl, IComponentConnector, IStyleConnector
+    public partial class TicketBookingView : System.Windows.Controls.UserControl
     {
         private async void DecreaseCount(object sender, RoutedEventArgs e)
         {
@@ -71,7 +71,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 {
                     // The old ticket is deleted before the new one is added, so the seat is freed
                     // and re-booked under the new type rather than held twice.
-                    await DeleteTicketFromOrder(new List<TicketViewModel> { deleteTicketViewModel });
+                    await TicketItemRemovedFunc(new List<TicketViewModel> { deleteTicketViewModel });
                     _localOrderBusinessLogic.AddTicketsToLocalOrder(_localOrder, new List<Tuple<int, int?, int?, int, string, TimeSpan?, TimeSpan?>>
     {
         new Tuple<int, int?, int?, int, string, TimeSpan?, TimeSpan?>(selectedTicketType.Id, null, selectedTicketSeat.Item2, 1, null, null, null)
@@ -82,11 +82,11 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     // it is remapped directly.
                     if (_localOrder?.PaymentMethodId == 2 && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCreditcardActive == true && _localOrder.OrderId > 0)
                     {
-                        SetPaymentMethod(PaymentTypeEnum.CreditCard);
+                        SetPaymentMethod(PaymentTypeEnum.CreditcardOnsite);
                     }
                     else if (_localOrder?.PaymentMethodId == 2 && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCashActive == true)
                     {
-                        SetPaymentMethod(PaymentTypeEnum.Cash);
+                        SetPaymentMethod(PaymentTypeEnum.POS);
                     }
                     else
                     {
@@ -132,12 +132,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
                             SetTicketsSeatDetails();
                             // The seat of the deleted ticket is shown as available again but not
                             // bookable.
-                            SeatViewModel deletedSeat = selectedZone.Seats.FirstOrDefault((SeatViewModel s) => s.NumberUnique == deleteTicketViewModel.NumberUnique);
+                            SeatViewModel deletedSeat = selectedZone.Seats.FirstOrDefault((SeatViewModel s) => s.Id == deleteTicketViewModel.SeatId);
                             if (deletedSeat != null)
                             {
                                 deletedSeat.IsBookable = false;
-                                deletedSeat.SeatStatus = (int)SeatStatusEnum.Available;
-                                deletedSeat.StatusColor = GetSeatStatusColor(SeatStatusEnum.Available);
+                                deletedSeat.SeatStatus = (int)SeatStatusEnum.Leer;
+                                deletedSeat.StatusColor = GetSeatStatusColor(SeatStatusEnum.Leer);
                             }
                         }
                     }
@@ -170,7 +170,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 {
                     return;
                 }
-                await DeleteTicketFromOrder(ticketsToDelete);
+                await TicketItemRemovedFunc(ticketsToDelete);
             }
             else
             {
@@ -202,7 +202,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 _informationPopup.ShowDialog(_resourceManager.GetString("Processing"));
                 // The terminal call runs off the UI thread so the processing popup stays
                 // responsive while the card is handled.
-                PaytecTransactionResponse response = await Task.Run(() => _paytecApiHelper.SendPayment(_paytecPairDetails.AccessToken, ((IOrder)_localOrder).TotalAmount, _localOrder.Currency.ToCurrencyEnum(), _localOrder.OrderId.Value));
+                PaytecTransactionResponse response = await Task.Run(() => _paytecApiHelper.SendPayment(_paytecPairDetails.AccessToken, ((IOrder)_localOrder).TotalAmount, CurrencyEnumExtension.ToCurrencyEnum(_localOrder.Currency), _localOrder.OrderId.Value));
                 if (response != null)
                 {
                     // A TrxResult of 0 is treated as success; only then is the payment recorded

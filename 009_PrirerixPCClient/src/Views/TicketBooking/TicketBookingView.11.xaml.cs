@@ -10,7 +10,7 @@ using Prirerix.PCClient.ViewModels.TicketBooking;
 
 namespace Prirerix.PCClient.Views.TicketBooking
 {
-public partial class TicketBookingView : UserControl, IComponentConnector, IStyleConnector
+public partial class TicketBookingView : UserControl
 {
 /// <summary>
 /// Removes the given tickets from the cart: drops them from the local order, frees their seats and
@@ -35,8 +35,7 @@ private async Task TicketItemRemovedFunc(IList<TicketViewModel> deleteTicketView
         {
             await Task.Run(delegate
             {
-                _loggerService.LogMethodCallInformation(new List<string> { "ticketIds : " + string.Join(",", ticketIds) });
-                _orderBusinessLogic.RemoveExistingOrderTickets(ticketIds, _ticketBookingViewModel.ShopBasketOrderId, _localOrder);
+                _localOrderBusinessLogic.DeleteTicketsFromLocalOrder(_localOrder, ticketIds);
             });
         }
         foreach (TicketViewModel deleteTicketViewModel in deleteTicketViewModels)
@@ -58,7 +57,7 @@ private async Task TicketItemRemovedFunc(IList<TicketViewModel> deleteTicketView
             {
                 seatViewModel.IsBookable = true;
                 seatViewModel.SeatStatus = 1;
-                seatViewModel.StatusColor = GetSeatStatusColor(SeatStatusEnum.Free);
+                seatViewModel.StatusColor = GetSeatStatusColor(SeatStatusEnum.Leer);
             }
         }
         // Collects every code still in use: codes on remaining tickets, the order's own code and

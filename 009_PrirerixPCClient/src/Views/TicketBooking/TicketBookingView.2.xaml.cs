@@ -9,33 +9,18 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Prirerix.Common.ApiModelMappers;
 using Prirerix.Common.ApiModels;
-using Prirerix.Common.ApiModels.Layout;
 using Prirerix.Common.ApiModels.Order;
 using Prirerix.Common.ApiModels.Payment;
 using Prirerix.Common.ApiModels.SeatMap;
 using Prirerix.Common.Business.Services;
 using Prirerix.Common.Enumerations;
-using Prirerix.Common.Extensions;
 using Prirerix.Common.Model;
-using Prirerix.Common.Security.Interfaces;
-using Prirerix.Common.Utilities.Interfaces;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
-using Prirerix.PCClient.Config;
-using Prirerix.PCClient.Enumerations;
-using Prirerix.PCClient.Exceptions;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.ProxyServices;
-using Prirerix.PCClient.ProxyServices.Payment;
-using Prirerix.PCClient.Services;
-using Prirerix.PCClient.Services.Interfaces;
-using Prirerix.PCClient.Utils;
 using Prirerix.PCClient.ViewModels.Common;
-using Prirerix.PCClient.ViewModels.Orders;
 using Prirerix.PCClient.ViewModels.TicketBooking;
 using Prirerix.PCClient.Views.Common;
-using Xceed.Wpf.Toolkit;
 using EventViewModel = Prirerix.PCClient.ViewModels.TicketBooking.EventViewModel;
 using TicketTypeViewModel = Prirerix.PCClient.ViewModels.TicketBooking.TicketTypeViewModel;
 using TimeSlotDefinitionViewModel = Prirerix.PCClient.ViewModels.TicketBooking.TimeSlotDefinitionViewModel;
@@ -149,7 +134,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 _unlockedPromotionsTicketTypes = new Dictionary<string, HashSet<int>>();
                 BindSelectedTicketTypes();
             }
-            _localOrder = _localOrderBusinessLogic.CreateLocalOrder(_organizerIdOfLoginUser, _pointOfSaleId, _defaultCurrency, _stationId, PaymentTypeEnum.Cash);
+            _localOrder = _localOrderBusinessLogic.CreateLocalOrder(_organizerIdOfLoginUser, _pointOfSaleId, _defaultCurrency, _stationId, PaymentTypeEnum.POS);
             // Stored as the current order so that the same order can be found again later.
             _userSettingBusinessLogic.SetCurrentLocalOrderId(_localOrder.Id);
             MapLocalOrderToOrderViewModel();
@@ -159,7 +144,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 // Single-ticket booking sends the new order to the address view and clears the
                 // event and ticket type selection, so no old selection carries over.
                 var ticketTypes = _addedTicketsTicketTypes.Values.ToList();
-                _ticketBookingAddressView.BindAddresses(_localOrder, ticketTypes, _selectedLanguageId, addressId: null, isButtonNextActive: false, isButtonCancelActive: false, IsSingleTicketBooking);
+                _ticketBookingAddressView.BindAddresses(_localOrder, ticketTypes, _selectedLanguageId, null, false, false, IsSingleTicketBooking);
                 _ticketBookingViewModel.SelectedEvent = null;
                 _ticketBookingViewModel.SelectedTicketType = null;
                 _ticketBookingViewModel.TicketTypes = null;
@@ -235,7 +220,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 }
 
                 var events = _eventBusinessLogic
-                    .GetEvents(eventIds: _userSelectedEventIds.Distinct().ToList(), onlyNonExpired: true, onlyConfirmed: false, isDisplaySeatmapLocked: false, onlyUpcoming: false, orderByCondition: "Start DESC, End DESC")
+                    .GetEvents(eventIds: _userSelectedEventIds.Distinct().ToList(), includeEventInfo: true, orderBy: "Start DESC, End DESC")
                     .Values.ToList();
                 foreach (var e in events)
                 {
@@ -289,7 +274,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
             {
                 // Here only confirmed events are fetched, whereas the multi-event branch also
                 // includes unconfirmed ones.
-                var singleEvent = _eventBusinessLogic.GetEventById(eventId: _userSelectedEventIds.First(), onlyConfirmed: true, isDisplaySeatmapLocked: false, onlyUpcoming: false);
+                var singleEvent = _eventBusinessLogic.GetEventById(eventId: _userSelectedEventIds.First(), includeEventInfo: true);
                 var eventViewModel = new EventViewModel(singleEvent, _selectedLanguageId);
                 _ticketBookingViewModel.Events.Add(eventViewModel);
                 _ticketBookingViewModel.SelectedEvent = eventViewModel;
@@ -357,14 +342,13 @@ namespace Prirerix.PCClient.Views.TicketBooking
             {
                 return;
             }
-            var zones = _zoneBusinessLogic.GetZonesOfSeatMap(_ticketBookingViewModel.SelectedEvent.ZoneMapId.Value, onlyActive: false, isIncludeSeatsOfSeatsZone: true);
+            var zones = _zoneBusinessLogic.GetZonesOfSeatMap(_ticketBookingViewModel.SelectedEvent.ZoneMapId.Value, includeSeats: true, includeSeatMapShapeZone: true);
             _ticketBookingViewModel.Seatmap.Zones = new ObservableCollection<ZoneViewModel>();
             _ticketBookingViewModel.Seatmap.NonSeatMapTicketTypes = new ObservableCollection<NonSeatMapTicketTypeViewModel>();
             _ticketBookingViewModel.Seatmap.SelectedZone = null;
             _ticketBookingViewModel.Seatmap.SelectedZoneId = 0;
-            // A null zones result passes this check and would fail at the loop below. Only an
-            // empty result returns early.
-            if (zones != null && zones.Count == 0)
+            // A null or empty zones result returns early.
+            if (zones == null || zones.Count == 0)
             {
                 return;
             }
@@ -435,11 +419,11 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 var seats = _seatBusinessLogic.GetSeatsOfZone(zone.Id, _ticketBookingViewModel.SelectedEvent.Id);
                 if (seats == null || seats.Seats?.Count == 0)
                 {
-                    // This return leaves the whole loop, so zones after the first empty one get no
-                    // seats bound at all.
-                    return;
+                    // This continue skips only the zone without seats; later zones still get
+                    // their seats bound.
+                    continue;
                 }
-                // Min over Seats needs at least one seat. The guard above returns on an empty
+                // Min over Seats needs at least one seat. The guard above skips an empty
                 // list, but a null Seats list passes that check and would fail here.
                 int orginalMinX = seats.Seats.Min(s => s.CoordinateX);
                 int orginalMinY = seats.Seats.Min(s => s.CoordinateY);
@@ -469,11 +453,11 @@ namespace Prirerix.PCClient.Views.TicketBooking
                         ? _defaultSeatColor
                         : (SolidColorBrush)new BrushConverter().ConvertFromString(seatTicketType.ColorCode);
                     zone.Seats.Add(new SeatViewModel(
-                        seatApi: seat,
-                        parentZone: zone,
-                        ticketTypeColor: firstSeatTicketTypeColor,
-                        ticketTypeIds: seatTicketTypeIds,
-                        tooltiptext: toolTipText,
+                        seat: seat,
+                        selectedZone: zone,
+                        seatColor: firstSeatTicketTypeColor,
+                        seatTicketTypeIds: seatTicketTypeIds,
+                        tooltipText: toolTipText,
                         statusColor: statusColor));
                 }
                 if (zone.SeatMapShapesZone?.Count > 0)

@@ -27,8 +27,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
             if (_ticketBookingViewModel.Seatmap?.SelectedZone?.Seats == null || _ticketBookingViewModel.SelectedEvent == null)
                 return;
 
-            // This flag blocks re-entry while statuses are rewritten. AddTicketToOrder also sets
-            // it, so the seat map is not refreshed while an occupied seat is being locked.
+            // This flag blocks re-entry while statuses are rewritten.
             _isSeatStatusSyncing = true;
 
             // Get current seat occupancies from the API
@@ -48,7 +47,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     seat.StatusColor = GetSeatStatusColor(occupancy.SeatStatus);
                     // Only Available and OrganizerReserved seats can be booked. Every other
                     // status, including unknown ones, is treated as unavailable.
-                    seat.IsBookable = occupancy.SeatStatus == SeatStatusEnum.Available || occupancy.SeatStatus == SeatStatusEnum.OrganizerReserved;
+                    seat.IsBookable = occupancy.SeatStatus == SeatStatusEnum.Leer || occupancy.SeatStatus == SeatStatusEnum.ReserviertVeranstalter;
                     seat.UserSession = occupancy.UserSession;
 
                     // Update tooltip
@@ -99,7 +98,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
             if (seatIdsForceEmptySeats.Any())
             {
                 // Set the seats to reserved
-                var statusEnum = SeatStatusEnum.Reserved;
+                var statusEnum = SeatStatusEnum.Reserviert;
                 foreach (var seat in seats)
                 {
                     if (seatIdsForceEmptySeats.Contains(seat.Id))
@@ -124,27 +123,27 @@ namespace Prirerix.PCClient.Views.TicketBooking
             switch (setStatusEnum)
             {
                 //Seat status available
-                case SeatStatusEnum.Available:
+                case SeatStatusEnum.Leer:
                     seatStatusText = _resourceManager.GetString("Available");
                     break;
 
                 //Seat status sold
-                case SeatStatusEnum.Sold:
+                case SeatStatusEnum.Verkauft:
                     seatStatusText = _resourceManager.GetString("Sold");
                     break;
 
                 //Seat status reserved
-                case SeatStatusEnum.Reserved:
+                case SeatStatusEnum.Reserviert:
                     seatStatusText = _resourceManager.GetString("Reserved");
                     break;
 
                 //Seat status as table
-                case SeatStatusEnum.Table:
+                case SeatStatusEnum.Tische:
                     seatStatusText = _resourceManager.GetString("Table");
                     break;
 
                 //Seat status organizer reserved
-                case SeatStatusEnum.OrganizerReserved:
+                case SeatStatusEnum.ReserviertVeranstalter:
                     seatStatusText = _resourceManager.GetString("OrganizerReserved");
                     break;
 
@@ -163,27 +162,27 @@ namespace Prirerix.PCClient.Views.TicketBooking
             switch (setStatusEnum)
             {
                 //Seat status available
-                case SeatStatusEnum.Available:
+                case SeatStatusEnum.Leer:
                     statusColorValue = _availableSeatColor;
                     break;
 
                 //Seat status sold
-                case SeatStatusEnum.Sold:
+                case SeatStatusEnum.Verkauft:
                     statusColorValue = _unavailableSeatColor;
                     break;
 
                 //Seat status reserved
-                case SeatStatusEnum.Reserved:
+                case SeatStatusEnum.Reserviert:
                     statusColorValue = _unavailableSeatColor;
                     break;
 
                 //Seat status as table
-                case SeatStatusEnum.Table:
+                case SeatStatusEnum.Tische:
                     statusColorValue = _tableSeatColor;
                     break;
 
                 //Seat status organizer reserved
-                case SeatStatusEnum.OrganizerReserved:
+                case SeatStatusEnum.ReserviertVeranstalter:
                     statusColorValue = _reservedOrganizerSeatColor;
                     break;
 
@@ -195,68 +194,6 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     break;
             }
             return statusColorValue;
-        }
-
-        /// <summary>
-        /// Adds the ticket to order.
-        /// </summary>
-        /// <param name="selectedTicketTypeId">The selected ticket type identifier.</param>
-        /// <param name="zoneId">An optional zone identifier for ticket types that represent seats.</param>
-        /// <param name="seatId">An optional seat identifier that represents a seat.</param>
-        /// <param name="quantity">An optional quantity of tickets if available. Default: 1</param>
-        private async Task AddTicketToOrder(int selectedTicketTypeId, int? zoneId = null, int? seatId = null, int quantity = 1)
-        {
-            if (selectedTicketTypeId <= 0)
-            {
-                return;
-            }
-
-            _localOrder = CheckAndCreateShopBasketOrder();
-
-            List<LocalTicket>? localTickets = await _localOrderBusinessLogic.AddLocalTicketOrderToSaleAsync(selectedTicketTypeId, zoneId, seatId, quantity);
-
-            //Seat is occupied
-            Tuple<int?, int?> seat = new Tuple<int?, int?>(zoneId, seatId);
-            // Getting back more tickets than were requested means the seat was already occupied.
-            // The seat is then reserved for the organizer and locked before the order is shown.
-            if (localTickets != null && localTickets.Count() > quantity)
-            {
-                //Lock seat
-                _isSeatStatusSyncing = true;
-                try
-                {
-                    bool isSeatLocked = await _seatOccupancyBusinessLogic.SetReservedAsOrganizerSeatOccupanciesByEventId(_ticketBookingViewModel.SelectedEvent!.Id, seat);
-                    if (isSeatLocked)
-                    {
-                        // Zone and seat are dereferenced without a null check, so this path needs
-                        // both zoneId and seatId.
-                        LockSeat(seat.Item1!.Value, seat.Item2!.Value);
-                        _msgBox.ShowDialog(_resourceManager.GetString("OccupiedSeatAddedSuccess"));
-                    }
-                    else
-                    {
-                        _msgBox.ShowDialog(_resourceManager.GetString("CouldNotLockOccupiedSeat"));
-                        // The call passes an empty list: no seat releases run, but every local
-                        // ticket of the order is still handed to the delete call.
-                        await DeleteTicketFromOrder(new List<TicketViewModel>());
-                        return;
-                    }
-                }
-                finally
-                {
-                    _isSeatStatusSyncing = false;
-                }
-            }
-
-            if (localTickets != null && localTickets.Any() && _localOrderBusinessLogic.Validate(localTickets!))
-            {
-                SetTicketsSeatDetails();
-                MapLocalOrderToOrderViewModel();
-            }
-            else
-            {
-                _msgBox.ShowDialog(_resourceManager.GetString("CouldNotCreatePurchasedTicket"));
-            }
         }
 
         /// <summary>
@@ -299,81 +236,6 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     }
                 }
             }
-        }
-
-        private async Task DeleteTicketFromOrder(IList<TicketViewModel> deleteTicketViewModels)
-        {
-            if (_localOrder == null)
-            {
-                return;
-            }
-
-            // This holds every ticket id in the local order, not only the ones passed in.
-            var localTicketIds = _localOrder.LocalTickets.Select(lt => lt.Id).ToList();
-            var localTicketsToDelete = _localOrder.LocalTickets.Where(lt => deleteTicketViewModels.Any(dt => dt.Id == lt.Id)).ToList();
-
-            Task<bool> deleteTicketsTask = _localOrderBusinessLogic.DeleteTicketsFromOrderAsync(_localOrder, localTicketIds);
-            // Seat releases for the chosen tickets run at the same time as deletion of the whole
-            // order's tickets. The view model is remapped only if the deletion reports success,
-            // whatever the releases return.
-            Task[] tasksToDo = localTicketsToDelete.Select(async lt =>
-            {
-                var tt = await _ticketTypeBusinessLogic.GetTicketTypeFromLocalTicketAsync(lt);
-                if (tt?.IsSeat == true)
-                {
-                    Tuple<int, int?> releaseCoordinates = new Tuple<int, int?>(lt.ZoneId, lt.SeatId);
-                    //Release local used seat
-                    await _seatOccupancyBusinessLogic.SetUsedOccupancyStatusesToAvailable(releaseCoordinates);
-                }
-            }).Append(deleteTicketsTask).ToArray();
-
-            await Task.WhenAll(tasksToDo);
-
-            // Reading Result cannot block here because WhenAll has already awaited this task.
-            bool isDeleteSuccess = deleteTicketsTask.Result;
-
-            if (isDeleteSuccess)
-            {
-                MapLocalOrderToOrderViewModel();
-            }
-        }
-
-        /// <summary>
-        /// Changes the ticket type of a seat ticket.
-        /// </summary>
-        private async Task ChangeTicketTypeOfSeatTicket(TicketTypeViewModel selectedTicketType, TicketViewModel deleteTicketViewModel)
-        {
-            if (selectedTicketType == null)
-            {
-                return;
-            }
-
-            //Get Modelobject
-            var deleteLocalTickets = _localOrder?.LocalTickets.Where(lt => lt.Id == deleteTicketViewModel.Id);
-            LocalTicket? deleteLocalTicket = null;
-            if (deleteLocalTickets != null && deleteLocalTickets.Any())
-            {
-                deleteLocalTicket = deleteLocalTickets.First();
-            }
-
-            if (deleteLocalTicket != null)
-            {
-                // The old seat is released before the ticket type change is requested. If that
-                // change fails validation, the seat stays released and nothing is remapped.
-                Tuple<int, int?> releaseCoordinates = new Tuple<int, int?>(deleteLocalTicket.ZoneId, deleteLocalTicket.SeatId);
-
-                //Release local used seat
-                await _seatOccupancyBusinessLogic.SetUsedOccupancyStatusesToAvailable(releaseCoordinates);
-            }
-
-            List<Prirerix.PCClient.Models.LocalTicket>? addLocalTickets = await _localOrderBusinessLogic.ChangeTicketTypeOfSeatTicket(selectedTicketType, deleteTicketViewModel, _ticketBookingViewModel.Order.Id);
-
-            if (addLocalTickets != null && _localOrderBusinessLogic.Validate(addLocalTickets!))
-            {
-                SetTicketsSeatDetails();
-                MapLocalOrderToOrderViewModel();
-            }
-
         }
 
         private bool SetPaymentMethod(PaymentTypeEnum paymentTypeEnum)
@@ -462,8 +324,8 @@ namespace Prirerix.PCClient.Views.TicketBooking
             _ticketBookingViewModel.Order.PaymentMethod = (_localOrder!.PaymentMethodId) switch
             {
                 (int)PaymentTypeEnum.Invoice => _resourceManager.GetString("Invoice"),
-                (int)PaymentTypeEnum.Creditcard => _resourceManager.GetString("Creditcard"),
-                (int)PaymentTypeEnum.Cash => _resourceManager.GetString("Cash"),
+                (int)PaymentTypeEnum.CreditcardOnsite => _resourceManager.GetString("Creditcard"),
+                (int)PaymentTypeEnum.POS => _resourceManager.GetString("Cash"),
                 _ => "",
             };
             MapAdditionalFieldValuesToTicketType();

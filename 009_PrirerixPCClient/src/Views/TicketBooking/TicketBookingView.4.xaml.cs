@@ -1,34 +1,18 @@
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Business.Services;
-using Prirerix.Common.Model;
 using Prirerix.Common.Model.Interfaces;
 using Prirerix.Common.Utilities;
-using Prirerix.PCClient.Enumrations;
-using Prirerix.PCClient.Local.DataAccess.Entities;
 using System;
 using System.Linq;
 using System.Windows.Controls;
-using Prirerix.PCClient.BusinessLogic.Business;
-using Prirerix.PCClient.Local.DataAccess.Mappers;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.Utilities;
 using Newtonsoft.Json;
 using Serilog;
-using Prirerix.PCClient.Api.Interfaces;
 using Prirerix.PCClient.ViewModels.TicketBooking;
 using System.Collections.Generic;
 using Prirerix.PCClient.BusinessLogic;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
-using Prirerix.PCClient.Exceptions;
-using Prirerix.PCClient.Local.Business.Services;
-using Prirerix.PCClient.Print;
-using Prirerix.PCClient.VellaTro.ApiModels;
-using Prirerix.PCClient.Utilities.Http;
-using Prirerix.PCClient.Utilities.Logging;
-using Prirerix.PCClient.Utilities.Utilities;
 using Prirerix.PCClient.Views.Common;
-using Prirerix.PCClient.Views.TicketSeatChoosingView;
-using UserManager = Prirerix.PCClient.Utilities.UserManager;
 
 namespace Prirerix.PCClient.Views.TicketBooking;
 
@@ -74,7 +58,7 @@ public partial class TicketBookingView : UserControl
         }
 
         // A language id of zero or below falls back to English.
-        var language = _selectedLanguageId > 0 ? (LanguageEnum)_selectedLanguageId : LanguageEnum.EN;
+        var language = _selectedLanguageId > 0 ? (LanguageEnum)_selectedLanguageId : LanguageEnum.English;
         foreach (var localTicket in _localOrder.LocalTickets)
         {
             // Tickets whose type is not in the added-ticket-types map are skipped and count as
@@ -139,64 +123,64 @@ public partial class TicketBookingView : UserControl
                             case TicketFieldEnum.Email:
                                 notFilled = string.IsNullOrEmpty(localTicket.Email);
                                 break;
-                            case TicketFieldEnum.CustomValue1:
+                            case TicketFieldEnum.Option1:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option1);
                                 break;
-                            case TicketFieldEnum.CustomValue2:
+                            case TicketFieldEnum.Option2:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option2) && string.IsNullOrEmpty(localTicket.Option2);
                                 break;
-                            case TicketFieldEnum.CustomValue3:
+                            case TicketFieldEnum.Option3:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option3);
                                 break;
-                            case TicketFieldEnum.CustomValue4:
+                            case TicketFieldEnum.Option4:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option4);
                                 break;
-                            case TicketFieldEnum.CustomValue5:
+                            case TicketFieldEnum.Option5:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option5);
                                 break;
-                            case TicketFieldEnum.CustomValue6:
+                            case TicketFieldEnum.Option6:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option6);
                                 break;
-                            case TicketFieldEnum.CustomValue7:
+                            case TicketFieldEnum.Option7:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option7);
                                 break;
-                            case TicketFieldEnum.CustomValue8:
+                            case TicketFieldEnum.Option8:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option8);
                                 break;
-                            case TicketFieldEnum.CustomValue9:
+                            case TicketFieldEnum.Option9:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option9);
                                 break;
-                            case TicketFieldEnum.CustomValue10:
+                            case TicketFieldEnum.Option10:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option10);
                                 break;
-                            case TicketFieldEnum.CustomValue11:
+                            case TicketFieldEnum.Option11:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option11);
                                 break;
-                            case TicketFieldEnum.CustomValue12:
+                            case TicketFieldEnum.Option12:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option12);
                                 break;
-                            case TicketFieldEnum.CustomValue13:
+                            case TicketFieldEnum.Option13:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option13);
                                 break;
-                            case TicketFieldEnum.CustomValue14:
+                            case TicketFieldEnum.Option14:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option14);
                                 break;
-                            case TicketFieldEnum.CustomValue15:
+                            case TicketFieldEnum.Option15:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option15);
                                 break;
-                            case TicketFieldEnum.CustomValue16:
+                            case TicketFieldEnum.Option16:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option16);
                                 break;
-                            case TicketFieldEnum.CustomValue17:
+                            case TicketFieldEnum.Option17:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option17);
                                 break;
-                            case TicketFieldEnum.CustomValue18:
+                            case TicketFieldEnum.Option18:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option18);
                                 break;
-                            case TicketFieldEnum.CustomValue19:
+                            case TicketFieldEnum.Option19:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option19);
                                 break;
-                            case TicketFieldEnum.CustomValue20:
+                            case TicketFieldEnum.Option20:
                                 notFilled = string.IsNullOrEmpty(localTicket.Option20);
                                 break;
                             // An enum value not listed here skips the field. This continue moves
@@ -297,7 +281,7 @@ public partial class TicketBookingView : UserControl
     {
         // The payment method is stored before anything else. Returning on failure leaves seats and
         // the order untouched.
-        var setPaymentMethodSucceeded = SetPaymentMethod(PaymentTypeEnum.Cash);
+        var setPaymentMethodSucceeded = SetPaymentMethod(PaymentTypeEnum.POS);
         if (!setPaymentMethodSucceeded)
         {
             return;
@@ -355,7 +339,7 @@ public partial class TicketBookingView : UserControl
 
         // The method is already set to card before the terminal and price checks below. An early
         // return after this point leaves that method on the order.
-        var setPaymentMethodSucceeded = SetPaymentMethod(PaymentTypeEnum.Paytec);
+        var setPaymentMethodSucceeded = SetPaymentMethod(PaymentTypeEnum.CreditcardOnsite);
         if (!setPaymentMethodSucceeded)
         {
             return;

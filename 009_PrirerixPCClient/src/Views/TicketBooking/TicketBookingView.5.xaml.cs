@@ -1,4 +1,3 @@
-using RestSharp;
 using Serilog;
 using System;
 using System.Collections;
@@ -10,25 +9,14 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using Prirerix.Common.Business.Services.Interfaces;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Model;
 using Prirerix.PCClient.BusinessLogic;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
-using Prirerix.PCClient.BusinessLogic.SignalR;
-using Prirerix.PCClient.DataAccessLayer.DataAccessService;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Models.Extensions;
-using Prirerix.PCClient.Models.Interfaces;
-using Prirerix.PCClient.Utilities.Common;
-using Prirerix.PCClient.Utilities.Common.RestSharpService;
-using Prirerix.PCClient.Utilities.Common.ServiceExceptions;
 using Prirerix.PCClient.ViewModels.TicketBooking;
 using Prirerix.PCClient.Views.Common;
-using Prirerix.PCClient.Views.TicketBooking.Controls;
-using Prirerix.PCClient.Windows;
-using Prirerix.PCClient.Windows.Interfaces;
-using Printer = Prirerix.PCClient.Utilities.Common.Printer;
 
 namespace Prirerix.PCClient.Views.TicketBooking
 {
@@ -46,17 +34,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 var eventIds = ticketTypes.Values.Select(tt => tt.EventId).Distinct().ToList();
                 var events = _eventBusinessLogic.GetEvents(
                     eventIds: eventIds,
-                    eventName: null,
                     fromDate: null,
                     toDate: null,
-                    orderByAscending: "Start DESC, End DESC",
-                    take: int.MaxValue,
-                    skip: 0,
-                    includeEventInfo: true,
-                    includeEventImage: false,
-                    includeEventStartTimes: false,
-                    includeEventLanguage: false,
-                    includeEventLocation: false);
+                    orderBy: "Start DESC, End DESC",
+                    numberToTake: int.MaxValue,
+                    numberToSkip: 0,
+                    includeEventInfo: true);
                 var locationIds = events.Values.Where(e => e.LocationId != null).Select(e => e.LocationId.Value).Distinct().ToList();
                 var locations = _locationBusinessLogic.GetLocationsByIds(locationIds, true);
                 // Template 1 is used when there are no printer settings or no template is set.
@@ -68,7 +51,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     Models.TicketType? ticketType = ticketTypes.ContainsKey(ticket.TicketTypeId) ? ticketTypes[ticket.TicketTypeId] : null;
                     // A missing ticket type maps to key 0, so the lookup only finds an event if
                     // one is stored under id 0; otherwise ticketEvent is null.
-                    Event? ticketEvent = events.ContainsKey((int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)) ? events[(int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)] : null;
+                    Models.Event? ticketEvent = events.ContainsKey((int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)) ? events[(int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)] : null;
                     // Fallback language used by MostRecentByLanguage when the selected id is zero
                     // or negative; the first argument still passes the raw _selectedLanguageId.
                     var langEnum = (LanguageEnum)(_selectedLanguageId > 0 ? _selectedLanguageId : 3);
@@ -163,7 +146,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                         },
                         {
                             "@originalPrice",
-                            Math.Round(ticket.Price ?? (ticket.Vat == null ? 0 : 0 - (decimal)ticket.Vat), 2)
+                            Math.Round((ticket.Price ?? 0) - (ticket.Vat ?? 0), 2)
                                 .ToString("0.00")
                         },
                         {

@@ -13,20 +13,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Prirerix.Common.Business.Services;
-using Prirerix.Common.Business.Services.CommonCultureService;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Model.Interfaces;
 using Prirerix.Common.Model.Interfaces.Extensions;
-using Prirerix.Common.Utilities.CommonLanguageService;
-using Prirerix.Common.Utilities.CommonOrderService;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Helpers;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.ViewModels.Print;
 using Prirerix.PCClient.ViewModels.TicketBooking;
 using Prirerix.PCClient.Views.Common;
-using Prirerix.PCClient.Views.Print;
-using EnumExtensions = Prirerix.PCClient.Helpers.EnumExtensions;
 
 namespace Prirerix.PCClient.Views.TicketBooking;
 
@@ -36,7 +31,7 @@ public partial class TicketBookingView : UserControl
     {
         try
         {
-            var orderPrice = _localOrder.TotalAmount;
+            var orderPrice = ((IOrder)_localOrder).TotalAmount;
             // The fee total adds the optional surcharges to the delivery/payment fee, and any
             // missing surcharge counts as zero.
             var totalFee = _localOrder.DeliverPaymentFee + (_localOrder.TotalInsuranceAmount ?? 0) + (_localOrder.TotalPosCharge ?? 0) + (_localOrder.ClimatePartnerAmountWithoutVat ?? 0) + (_localOrder.ClimatePartnerVat ?? 0);
@@ -123,7 +118,7 @@ public partial class TicketBookingView : UserControl
                 // lookup always has a language to try.
                 var languageId = _selectedLanguageId > 0
                     ? (LanguageEnum)_selectedLanguageId
-                    : LanguageEnum.De;
+                    : LanguageEnum.German;
 
                 var ticketTypeInfo = ticketType?.TicketTypeInfos?.Any() == true
                     ? CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)_selectedLanguageId, ticketType.TicketTypeInfos, tti => tti.Id, languageId)

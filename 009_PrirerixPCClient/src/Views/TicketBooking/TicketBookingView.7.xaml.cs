@@ -10,26 +10,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Threading;
-using Prirerix.Common.Configuration.Enumerations;
 using Prirerix.Common.Enumerations;
-using Prirerix.Common.Extensions;
 using Prirerix.Common.Model.Interfaces;
-using Prirerix.Common.Services.EventArgs.Payment;
 using Prirerix.Common.VellaTro;
-using Prirerix.Common.VellaTro.REST;
 using Prirerix.Common.Utilities;
-using Prirerix.Common.Utilities.Devices;
-using Prirerix.Common.Utilities.MappingExtensions;
-using Prirerix.PCClient.Controls;
-using Prirerix.PCClient.Controls.Extensions;
 using Prirerix.PCClient.Helpers;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.Models.Interfaces;
 using Prirerix.PCClient.ViewModels;
-using Prirerix.PCClient.ViewModels.Admin;
 using Prirerix.PCClient.ViewModels.TicketBooking;
-using Prirerix.PCClient.Views.Interfaces;
-using Prirerix.PCClient.Views.Payment;
 using Prirerix.PCClient.Views.PCClientEventArgs;
 
 namespace Prirerix.PCClient.Views.TicketBooking;
@@ -261,30 +249,6 @@ public partial class TicketBookingView : UserControl
         ShowAddressEditView(ticketId, false, false);
     }
 
-    private async void BtnDeleteTicket_Click(object sender, RoutedEventArgs e)
-    {
-        var ticketViewModel = (sender as Button)?.DataContext as TicketViewModel;
-        Ticket? ticket = _ticketBookingViewModel.Order.Tickets?.FirstOrDefault(s => s.Id == ticketViewModel?.Id);
-
-        if (ticket is null || _ticketBookingViewModel.Order.Tickets is null)
-            return;
-
-        // Result blocks the UI thread until the additional fields are loaded.
-        if (_ticketBookingAdditionalFieldBusinessLogic.GetTicketBookingAdditionalFieldsCustomerAsync(ticket.Id).Result.Count == 0)
-        {
-            await DeleteTicketFromOrder(_ticketBookingViewModel.Order.Tickets, ticket);
-            return;
-        }
-
-        // Any additional field values are deleted before the ticket itself is removed.
-        await Task.Run(() =>
-        {
-            _ticketBookingAdditionalFieldBusinessLogic.DeleteTicketBookingAdditionalFields(ticket.Id);
-        });
-
-        await DeleteTicketFromOrder(_ticketBookingViewModel.Order.Tickets, ticket);
-    }
-
     private void BtnAddCustomerDetails_Click(object sender, RoutedEventArgs e)
     {
         ShowAddressEditView(null, false, false);
@@ -435,14 +399,14 @@ public partial class TicketBookingView : UserControl
             return;
 
         // Card payment needs a server-side shop basket order for this OrderId.
-        if(!_localOrderBusinessLogic.IsExistShopBasketOrder((long)_localOrder.OrderId))
+        if(!_localOrderBusinessLogic.IsExistShopBasketOrder(_localOrder.OrderId.Value))
             return;
 
         if (_paytecPairDetails != null)
         {
             if (_localOrder?.OrderId != null)
             {
-                CreditCardPaymentProcess();
+                PayWithPayTec(sender, null);
             }
         }
         else
@@ -456,236 +420,6 @@ public partial class TicketBookingView : UserControl
     #endregion
 
     #region BadgePrintConfirmationPopup
-
-    private async void CreditCardPaymentProcess()
-    {
-        var paymentLogs = new List<PaymentLog>();
-        try
-        {
-            if (_localOrder == null)
-                return;
-
-            if (_localOrder.OrderId == null)
-                return;
-
-            if (_paytecPairDetails is null)
-                return;
-
-            var tickets = GetOrderTickets();
-            if (tickets == null || tickets.Count == 0)
-            {
-                _pcClientWindow?.ShowTopBar();
-                
-                _msgBox.ShowDialog(_resourceManager.GetString("InvalidDetailsTouchPayProcessFailed"));
-                return;
-            }
-            // A fresh access token is obtained for each payment run and stored on the pairing
-            // details.
-            var login = await _paytecApiHelper.CreateToken(_paytecPairDetails);
-            if (login.IsSuccess && !string.IsNullOrWhiteSpace(login.AccessToken))
-            {
-                _paytecPairDetails.AccessToken = login.AccessToken;
-
-                _informationPopup.ShowDialog(this.FindResource("PaymentProcessingPlzWait").ToString(), false);
-                // The progress callback can run off the UI thread, so popup updates are marshalled
-                // through Dispatcher.Invoke.
-                var result = await _paytecApiHelper.CreditCardPaymentProcess(_paytecPairDetails, _localOrder.OrderId.Value, (send, completed, count, success, failed, failureMessages, error) =>
-                {
-                    Dispatcher.Invoke(() =>
-                    {
-                        switch (send)
-                        {
-                            case PaymentSend.Prepare:
-                                _informationPopup.ShowMessage(
-                                    this.FindResource("PaymentWriteLogs").ToString() + "...");
-                                break;
-                            case PaymentSend.Sent:
-                                _informationPopup.ShowMessage(string.Format(
-                                    this.FindResource("PaymentSendboxMessage").ToString(), completed, count, success,
-                                    failed));
-                                break;
-                        }
-                    });
-                });
-                var logs = result.PaymentLogs;
-                paymentLogs = logs;
-
-                _informationPopup.CloseDialog();
-
-                if (result.IsSuccess)
-                {
-                    var totalPayment = tickets.Sum(t => t.Price);
-                    // The terminal is only called for a positive total. A zero total never reaches
-                    // ConfirmOrder on this path.
-                    if (totalPayment > 0)
-                    {
-                        using HttpClient client = new HttpClient();
-                        client.BaseAddress = new Uri("http://localhost:5005/api/v1/pcclient/");
-
-                        var myDictionary = new Dictionary<string, string>();
-                        // The expected price is sent formatted with two decimals, e.g. 12.5
-                        // becomes "12.50".
-                        myDictionary.Add("expectedPrice", totalPayment?.ToString("N2"));
-                        myDictionary.Add("connectionType", TerminalConnectionType.Usb.ToString());
-                        if (!string.IsNullOrWhiteSpace(_pcClientVersion))
-                            myDictionary.Add("pcClientVersion", _pcClientVersion);
-                        var content = new FormUrlEncodedContent(myDictionary);
-                        HttpResponseMessage response = await client.PostAsync("touchpay", content);
-                        var terminalResult = await response.Content.ReadAsStringAsync();
-
-                        if (string.IsNullOrEmpty(terminalResult))
-                        {
-                            _msgBox.ShowDialog(_resourceManager.GetString("TouchPayTerminalOffline"));
-                            return;
-                        }
-
-                        // The terminal reply is read dynamically. A missing member throws, and the
-                        // catch below reports that as the terminal being offline.
-                        var terminalPayment = JsonSerializer<dynamic>.Deserialize(terminalResult);
-
-                        if (terminalPayment == null)
-                        {
-                            _msgBox.ShowDialog(_resourceManager.GetString("TouchPayTerminalOffline"));
-                            return;
-                        }
-
-                        try
-                        {
-                            if (terminalPayment.transaction.status.Value == "failed")
-                            {
-                                var messageKeys = new List<string>();
-                                // Only the first diagnostic entry is checked. Abort codes are only
-                                // looked at when it does not show a failure.
-                                if (terminalPayment.diagnostics != null &&
-                                    terminalPayment.diagnostics.Count > 0 &&
-                                    terminalPayment.diagnostics[0].name == "hardware" &&
-                                    terminalPayment.diagnostics[0].state == "failed")
-                                {
-                                    messageKeys.Add("TouchPayTerminalHardware");
-                                }
-                                else if (terminalPayment.diagnostics != null &&
-                                    terminalPayment.diagnostics.Count > 0 &&
-                                    terminalPayment.diagnostics[0].name == "Emper" &&
-                                    terminalPayment.diagnostics[0].state == "failed")
-                                {
-                                    messageKeys.Add("TouchPayTerminalServer");
-                                }
-                                else if (terminalPayment.transaction.abortCode.Value == "CLIENT_ABORTED")
-                                {
-                                    messageKeys.Add("PaymentCancelledByUser");
-                                }
-                                else if (terminalPayment.transaction.abortCode.Value == "CLIENT_FIRST")
-                                {
-                                    messageKeys.Add("IssueWithCertificates");
-                                }
-                                else if (terminalPayment.transaction.abortCode.Value == "Wrong_card")
-                                {
-                                    messageKeys.Add("PaymentChangeCard");
-                                }
-                                else if (terminalPayment.transaction.abortCode.Value == "Address_Verification_Failed")
-                                {
-                                    messageKeys.Add("AVSFailed");
-                                }
-                                else
-                                {
-                                    messageKeys.Add("TouchPayTerminalUnknowErrorMessage");
-                                }
-                                // Failure messages from the terminal are also used as resource
-                                // keys.
-                                if (terminalPayment.failureMessages != null)
-                                    foreach (var failureMessage in terminalPayment.failureMessages)
-                                    {
-                                        messageKeys.Add(failureMessage.Value as string);
-                                    }
-
-                                if (messageKeys.Count > 0)
-                                {
-                                    var messages = messageKeys.Select(m => _resourceManager.GetString(m));
-
-                                    _msgBox.ShowDialog(
-                                        $"{_resourceManager.GetString("TouchPayProcessFailed")}{Environment.NewLine}{string.Join($"{Environment.NewLine}", messages)}");
-                                    return;
-                                }
-                            }
-                            else
-                            {
-                                // The authorization code and transaction id are stored before the
-                                // order is confirmed.
-                                await Task.Run(() =>
-                                {
-                                    _localOrderBusinessLogic.SaveTouchPayData(
-                                           _localOrder.OrderId.Value,
-                                        (terminalPayment.transaction.authorization.code).Value,
-                                           (terminalPayment.transaction.id).Value.ToString()
-                                    );
-                                });
-
-                                ConfirmOrder();
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            _msgBox.ShowDialog(_resourceManager.GetString("TouchPayTerminalOffline"));
-                            return;
-                        }
-
-
-                    }
-                }
-                else
-                {
-                    // After a failed payment run, its logs go to SendBox. If that send fails they
-                    // are kept locally.
-                    if (paymentLogs is { Count: > 0 })
-                    {
-                        var sendboxService = new SendBoxApiService(_deviceHelper);
-                        var isSuccess =
-                            await sendboxService.ProcessPaymentLogs(paymentLogs);
-
-                        if (!isSuccess)
-                        {
-                            await Task.Run(() =>
-                            {
-                                _localLogsBusinessLogic.SavePaymentLogs(paymentLogs);
-                            });
-                        }
-
-                        // Only log messages whose HTTP status is below 400 or 500 and above are
-                        // shown. 4xx responses are left out.
-                        var paymentSendboxFailureMessages = paymentLogs.Where(s =>!string.IsNullOrWhiteSpace(s.HttpResponseMessage) &&
-                                                                           (s.HttpResponseCode is < 400 or >= 500));
-                        if (paymentSendboxFailureMessages.Any())
-                        {
-                            var messages = paymentSendboxFailureMessages.Select(m => m.HttpResponseMessage);
-                            _msgBox.ShowDialog($"{_resourceManager.GetString("SendBoxMessage")}{Environment.NewLine}{string.Join($"{Environment.NewLine}", messages)}");
-                        }
-                    }
-                }
-            }
-            else
-            {
-                _msgBox.ShowDialog(_resourceManager.GetString("TouchPayProcessFailed"));
-            }
-        }
-        catch (Exception ex)
-        {
-            // Any logs collected before the exception are still sent or saved.
-            if (paymentLogs is { Count: > 0 })
-            {
-                var sendboxService = new SendBoxApiService(_deviceHelper);
-                var isSuccess =
-                    await sendboxService.ProcessPaymentLogs(paymentLogs);
-
-                if (!isSuccess)
-                {
-                    await Task.Run(() =>
-                    {
-                        _localLogsBusinessLogic.SavePaymentLogs(paymentLogs);
-                    });
-                }
-            }
-        }
-    }
 
     private void Payment_CancelButtonClick(object sender, EventArgs e)
     {
@@ -767,7 +501,7 @@ public partial class TicketBookingView : UserControl
     private async void ClearTicketsPopupUp_OkButtonClick(object sender, EventArgs e)
     {
         // Confirming this popup removes all tickets from the order.
-        await DeleteTicketFromOrder(_ticketBookingViewModel.Order.Tickets);
+        await TicketItemRemovedFunc(_ticketBookingViewModel.Order.Tickets);
     }
 
     #endregion
@@ -799,7 +533,7 @@ public partial class TicketBookingView : UserControl
 
     private async void CmbSingleTicketTicketTypes_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        await MapLocalTickets();
+        SetSingleTicketModeDetails();
     }
 
     private async void BtnSingleTicketCash_Click(object sender, RoutedEventArgs e)
@@ -881,76 +615,6 @@ public partial class TicketBookingView : UserControl
 
         _ticketBookingViewModel.AppliedPromoCodes.Clear();
         MapLocalOrderToOrderViewModel();
-    }
-
-    /// <summary>
-    /// Ticket seat clicked
-    /// </summary>
-    /// <param name="sender"></param>
-    /// <param name="e"></param>
-    private async void BtnSeat_Click(object sender, RoutedEventArgs e)
-    {
-        var seatViewModel = (sender as SVGSeat)?.DataContext as SeatViewModel;
-        // Seats that are unset, already on a ticket, sold out or reserved ignore the click.
-        if (seatViewModel == null || seatViewModel.Id == 0 || seatViewModel.ZoneId == 0 ||
-            _ticketBookingViewModel.Tickets.Any(t => t.SeatId == seatViewModel.Id) ||
-            seatViewModel.IsSoldOut || seatViewModel.IsReservedSeat)
-            return;
-
-        var ticketViewModel = new TicketViewModel
-        {
-            Seat = seatViewModel,
-            SeatId = seatViewModel.Id,
-            BarcodeType = _ticketBookingViewModel.SelectedEvent.BarcodeType
-        };
-
-        // The ticket type comes from the zone mapping of the seat, when there is one.
-        var ticketTypeSeatZone = _ticketBookingViewModel.TicketTypeSeatZones?.FirstOrDefault(s => s.SeatMapZoneId == seatViewModel.ZoneId);
-        if (ticketTypeSeatZone != null)
-        {
-            var ticketType = _ticketBookingViewModel?.TicketTypes?.FirstOrDefault(s => s.Id == ticketTypeSeatZone.TicketTypeId);
-            if (ticketType != null)
-            {
-                ticketViewModel.TicketTypeId = ticketType.Id;
-                ticketViewModel.TicketType = ticketType;
-            }
-        }
-
-        // Check for invidual capacity and triggerr the payment process individually.
-        if (_ticketBookingViewModel.Tickets.Count > 0 &&
-            _ticketBookingViewModel.TicketIndividualCapacity
-            && _ticketBookingViewModel.SelectedEvent.IndividualCapacityBookingTriggerPayment)
-        {
-            // Remove the selected ticket, so that it will not be applied for payment
-            _ticketBookingViewModel.Tickets.RemoveAt(_ticketBookingViewModel.Tickets.Count - 1);
-
-            // Calculate the total of the seat price
-            var total = _ticketBookingViewModel.Tickets.Sum(s => s.Price);
-
-            // Local tickets are created first. Only if that works is the individual capacity
-            // payment started, and the clicked seat is not added.
-            var isSuccess = CreateLocalTickets();
-            if (isSuccess)
-            {
-                await TriggerTicketIndividualCapacityBooking(total);
-                return;
-            }
-        }
-
-        _ticketBookingViewModel.Tickets.Add(ticketViewModel);
-        _ticketBookingViewModel.NumberOfTickets = _ticketBookingViewModel.Tickets.Count;
-        UpdateSeatZoneTicketTypeCounts();
-        SetSeatmapWidthAndHeight();
-    }
-
-    /// <summary>
-    /// Seatbooking Tickettype select.
-    /// </summary>
-    /// <param name="sender"></param>
-    /// <param name="e"></param>
-    private async void CmbSeatTicketTypes_SelectionChanged(object sender, SelectionChangedEventArgs e)
-    {
-        await MapSeatMapSeatsToTickets();
     }
     #endregion
 

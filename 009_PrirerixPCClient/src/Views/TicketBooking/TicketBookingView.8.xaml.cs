@@ -8,22 +8,11 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using Newtonsoft.Json;
-using Prirerix.Common.ApiModels.SeatmapEngine;
-using Prirerix.Common.ApiModels.VellaTro;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Utilities;
-using Prirerix.PCClient.Extensions;
-using Prirerix.PCClient.Logging;
-using Prirerix.PCClient.Managers;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.VellaTroClient;
 using Prirerix.PCClient.ViewModels.TicketBooking;
-using Prirerix.PCClient.Views.CashCounter;
-using Prirerix.PCClient.Views.CashCounter.Popups;
 using Prirerix.PCClient.Views.PCClientEventArgs;
-using Prirerix.PCClient.Views.Popups;
-using Prirerix.PCClient.Views.Popups.ConfirmationPopup;
-using Prirerix.PCClient.Views.TicketBooking.Popups.MultipleTicketsPopup;
 
 namespace Prirerix.PCClient.Views.TicketBooking
 {
@@ -72,10 +61,11 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 return;
 
             var ticketTypeId = Convert.ToInt32(cmbNumberOfTickets.Tag);
-            // SelectedValue is the requested total for that type, not an increment.
-            var numberOfTickets = Convert.ToInt32(cmbNumberOfTickets.SelectedValue);
+            // SelectedValue is the requested total for that type, so only the difference to the
+            // tickets of that type already in the order is added.
+            var numberOfTickets = Convert.ToInt32(cmbNumberOfTickets.SelectedValue) - (_localOrder?.LocalTickets?.Count(lt => lt.TicketTypeId == ticketTypeId) ?? 0);
 
-            var pendingChanges = await AddTicketToOrder(ticketTypeId, null, null, numberOfTickets);
+            await AddTicketToOrder(ticketTypeId, null, null, numberOfTickets);
         }
 
         private void DgTimeSlotSelection_SelectedCellsChanged(object sender, SelectedCellsChangedEventArgs e)
@@ -96,7 +86,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 // The id is kept for the confirmation popup. The slot is only selected once staff
                 // confirm, so SelectedTimeSlot stays unchanged here.
                 _selectedPastTimeSlotDefinitionId = timeSlot.Id;
-                _pastTimeSlotConfirmationPopupUp.ShowConfirmation(_resourceManager.GetString("PastTimeSlotHeader"), _resourceManager.GetString("PastTimeSlotMessage"));
+                _pastTimeSlotConfirmationPopupUp.ShowConfirmation(_resourceManager.GetString("PastTimeSlotHeader"), string.Format(_resourceManager.GetString("PastTimeSlotMessage"), timeSlot.TimeSlotString));
             }
             else
             {

@@ -8,16 +8,12 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Xml.Linq;
 using Prirerix.Common.ApiModels.SeatMap;
-using Prirerix.Common.ApiModels.Search;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Enumerations.Extensions;
 using Prirerix.Common.Model.Interfaces;
 using Prirerix.PCClient.Helpers;
-using Prirerix.PCClient.Managers.TicketBooking;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.ViewModels.Shared;
 using Prirerix.PCClient.ViewModels.TicketBooking;
-using Prirerix.PCClient.WindowControls;
 using Path = System.IO.Path;
 
 namespace Prirerix.PCClient.Views.TicketBooking
@@ -33,7 +29,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
         {
             // OrderId.Value throws if the order has not been saved yet; the order id also keys the
             // abort call.
-            return _paytecApiHelper.SendPayment(_paytecPairDetails.AccessToken, ((IOrder)_localOrder).TotalAmount, _localOrder.Currency.ToCurrencyEnum(), _localOrder.OrderId.Value);
+            return _paytecApiHelper.SendPayment(_paytecPairDetails.AccessToken, ((IOrder)_localOrder).TotalAmount, CurrencyEnumExtension.ToCurrencyEnum(_localOrder.Currency), _localOrder.OrderId.Value);
         }
 
         private Task<bool> AbortPaytecPayment()
@@ -128,12 +124,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     if (_localOrder?.PaymentMethodId == (int)PaymentTypeEnum.OnlinePayment && _pcClientSettings.IsPaymentByInvoiceActive != true && _pcClientSettings.IsPaymentByCreditcardActive == true && _localOrder.OrderId > 0)
                     {
                         // Default to credit card if invoice payment is not active
-                        SetPaymentMethod(PaymentTypeEnum.OnlinePaymentPC);
+                        SetPaymentMethod(PaymentTypeEnum.CreditcardOnsite);
                     }
                     else if (_localOrder?.PaymentMethodId == (int)PaymentTypeEnum.OnlinePayment && _pcClientSettings.IsPaymentByInvoiceActive != true && _pcClientSettings.IsPaymentByCashActive == true)
                     {
                         // Default to cash if invoice payment is not active
-                        SetPaymentMethod(PaymentTypeEnum.CashOnSite);
+                        SetPaymentMethod(PaymentTypeEnum.POS);
                     }
                     else
                     {
@@ -175,7 +171,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                             // Marking the seat locked and not bookable keeps it from being chosen
                             // again until the ticket is removed.
                             seat.IsBookable = false;
-                            seat.SeatStatus = (int)SeatStatusEnum.Locked;
+                            seat.SeatStatus = (int)SeatStatusEnum.Belegt;
                             seat.SeatColor = _selectedSeatColor;
                             seat.StatusColor = _selectedSeatColor;
                         }
@@ -202,7 +198,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 return;
             }
 
-            await DeleteTicketFromOrder(new List<TicketViewModel> { deleteTicketViewModel });
+            await TicketItemRemovedFunc(new List<TicketViewModel> { deleteTicketViewModel });
 
             // Seat bookkeeping applies only to zone-mapped events, matching how seats were
             // recorded when added.

@@ -18,20 +18,15 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using System.Windows.Xps.Packaging;
 using Newtonsoft.Json;
-using QRCoder;
-using Svg.Skia;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.VellaTro;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Helpers;
 using Prirerix.PCClient.Models;
-using Prirerix.PCClient.Properties;
 using Prirerix.PCClient.Resources.TicketBooking;
 using Prirerix.PCClient.ViewModels.TicketBooking;
 using Prirerix.PCClient.Views.Common;
 using Prirerix.PCClient.Views.PCClientEventArgs;
-using Xceed.Wpf.Toolkit;
-using Xceed.Wpf.Toolkit.Primitives;
 using Image = System.Windows.Controls.Image;
 using PrinterSettings = Prirerix.PCClient.Models.PrinterSettings;
 
@@ -103,13 +98,14 @@ namespace Prirerix.PCClient.Views.TicketBooking
         private readonly string _templateImagePath;
         private readonly string _prirerixVatNumber;
         private readonly string _paytecBaseUrl;
-        private Timer _updateSeatStatusesTimer;
+        private System.Timers.Timer _updateSeatStatusesTimer;
         private bool _isSeatStatusSyncing;
         private DispatcherTimer _ticketTypeDoubleClickTimer;
         private bool _isTicketTypeDoubleClick;
         private int _selectedTicketTypeIdToAddTicket;
         private PaytecApiHelper _paytecApiHelper;
         private PaytecPairResponse _paytecPairDetails;
+        private LocalOrder _localOrder;
         public bool IsSingleTicketBooking { get; set; }
 
         private double _scale = 1d;

@@ -28,5 +28,25 @@ namespace Prirerix.PCClient.ViewModels.Extensions.Cashier
             cashierTransactionViewModel.SequenceNumber = cashierTransaction.SequenceNumber;
             
         }
+
+        /// <summary>
+        /// Reverse of MapCashierTransaction; a CashOut of -1 ("not yet set") is stored as null.
+        /// Id, LoginUserId and LoginUserName stay as they are on the entity.
+        /// </summary>
+        public static void MapCashierTransactionViewModel(this CashierTransaction cashierTransaction, CashierTransactionViewModel cashierTransactionViewModel)
+        {
+            cashierTransaction.CashierTransactionId = cashierTransactionViewModel.CashierTransactionId;
+            cashierTransaction.Status = cashierTransactionViewModel.Status;
+            cashierTransaction.CashIn = cashierTransactionViewModel.CashIn;
+            cashierTransaction.CashOut = cashierTransactionViewModel.CashOut < 0 ? null : cashierTransactionViewModel.CashOut;
+            cashierTransaction.CashBalance = cashierTransactionViewModel.CashBalance;
+            cashierTransaction.TotalVouchersAmount = cashierTransactionViewModel.TotalVouchersAmount;
+            cashierTransaction.StartDate = cashierTransactionViewModel.StartDate ?? cashierTransaction.StartDate;
+            cashierTransaction.EndDate = cashierTransactionViewModel.EndDate;
+            cashierTransaction.Name = cashierTransactionViewModel.Name;
+            cashierTransaction.StationId = cashierTransactionViewModel.StationId;
+            cashierTransaction.OrganizerId = cashierTransactionViewModel.OrganizerId;
+            cashierTransaction.SequenceNumber = cashierTransactionViewModel.SequenceNumber;
+        }
     }
 }

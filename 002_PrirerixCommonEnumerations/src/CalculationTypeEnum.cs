@@ -1,0 +1,7 @@
+namespace Prirerix.Common.Enumerations
+{
+    public enum CalculationTypeEnum
+    {
+        TicketType = 1
+    }
+}

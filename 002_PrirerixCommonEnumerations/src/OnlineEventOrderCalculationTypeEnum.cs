@@ -1,0 +1,7 @@
+namespace Prirerix.Common.Enumerations
+{
+    public enum OnlineEventOrderCalculationTypeEnum
+    {
+        Normal = 1
+    }
+}

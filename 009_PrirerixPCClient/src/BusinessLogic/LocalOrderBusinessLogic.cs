@@ -1,0 +1,465 @@
+using Prirerix.Common.ApiModels.Order;
+using Prirerix.Common.ApiModels.ShopBasket;
+using Prirerix.Common.Enumerations;
+using Prirerix.Common.VellaTro;
+using Prirerix.PCClient.ApiModelExtensions;
+using Prirerix.PCClient.BusinessLogic.Interfaces;
+using Prirerix.PCClient.Models;
+using Prirerix.PCClient.Repositories.Interfaces;
+
+namespace Prirerix.PCClient.BusinessLogic
+{
+    /// <summary>
+    /// Orders sold at this client. An order with an OrderId is kept in step with its shop basket
+    /// order on the online service; an order made offline has none, is stored here and uploaded
+    /// once completed (HasToBeSynchronized).
+    /// </summary>
+    public class LocalOrderBusinessLogic : ILocalOrderBusinessLogic
+    {
+        private readonly VellaTro _vellaTro;
+
+        private readonly ILocalOrderRepository _localOrderRepository;
+        private readonly ILocalTicketRepository _localTicketRepository;
+        private readonly ITicketTypeRepository _ticketTypeRepository;
+        private readonly IPromotionCodeRepository _promotionCodeRepository;
+        private readonly IPromotionRepository _promotionRepository;
+
+        public LocalOrderBusinessLogic(VellaTro vellaTro,
+                                       ILocalOrderRepository localOrderRepository,
+                                       ILocalTicketRepository localTicketRepository,
+                                       ITicketTypeRepository ticketTypeRepository,
+                                       IPromotionCodeRepository promotionCodeRepository,
+                                       IPromotionRepository promotionRepository)
+        {
+            _vellaTro = vellaTro;
+            _localOrderRepository = localOrderRepository;
+            _localTicketRepository = localTicketRepository;
+            _ticketTypeRepository = ticketTypeRepository;
+            _promotionCodeRepository = promotionCodeRepository;
+            _promotionRepository = promotionRepository;
+        }
+
+        public LocalOrder CreateLocalOrder(int organizerId, int pointOfSaleId, string currency, string stationId, PaymentTypeEnum paymentType)
+        {
+            var localOrder = new LocalOrder
+            {
+                OrganizerId = organizerId,
+                PointOfSaleId = pointOfSaleId,
+                Currency = currency,
+                Abbreviation = stationId,
+                PaymentMethodId = (int)paymentType,
+                DateCreated = DateTime.Now,
+                DateModified = DateTime.Now,
+                LocalTickets = new List<LocalTicket>()
+            };
+
+            // Online the sale runs on a shop basket order of the service; when it cannot be
+            // created the order stays an offline one.
+            if (_vellaTro.HasConnectionToApi)
+            {
+                var result = Task.Run(() => _vellaTro.CreateShopBasketOrder(pointOfSaleId, currency: currency, abbreviation: stationId, paymentType: paymentType)).Result;
+                if (result.Item2 != null)
+                    MapShopBasketOrder(localOrder, result.Item2);
+            }
+
+            _localOrderRepository.InsertLocalOrder(localOrder);
+            _localOrderRepository.Commit();
+            return localOrder;
+        }
+
+        public bool IsExistShopBasketOrder(int shopBasketOrderId)
+        {
+            return Task.Run(() => _vellaTro.GetShopBasketOrder(shopBasketOrderId)).Result != null;
+        }
+
+        public void CheckOrderConfirmStatus(LocalOrder localOrder)
+        {
+            if (!localOrder.OrderId.HasValue || !_vellaTro.HasConnectionToApi)
+                return;
+
+            var shopBasketOrder = Task.Run(() => _vellaTro.GetShopBasketOrder(localOrder.OrderId.Value)).Result;
+            if (shopBasketOrder != null)
+                SaveShopBasketOrder(localOrder, shopBasketOrder);
+        }
+
+        public void AddTicketsToLocalOrder(LocalOrder localOrder, List<Tuple<int, int?, int?, int, string, TimeSpan?, TimeSpan?>> ticketsToAdd)
+        {
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return;
+
+                // The promotion code is not sent per ticket: the service prices the tickets with
+                // the code applied to the order. Time slots are for today.
+                var request = new AddTicketsToOrderApiModel
+                {
+                    TicketsToAdd = ticketsToAdd.Select(t => new TicketToAddToShopBasketOrderApiModel
+                    {
+                        TicketTypeId = t.Item1,
+                        ZoneId = t.Item2,
+                        SeatId = t.Item3,
+                        Quantity = t.Item4,
+                        TimOfEntryFrom = t.Item6.HasValue ? DateTime.Today.Add(t.Item6.Value) : null,
+                        TimOfEntryTo = t.Item7.HasValue ? DateTime.Today.Add(t.Item7.Value) : null
+                    }).ToList()
+                };
+                var shopBasketOrder = Task.Run(() => _vellaTro.AddTicketsToOrder(localOrder.OrderId.Value, request)).Result;
+                if (shopBasketOrder != null)
+                    SaveShopBasketOrder(localOrder, shopBasketOrder);
+                return;
+            }
+
+            // Offline the tickets are priced from the stored ticket types; a seat cannot be held
+            // without the service.
+            var ticketTypes = _ticketTypeRepository.GetTicketTypesByIds(ticketsToAdd.Select(t => t.Item1).Distinct().ToList());
+            var newLocalTickets = new List<LocalTicket>();
+            foreach (var ticketToAdd in ticketsToAdd)
+            {
+                if (!ticketTypes.TryGetValue(ticketToAdd.Item1, out var ticketType))
+                    continue;
+
+                for (var i = 0; i < ticketToAdd.Item4; i++)
+                {
+                    newLocalTickets.Add(new LocalTicket
+                    {
+                        OrderId = localOrder.Id,
+                        TicketTypeId = ticketType.Id,
+                        Price = ticketType.Price,
+                        TicketTypePrice = ticketType.Price,
+                        OriginalPrice = ticketType.Price ?? 0,
+                        OriginalCurrency = ticketType.Currency,
+                        TicketVATPercentage = ticketType.VatPercentage,
+                        PromotionCodeCode = string.IsNullOrEmpty(ticketToAdd.Item5) ? null : ticketToAdd.Item5,
+                        TimeOfEntryFrom = ticketToAdd.Item6,
+                        TimeOfEntryTo = ticketToAdd.Item7,
+                        BookedDate = DateTime.Now,
+                        ModifiedDate = DateTime.Now
+                    });
+                }
+            }
+
+            localOrder.LocalTickets ??= new List<LocalTicket>();
+            foreach (var localTicket in newLocalTickets)
+                localOrder.LocalTickets.Add(localTicket);
+            SetTotals(localOrder);
+            SaveLocalOrder(localOrder, newLocalTickets, null);
+        }
+
+        public void DeleteTicketsFromLocalOrder(LocalOrder localOrder, List<int> localTicketIds)
+        {
+            var localTickets = localOrder.LocalTickets?.Where(t => localTicketIds.Contains(t.Id)).ToList() ?? new List<LocalTicket>();
+            if (localTickets.Count == 0)
+                return;
+
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return;
+
+                var request = new RemoveTicketsFromOrderApiModel
+                {
+                    TicketsToRemove = localTickets.Where(t => t.TicketId.HasValue).Select(t => t.TicketId.Value).ToList()
+                };
+                var shopBasketOrder = Task.Run(() => _vellaTro.RemoveTicketsFromOrder(localOrder.OrderId.Value, request)).Result;
+                if (shopBasketOrder != null)
+                    SaveShopBasketOrder(localOrder, shopBasketOrder);
+                return;
+            }
+
+            foreach (var localTicket in localTickets)
+                localOrder.LocalTickets.Remove(localTicket);
+            SetTotals(localOrder);
+            SaveLocalOrder(localOrder, null, localTickets);
+        }
+
+        public void SetLocalOrderPaymentMethod(LocalOrder localOrder, PaymentTypeEnum paymentType)
+        {
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return;
+
+                var shopBasketOrder = Task.Run(() => _vellaTro.ChangePaymentType(localOrder.OrderId.Value, paymentType)).Result;
+                if (shopBasketOrder != null)
+                    SaveShopBasketOrder(localOrder, shopBasketOrder);
+                return;
+            }
+
+            localOrder.PaymentMethodId = (int)paymentType;
+            SaveLocalOrder(localOrder, null, null);
+        }
+
+        public void ConfirmLocalOrder(LocalOrder localOrder)
+        {
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return;
+
+                // PaidMoney is what the buyer handed over (cash); it stays as entered here.
+                var shopBasketOrder = Task.Run(() => _vellaTro.ConfirmOrder(localOrder.OrderId.Value, localOrder.PaidMoney)).Result;
+                if (shopBasketOrder != null)
+                    SaveShopBasketOrder(localOrder, shopBasketOrder);
+                return;
+            }
+
+            // Completed offline: uploaded later by SyncLocalOrders.
+            localOrder.IsCompleted = true;
+            localOrder.HasToBeSynchronized = true;
+            SaveLocalOrder(localOrder, null, null);
+        }
+
+        public bool ApplyPromotionCode(LocalOrder localOrder, string code, out IList<int> unlockedTicketTypeIds, out string errorMessage)
+        {
+            unlockedTicketTypeIds = null;
+            errorMessage = null;
+
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return false;
+
+                var result = Task.Run(() => _vellaTro.ApplyPromotionToOrder(localOrder.OrderId.Value, code)).Result;
+                if (result.Item2 == null)
+                {
+                    // The service's answer is the message shown to the user.
+                    errorMessage = result.Item1;
+                    return false;
+                }
+
+                unlockedTicketTypeIds = result.Item2.UnlockedTicketTypes;
+                SaveShopBasketOrder(localOrder, result.Item2);
+                return true;
+            }
+
+            // Offline only stored, unused codes of the organizer's promotions are accepted.
+            var promotionCode = _promotionCodeRepository.GetPromotionCode(code, localOrder.OrganizerId ?? 0);
+            if (promotionCode == null || promotionCode.IsUsed)
+                return false;
+
+            var promotion = _promotionRepository.GetPromotionsByIds(new List<int> { promotionCode.PromotionId }, includeUnlockTicketTypes: true).Values.FirstOrDefault();
+            if (promotion == null || promotion.Start > DateTime.Now || promotion.Stop < DateTime.Now)
+                return false;
+
+            unlockedTicketTypeIds = promotion.UnlockedTicketTypes?.Select(u => u.TicketTypeId).ToList() ?? new List<int>();
+            localOrder.PromotionCode = code;
+            localOrder.PromotionCodeId = promotionCode.Id;
+            SaveLocalOrder(localOrder, null, null);
+            return true;
+        }
+
+        public bool RemovePromotionCode(LocalOrder localOrder, string code)
+        {
+            if (localOrder.OrderId.HasValue)
+            {
+                if (!_vellaTro.HasConnectionToApi)
+                    return false;
+
+                var shopBasketOrder = Task.Run(() => _vellaTro.RemovePromotionCodeFromOrder(localOrder.OrderId.Value, code)).Result;
+                if (shopBasketOrder == null)
+                    return false;
+
+                SaveShopBasketOrder(localOrder, shopBasketOrder);
+                return true;
+            }
+
+            if (localOrder.PromotionCode == code)
+            {
+                localOrder.PromotionCode = null;
+                localOrder.PromotionCodeId = null;
+            }
+            foreach (var localTicket in localOrder.LocalTickets?.Where(t => t.PromotionCodeCode == code) ?? Enumerable.Empty<LocalTicket>())
+                localTicket.PromotionCodeCode = null;
+            SaveLocalOrder(localOrder, null, null);
+            return true;
+        }
+
+        public async Task UpdateLocalOrderAddress(LocalOrder localOrder)
+        {
+            // An order not yet on the service takes its address along when it is uploaded.
+            if (localOrder.OrderId.HasValue && _vellaTro.HasConnectionToApi)
+                await _vellaTro.UpdateBuyerAddress(localOrder.OrderId.Value, localOrder.MapAddressApiModel());
+
+            _localOrderRepository.ClearTracker();
+            _localOrderRepository.UpdateLocalOrder(localOrder);
+            _localOrderRepository.Commit();
+        }
+
+        public LocalOrder GetLocalOrderById(int orderId, bool includeLocalTickets = false, bool includeOrderHistories = false, bool includeCashRegisterOperations = false)
+        {
+            return _localOrderRepository.GetLocalOrderById(orderId, includeLocalTickets);
+        }
+
+        public IList<LocalOrder> GetLocalOrdersByDates(DateTime fromDate, DateTime toDate, bool includeTickets = false)
+        {
+            return _localOrderRepository.GetLocalOrdersByDates(fromDate, toDate, includeTickets);
+        }
+
+        public void DeleteNotCompletedLocalOrders(int currentLocalOrderId)
+        {
+            _localOrderRepository.ClearTracker();
+            _localOrderRepository.DeleteNotCompletedLocalOrders(currentLocalOrderId);
+            _localOrderRepository.Commit();
+        }
+
+        public int CountLocalOrdersToSynchronize()
+        {
+            return _localOrderRepository.CountLocalOrdersToSynchronize();
+        }
+
+        public IList<LocalOrder> GetLocalOrdersToSynchronize(int numberToSkip, int numberToTake)
+        {
+            return _localOrderRepository.GetLocalOrdersToSynchronize(numberToSkip: numberToSkip, numberToTake: numberToTake);
+        }
+
+        public async Task SyncLocalOrders(int localOrderId)
+        {
+            var localOrder = _localOrderRepository.GetLocalOrderById(localOrderId, includeTickets: true, includeChildrenTickets: true);
+            if (localOrder == null || !localOrder.HasToBeSynchronized)
+                return;
+
+            var importOrderApiModel = new ImportOrderApiModel();
+            importOrderApiModel.MapLocalOrder(localOrder);
+
+            // 0 means the upload failed; the order stays flagged for the next run.
+            var orderId = await _vellaTro.ImportOrder(importOrderApiModel);
+            if (orderId == 0)
+                return;
+
+            localOrder.OrderId = orderId;
+            localOrder.HasToBeSynchronized = false;
+            localOrder.LastTimeSynchronized = DateTime.Now;
+            _localOrderRepository.ClearTracker();
+            _localOrderRepository.UpdateLocalOrder(localOrder);
+            _localOrderRepository.Commit();
+        }
+
+        public int CountNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filter = null,
+            string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null)
+        {
+            return _localOrderRepository.CountNotSynchronizedLocalOrdersByTicketTypeIds(ticketTypeIds, filter, stationId, fromDate, toDate);
+        }
+
+        /// <summary>
+        /// The repository always gives the newest orders first.
+        /// </summary>
+        public IList<LocalOrder> GetNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filterBy = null,
+            string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null, bool isOrderByDesc = true,
+            bool includeLocalTickets = false, int numberOfRowsToTake = int.MaxValue, int numberToSkip = 0)
+        {
+            return _localOrderRepository.GetNotSynchronizedLocalOrdersByTicketTypeIds(ticketTypeIds, filterBy, stationId, fromDate, toDate, includeLocalTickets, numberOfRowsToTake, numberToSkip);
+        }
+
+        private static void SetTotals(LocalOrder localOrder)
+        {
+            localOrder.TotalPrice = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.Price ?? 0);
+            localOrder.Total = localOrder.TotalPrice;
+        }
+
+        /// <summary>
+        /// Takes over the shop basket order's state and its tickets (matched by TicketId) and
+        /// saves the local order.
+        /// </summary>
+        private void SaveShopBasketOrder(LocalOrder localOrder, ShopBasketOrderApiModel shopBasketOrder)
+        {
+            MapShopBasketOrder(localOrder, shopBasketOrder);
+
+            localOrder.LocalTickets ??= new List<LocalTicket>();
+            var removedLocalTickets = localOrder.LocalTickets.Where(lt => shopBasketOrder.Tickets.All(t => t.Id != lt.TicketId)).ToList();
+            foreach (var localTicket in removedLocalTickets)
+                localOrder.LocalTickets.Remove(localTicket);
+
+            var newLocalTickets = new List<LocalTicket>();
+            foreach (var ticket in shopBasketOrder.Tickets)
+            {
+                var localTicket = localOrder.LocalTickets.FirstOrDefault(lt => lt.TicketId == ticket.Id);
+                if (localTicket == null)
+                {
+                    localTicket = new LocalTicket { OrderId = localOrder.Id, TicketId = ticket.Id };
+                    newLocalTickets.Add(localTicket);
+                    localOrder.LocalTickets.Add(localTicket);
+                }
+                MapShopBasketTicket(localTicket, ticket);
+            }
+
+            SaveLocalOrder(localOrder, newLocalTickets, removedLocalTickets);
+        }
+
+        private static void MapShopBasketOrder(LocalOrder localOrder, ShopBasketOrderApiModel shopBasketOrder)
+        {
+            localOrder.OrderId = shopBasketOrder.Id;
+            localOrder.InvoiceNr = shopBasketOrder.InvoiceNumber;
+            localOrder.UserSession = shopBasketOrder.UserSession;
+            localOrder.PaymentMethodId = shopBasketOrder.PaymentMethodId;
+            localOrder.DeliveryMethodId = shopBasketOrder.DeliveryMethodId;
+            localOrder.TotalPrice = shopBasketOrder.TotalPrice;
+            localOrder.Total = shopBasketOrder.Total;
+            localOrder.VatOfAllTickets = shopBasketOrder.VatOfAllTickets;
+            localOrder.TotalPosCharge = shopBasketOrder.TotalPosCharge;
+            localOrder.TotalPosChargeVat = shopBasketOrder.TotalPosChargeVat;
+            localOrder.DeliverPaymentFee = shopBasketOrder.DeliverPaymentFee;
+            localOrder.DeliverPaymentFeeVat = shopBasketOrder.DeliverPaymentFeeVat;
+            localOrder.TotalInsuranceAmount = shopBasketOrder.TotalInsuranceAmount;
+            localOrder.ClimatePartnerHandlingCost = shopBasketOrder.ClimatePartnerHandlingCost;
+            localOrder.ClimatePartnerAmountWithoutVat = shopBasketOrder.ClimatePartnerAmountWithoutVat;
+            localOrder.ClimatePartnerVat = shopBasketOrder.ClimatePartnerVat;
+            localOrder.PrirerixClimatePartnerCosts = shopBasketOrder.PrirerixClimatePartnerCosts;
+            localOrder.PromotionCode = shopBasketOrder.PromotionCode;
+            localOrder.PromotionCodeId = shopBasketOrder.PromotionCodeId;
+            localOrder.DiscountOrderPromotion = shopBasketOrder.DiscountOrderPromotion;
+            localOrder.VoucherDetailId = shopBasketOrder.VoucherDetailId;
+            localOrder.VoucherAmount = shopBasketOrder.VoucherAmount;
+            localOrder.IsCompleted = shopBasketOrder.IsCompleted;
+            localOrder.IsCancelled = shopBasketOrder.IsCancelled;
+            localOrder.IsPaid = shopBasketOrder.IsPaid;
+            localOrder.ReferenceNumber = shopBasketOrder.ReferenceNumber;
+            localOrder.LastTimeSynchronized = DateTime.Now;
+        }
+
+        private static void MapShopBasketTicket(LocalTicket localTicket, ShopBasketTicketApiModel ticket)
+        {
+            localTicket.TicketTypeId = ticket.TicketTypeId;
+            localTicket.UniqueKey = ticket.UniqueKey;
+            localTicket.DbCode = ticket.DbCode;
+            localTicket.IsCancelled = ticket.IsCancelled;
+            localTicket.PromotionCodeCode = ticket.PromotionCode;
+            localTicket.GeneratedPromotionCodeCode = ticket.GeneratedPromotionCode;
+            localTicket.Price = ticket.Price;
+            localTicket.TicketTypePrice = ticket.TicketTypePrice;
+            localTicket.OriginalPrice = ticket.TicketPrice;
+            localTicket.OriginalCurrency = ticket.Currency;
+            localTicket.PosCharge = ticket.PosCharge;
+            localTicket.PosChargeVat = ticket.PosChargeVat;
+            localTicket.Vat = ticket.Vat;
+            localTicket.TicketVATPercentage = ticket.TicketVatPercentage;
+            localTicket.TimeOfEntryFrom = ticket.TimeOfEntryFrom;
+            localTicket.TimeOfEntryTo = ticket.TimeOfEntryTo;
+            localTicket.BookedDate = ticket.BookedDate;
+            localTicket.ModifiedDate = ticket.ModifiedDate;
+        }
+
+        /// <summary>
+        /// Writes the order with its added, changed and removed tickets in one commit. The context
+        /// tracks nothing by itself, so every change is staged explicitly.
+        /// </summary>
+        private void SaveLocalOrder(LocalOrder localOrder, IList<LocalTicket> newLocalTickets, IList<LocalTicket> removedLocalTickets)
+        {
+            _localOrderRepository.ClearTracker();
+            if (removedLocalTickets?.Count > 0)
+            {
+                // Detached from the order, so that removing them does not attach the order too.
+                foreach (var localTicket in removedLocalTickets)
+                    localTicket.LocalOrder = null;
+                _localTicketRepository.DeleteLocalTickets(removedLocalTickets);
+            }
+            foreach (var localTicket in localOrder.LocalTickets?.Where(t => t.Id > 0).ToList() ?? new List<LocalTicket>())
+                _localTicketRepository.UpdateLocalTicket(localTicket);
+            if (newLocalTickets?.Count > 0)
+                _localTicketRepository.InsertLocalTickets(newLocalTickets);
+
+            localOrder.DateModified = DateTime.Now;
+            _localOrderRepository.UpdateLocalOrder(localOrder);
+            _localOrderRepository.Commit();
+        }
+    }
+}
