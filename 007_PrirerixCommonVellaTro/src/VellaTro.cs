@@ -1934,7 +1934,7 @@ namespace Prirerix.Common.VellaTro
         /// </summary>
         /// <param name="includeCancelledOrders">Gibt an, ob Orders mit dem Status "Storniert" einbezogen werden sollen</param>
         public async Task<OrdersApiModel> GetOrders(int? organizerId = null, int? eventId = null, bool includeCancelledOrders = true, string filterText = "", 
-            DateTime? fromDate = null, DateTime? toDate = null, int numberToSkip = 0)
+            DateTime? fromDate = null, DateTime? toDate = null, int numberToSkip = 0, bool isLiveOrder = false)
         {
             // Exactly one of organizerId and eventId must be set. Both or neither throw.
             if(organizerId != null && eventId != null)
@@ -1957,6 +1957,11 @@ namespace Prirerix.Common.VellaTro
             }
 
             requestUri += $"&includeCancelledOrders={includeCancelledOrders}";
+
+            if (isLiveOrder)
+            {
+                requestUri += "&isLiveOrder=true";
+            }
 
             if (!string.IsNullOrEmpty(filterText))
             {
@@ -1995,7 +2000,7 @@ namespace Prirerix.Common.VellaTro
         /// Same rule as GetOrders: exactly one of organizerId and eventId.
         /// </summary>
         public async Task<int> CountOrders(int? organizerId = null, int? eventId = null, bool includeCancelledOrders = true, string filterText = "",
-                 DateTime? fromDate = null, DateTime? toDate = null)
+                 DateTime? fromDate = null, DateTime? toDate = null, bool isLiveOrder = false)
         {
             if (organizerId != null && eventId != null)
             {
@@ -2015,6 +2020,11 @@ namespace Prirerix.Common.VellaTro
             }
 
             requestUri += $"&includeCancelledOrders={includeCancelledOrders}";
+
+            if (isLiveOrder)
+            {
+                requestUri += "&isLiveOrder=true";
+            }
 
             if (!string.IsNullOrEmpty(filterText))
             {

@@ -46,7 +46,7 @@ namespace Prirerix.PCClient.BusinessLogic
             // with no live orders.
             return _vellaTro.HasConnectionToApi
                         ? Task.Run(() =>
-                                _vellaTro.CountOrders(eventId: eventId)).Result
+                                _vellaTro.CountOrders(eventId: eventId, isLiveOrder: true)).Result
                         : 0;
         }
 
@@ -66,7 +66,7 @@ namespace Prirerix.PCClient.BusinessLogic
                 return false;
             try
             {
-                var apiResult = await Task.Run(() =>  _vellaTro.GetOrders(eventId: eventId, numberToSkip: numberToSkip));
+                var apiResult = await Task.Run(() =>  _vellaTro.GetOrders(eventId: eventId, isLiveOrder: true, numberToSkip: numberToSkip));
                 if (apiResult?.OrderList == null || apiResult.OrderList.Count == 0)
                     return false;
 

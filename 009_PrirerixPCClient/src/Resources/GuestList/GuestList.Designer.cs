@@ -101,9 +101,9 @@ namespace Prirerix.PCClient.Resources.GuestList {
             }
         }
         
-        public static string Cash {
+        public static string POS {
             get {
-                return ResourceManager.GetString("Cash", resourceCulture);
+                return ResourceManager.GetString("POS", resourceCulture);
             }
         }
         
@@ -176,12 +176,6 @@ namespace Prirerix.PCClient.Resources.GuestList {
         public static string CreditcardOnsite {
             get {
                 return ResourceManager.GetString("CreditcardOnsite", resourceCulture);
-            }
-        }
-        
-        public static string CreditCardTerminal {
-            get {
-                return ResourceManager.GetString("CreditCardTerminal", resourceCulture);
             }
         }
         
