@@ -1,3 +1,4 @@
+using Prirerix.PCClient.Helpers;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
@@ -48,7 +49,7 @@ namespace Prirerix.PCClient.ViewModels.Extensions.BadgeSettings
                     FontWeight = field.FontWeight,
                     TextAlignment = field.TextAlignment,
                     TextTransformation = field.TextTransformation,
-                    Image = ToBitmapImage(field.Image)
+                    Image = ImageHelper.GetImage(field.Image)
                 });
             }
         }
@@ -84,21 +85,6 @@ namespace Prirerix.PCClient.ViewModels.Extensions.BadgeSettings
             };
 
             badgeSettings.SettingsText = JsonSerializer.Serialize(badgeDetails);
-        }
-
-        private static BitmapImage ToBitmapImage(byte[] bytes)
-        {
-            if (bytes == null || bytes.Length == 0)
-            {
-                return null;
-            }
-
-            var image = new BitmapImage();
-            image.BeginInit();
-            image.CacheOption = BitmapCacheOption.OnLoad;
-            image.StreamSource = new MemoryStream(bytes);
-            image.EndInit();
-            return image;
         }
 
         private static byte[] ToBytes(BitmapImage image)
