@@ -18,21 +18,16 @@ namespace Prirerix.Tests.Booking;
 /// </summary>
 public class LocalOrderBusinessLogicTests : IAsyncLifetime
 {
-    /// <summary>Moves the store to a file of its own; everything else is the program's context.</summary>
-    class FileDbContext(string path) : PcClientDbContext
-    {
-        protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder) => optionsBuilder.UseSqlite($"Data Source={path}");
-    }
-
     readonly int _port = FreePort();
-    readonly FileDbContext _db = new(Path.Combine(Path.GetTempPath(), $"lobl-{Guid.NewGuid():N}.db"));
+    readonly PcClientDbContext _db = new();
     StubServer _stub;
     VellaTro _vellaTro;
     LocalOrderBusinessLogic _logic;
 
     public Task InitializeAsync()
     {
-        _db.Database.EnsureCreated();
+        _db.Database.SetConnectionString($"Data Source={Path.Combine(Path.GetTempPath(), $"lobl-{Guid.NewGuid():N}.db")}");
+        _db.Database.Migrate();
         // Master data as the sync leaves it: the ticket types sold below.
         _db.Add(new Organizer { Id = 1, Address = new Address { Id = 1 } });
         _db.Add(new Event { Id = 1, OrganizerId = 1 });

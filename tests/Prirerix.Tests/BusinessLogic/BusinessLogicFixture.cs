@@ -15,11 +15,6 @@ namespace Prirerix.Tests.BusinessLogic;
 /// </summary>
 public abstract class BusinessLogicFixture : IAsyncLifetime
 {
-    sealed class FileDb(string path) : PcClientDbContext
-    {
-        protected override void OnConfiguring(DbContextOptionsBuilder o) => o.UseSqlite("Data Source=" + path);
-    }
-
     readonly string _path = Path.Combine(Path.GetTempPath(), "bl-" + Guid.NewGuid().ToString("N") + ".db");
     ServiceProvider _services;
     protected StubServer Stub;
@@ -31,8 +26,8 @@ public abstract class BusinessLogicFixture : IAsyncLifetime
         Api = new VellaTro(new Uri(Stub.BaseUrl), TimeSpan.FromSeconds(10));
         await Api.Login("kasse@example.org", "Kasse123!", Stub.BaseUrl.TrimEnd('/'));
         using (var db = Db())
-            db.Database.EnsureCreated();
-        var services = new ServiceCollection().AddSingleton(Api).AddScoped<PcClientDbContext>(_ => new FileDb(_path));
+            db.Database.Migrate();
+        var services = new ServiceCollection().AddSingleton(Api).AddScoped(_ => Db());
         Type[] types;
         try { types = typeof(PcClientDbContext).Assembly.GetTypes(); }
         catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
@@ -52,7 +47,13 @@ public abstract class BusinessLogicFixture : IAsyncLifetime
     /// <summary>A fresh scope per call, as each timer run of PCClientWindow takes one.</summary>
     protected T Bl<T>() => _services.CreateScope().ServiceProvider.GetRequiredService<T>();
 
-    protected PcClientDbContext Db() => new FileDb(_path);
+    /// <summary>The program's own context, moved to the test's file.</summary>
+    protected PcClientDbContext Db()
+    {
+        var db = new PcClientDbContext();
+        db.Database.SetConnectionString("Data Source=" + _path);
+        return db;
+    }
 
     /// <summary>Organizer selection: stores the organizers of the login user with their addresses.</summary>
     protected void Organizers() => Bl<IOrganizerBusinessLogic>().GetOrganizers("");
