@@ -44,7 +44,7 @@ namespace Prirerix.Api.Stub
             IResult Fail(string message) => Results.Text(message, statusCode: 400);
             JObject List(string name, IEnumerable<JObject> items) => new() { [name] = new JArray(items) };
             IEnumerable<int> EventsOf(JObject order) => sales.TicketsOf(order).Select(sales.EventOf).Where(e => e != null).Select(e => e.Value).Distinct();
-            string NewKey() => Guid.NewGuid().ToString("N")[..12].ToUpperInvariant();
+            string NewKey() => Random.Shared.NextInt64(100000000000, 1000000000000).ToString();
 
             // The buyer is an organizer account holding the address; the client links orders to it by OrganizerBuyerId.
             void Buyer(JObject order, JObject address)

@@ -13,7 +13,7 @@ using Prirerix.PCClient.Repositories.DbContext;
 namespace Prirerix.Tests.Booking;
 
 /// <summary>
-/// LocalOrderBusinessLogic on a SQLite file with VellaTro against the API stand-in (seed: point of sale 1,
+/// LocalOrderBusinessLogic on a SQLite file with VellaTro against the API stand-in (seed: point of sale 6561,
 /// event 1 with ticket types 1 (45 CHF) and 2, seats 1 and 2 sold, promotion code SOMMER20).
 /// </summary>
 public class LocalOrderBusinessLogicTests : IAsyncLifetime
@@ -73,7 +73,7 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
     public async Task CashSaleOfTwoTicketsIsStoredAndConfirmedOnline()
     {
         await StartStub();
-        var order = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
+        var order = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
         _logic.AddTicketsToLocalOrder(order, Tickets(1, null, 2));
         order.PaidMoney = 100;
         _logic.ConfirmLocalOrder(order);
@@ -90,7 +90,7 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
     public async Task SeatTicketHoldsTheSeatUntilRemoved()
     {
         await StartStub();
-        var order = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
+        var order = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
         _logic.AddTicketsToLocalOrder(order, Tickets(1, 1, 1));
         Assert.Empty(order.LocalTickets);
 
@@ -106,7 +106,7 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
     public async Task PromotionCodeUnlocksTicketTypesAndUnknownCodeIsRefused()
     {
         await StartStub();
-        var order = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
+        var order = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
 
         Assert.True(_logic.ApplyPromotionCode(order, "SOMMER20", out var unlocked, out _));
         Assert.Equal(new[] { 2 }, unlocked);
@@ -117,7 +117,7 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
     [Fact]
     public async Task OfflineSaleIsUploadedOnceTheServiceRuns()
     {
-        var order = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
+        var order = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
         _logic.AddTicketsToLocalOrder(order, Tickets(1, null, 2));
         _logic.ConfirmLocalOrder(order);
         Assert.Null(order.OrderId);
@@ -135,8 +135,8 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
     [Fact]
     public void UnfinishedLocalOrdersOtherThanTheCurrentOneAreDeleted()
     {
-        var current = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
-        var other = _logic.CreateLocalOrder(1, 1, "CHF", "01", PaymentTypeEnum.POS);
+        var current = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        var other = _logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
         _db.Database.ExecuteSql($"UPDATE LocalOrders SET DateCreated = {DateTime.Now.AddMinutes(-5)}");
 
         _logic.DeleteNotCompletedLocalOrders(current.Id);

@@ -34,7 +34,7 @@ public class RuleTests : BusinessLogicFixture
         Stub = null;
         Organizers();
         await Bl<IEventBusinessLogic>().SyncEventsOfOrganizer(1, 50, 0);
-        await Bl<IPointOfSaleBusinessLogic>().SyncPointOfSale(1);
+        await Bl<IPointOfSaleBusinessLogic>().SyncPointOfSale(6561);
         await Bl<ICountryVatRateBusinessLogic>().SyncCountryVatRates();
         await Bl<ICurrencyConversionBusinessLogic>().SyncCurrencyConversions();
         await Bl<IBadgeSettingsBusinessLogic>().SyncBadgeSettings(1, 0, 3);

@@ -37,7 +37,7 @@ public class SyncJobTests : BusinessLogicFixture
     public async Task PointsOfSale_WithChargeItems()
     {
         var pointsOfSale = Bl<IPointOfSaleBusinessLogic>();
-        await pointsOfSale.SyncPointOfSale(1);
+        await pointsOfSale.SyncPointOfSale(6561);
         foreach (var group in pointsOfSale.GetPosChargeGroupIdsofPointsOfSale())
             await Bl<IPosChargeItemBusinessLogic>().SyncPosChargeItems(group);
         using var db = Db();

@@ -67,7 +67,7 @@ public class VellaTroStubTests : IClassFixture<StubFixture>
     public async Task PostedScanLogComesBackInTheEventsScanLogs()
     {
         var before = await Api.CountScanLogs(eventId: 1);
-        var response = await Api.CreateScanLog(new ScanTicketRequestApiModel { UniqueKey = "SEEDTICKET02", EventId = 1, TicketTypeId = 2, OrganizerId = 1, MarkScannedTicket = true });
+        var response = await Api.CreateScanLog(new ScanTicketRequestApiModel { UniqueKey = "100000000002", EventId = 1, TicketTypeId = 2, OrganizerId = 1, MarkScannedTicket = true });
 
         Assert.Equal(1, response.ScanResult);
         Assert.Equal(before + 1, await Api.CountScanLogs(eventId: 1));
@@ -81,7 +81,7 @@ public class VellaTroStubTests : IClassFixture<StubFixture>
     {
         var id = await Api.ImportOrder(new ImportOrderApiModel
         {
-            OrganizerId = 1, PointOfSaleId = 1, Currency = "CHF", TotalPrice = 45, IsCompleted = true, DeliveryMethodId = 1, PaymentMethodId = 6, LastName = "Offline",
+            OrganizerId = 1, PointOfSaleId = 6561, Currency = "CHF", TotalPrice = 45, IsCompleted = true, DeliveryMethodId = 1, PaymentMethodId = 6, LastName = "Offline",
             Tickets = new List<ImportTicketApiModel> { new() { TicketTypeId = 1, Price = 45, Currency = "CHF", Firstname = "Eva", Lastname = "Offline" } },
         });
 
