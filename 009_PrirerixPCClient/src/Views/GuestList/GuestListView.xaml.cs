@@ -2079,7 +2079,7 @@ namespace Prirerix.PCClient.Views.GuestList
                         Code = ticketCode,
                         TicketTypePrice = ticket.TicketTypePrice ?? 0,
                         Discount = (ticket.TicketTypePrice ?? 0) - (ticket.OriginalPrice - ticket.OriginalVat) - (
-                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated
+                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadNotIncludedAndNotCalculated
                                 ? (ticket.OverheadAmount + ticket.OverheadVatAmount) ?? 0
                                 : 0)
                     };
@@ -2290,7 +2290,7 @@ namespace Prirerix.PCClient.Views.GuestList
                         Code = ticketCode,
                         TicketTypePrice = ticket.TicketTypePrice ?? 0,
                         Discount = (ticket.TicketTypePrice ?? 0) - (ticket.OriginalPrice - ticket.OriginalVat) - (
-                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated
+                            ticket.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadNotIncludedAndNotCalculated
                                 ? (ticket.OverheadAmount + ticket.OverheadVatAmount) ?? 0
                                 : 0)
                     };

@@ -100,6 +100,7 @@ public partial class GeneralSettingsView : UserControl
         _generalSettingsViewModel.Languages = [];
         foreach (var item in Enum.GetValues(typeof(Prirerix.Common.Enumerations.LanguageEnum)))
         {
+            if ((Prirerix.Common.Enumerations.LanguageEnum)item == Prirerix.Common.Enumerations.LanguageEnum.Unknown) continue;
             var languageViewModel = new LanguageViewModel((Prirerix.Common.Enumerations.LanguageEnum)item);
             _generalSettingsViewModel.Languages.Add(languageViewModel);
         }
