@@ -18,7 +18,7 @@ public class CashierTransactionRepository : PcClientRepository, ICashierTransact
 
     /// <summary>
     /// Returns at most the 30 newest transactions by Id, not by date. Both date bounds are
-    /// inclusive and filter on StartDate.
+    /// inclusive and filter on StartDate; the "to" bound takes its whole day.
     /// </summary>
     public IList<CashierTransaction> GetCashierTransactions(int organizerId, DateTime? fromDate = null, DateTime? toDate = null)
     {
@@ -31,7 +31,7 @@ public class CashierTransactionRepository : PcClientRepository, ICashierTransact
 
         if (toDate.HasValue)
         {
-            query = query.Where(ct => ct.StartDate <= toDate);
+            query = query.Where(ct => ct.StartDate < toDate.Value.Date.AddDays(1));
         }
 
         return query.OrderByDescending(ct => ct.Id)

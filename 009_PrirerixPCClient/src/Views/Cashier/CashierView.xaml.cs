@@ -275,6 +275,12 @@ namespace Prirerix.PCClient.Views.Cashier
                 await SaveTransaction();
             }
 
+            // Saving a new shift clears the selection.
+            if (_cashierViewModel.SelectedCashierTransaction == null)
+            {
+                return;
+            }
+
             CashReceipt();
         }
 
@@ -943,7 +949,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
             // The save reloaded the list, so the matching new view model is selected again to keep
             // the editor and grid in sync.
-            var cashierTransaction = _cashierViewModel.CashierTransactions.FirstOrDefault(ct => ct.Id == _cashierViewModel.SelectedCashierTransaction.Id);
+            var cashierTransaction = _cashierViewModel.CashierTransactions.FirstOrDefault(ct => ct.Id == _cashierViewModel.SelectedCashierTransaction?.Id);
 
             if (cashierTransaction == null)
             {
