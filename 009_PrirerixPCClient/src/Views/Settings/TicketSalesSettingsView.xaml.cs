@@ -181,7 +181,7 @@ public partial class TicketSalesSettingsView
             }
             else
             {
-                _msgBox.ShowDialog(_resourceManager.GetString("PairingFailed")!);
+                _msgBox.ShowDialog(string.Format(_resourceManager.GetString("PairingFailed")!, _ticketSalesSettingsViewModel.PairingCode));
             }
 
             // Hide popup after success or failure
@@ -300,7 +300,7 @@ public partial class TicketSalesSettingsView
         var paytecPairingInfo = _userSettingBusinessLogic.GetPaytecPairingInfo();
         var paytecPairDetails = JsonConvert.DeserializeObject<PaytecPairResponse>(paytecPairingInfo);
 
-        if (!String.IsNullOrEmpty(paytecPairDetails.AccessToken))
+        if (!String.IsNullOrEmpty(paytecPairDetails?.AccessToken))
         {
             var paytecApiHelperInstance = PaytecApiHelper.GetInstance(_paytecBaseUrl);
             await paytecApiHelperInstance.ConnectToTerminal(paytecPairDetails.AccessToken, ((LanguageEnum)_selectedLanguageId).ToIsoCodeLanguage() ?? "de");
@@ -346,13 +346,13 @@ public partial class TicketSalesSettingsView
         {
             #region OrderTickets
 
-            #region PaymentMethodId = 15 (Paid by cash)
+            #region PaymentMethodId = 6 (Paid by cash)
 
-            // Payment method ids map to report sections: 15 cash, 13 credit card, 2 invoice, 5
+            // Payment method ids map to report sections: 6 cash, 13 credit card, 2 invoice, 5
             // free booking. Orders with any other id count only in the per-ticket-type details.
             List<LocalOrder> paidByCash =
                 localOrders
-                    .Where(o => o.PaymentMethodId == 15)
+                    .Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.POS)
                     .ToList();
 
             #endregion
@@ -361,7 +361,7 @@ public partial class TicketSalesSettingsView
 
             List<LocalOrder> paidByCreditCard =
                 localOrders
-                    .Where(o => o.PaymentMethodId == 13)
+                    .Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.CreditcardOnsite)
                     .ToList();
 
             #endregion
@@ -370,7 +370,7 @@ public partial class TicketSalesSettingsView
 
             List<LocalOrder> paidByInvoice =
                 localOrders
-                    .Where(o => o.PaymentMethodId == 2)
+                    .Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.Invoice)
                     .ToList();
 
             #endregion
@@ -378,7 +378,7 @@ public partial class TicketSalesSettingsView
             #region PaymentMethodId = 5 (Free Booking)
             List<LocalOrder> freeBooking =
                 localOrders
-                    .Where(o => o.PaymentMethodId == 5)
+                    .Where(o => o.PaymentMethodId == (int)PaymentTypeEnum.Free)
                     .ToList();
 
             // Ticket types are looked up once for every ticket in the range, including free
