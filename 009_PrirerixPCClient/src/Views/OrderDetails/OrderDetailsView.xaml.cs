@@ -390,7 +390,7 @@ namespace Prirerix.PCClient.Views.OrderDetails
                 { "@hidePrirerixLogo", _printerSettings?.HidePrirerixLogoOnReceipt ?? false }
             };
 
-            Print(_printerSettings.ReceiptPrinter, _printerBusinessLogic.GetCancelReceipt("Template/Receipt/ReceiptTemplate.xaml", receiptTickets, orderValues), "Printing cancel receipt");
+            Print(_printerSettings.ReceiptPrinter, _printerBusinessLogic.GetCancelReceipt("Template/Receipt/CancelReceiptTemplate.xaml", receiptTickets, orderValues), "Printing cancel receipt");
         }
 
         private static void Print(string printerName, System.Windows.Documents.DocumentPaginator document, string description)
