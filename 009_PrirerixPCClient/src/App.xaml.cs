@@ -35,7 +35,7 @@ namespace Prirerix.PCClient
                 .WriteTo.File("logs/pcclient-.log", rollingInterval: RollingInterval.Day)
                 .CreateLogger();
 
-            DispatcherUnhandledException += (sender, e) => LogUnhandledException(e.Exception, "Application.Current.DispatcherUnhandledException");
+            DispatcherUnhandledException += (sender, e) => { LogUnhandledException(e.Exception, "Application.Current.DispatcherUnhandledException"); e.Handled = true; };
             AppDomain.CurrentDomain.UnhandledException += (sender, e) => LogUnhandledException((Exception)e.ExceptionObject, "AppDomain.CurrentDomain.UnhandledException");
             TaskScheduler.UnobservedTaskException += (sender, e) => LogUnhandledException(e.Exception, "TaskScheduler.UnobservedTaskException");
         }

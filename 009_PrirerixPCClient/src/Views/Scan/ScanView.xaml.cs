@@ -319,7 +319,7 @@ namespace Prirerix.PCClient.Views.Scan
                 return;
             }
 
-            _badgePrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("BadgePrintConfirmation"), _resourceManager.GetString("BadgePrintConfirmationMessage"));
+            _badgePrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("BadgePrintConfirmation"), string.Format(_resourceManager.GetString("BadgePrintConfirmationMessage"), _ticket.UniqueKey));
         }
 
         private void BtnPrintTicket_Click(object sender, RoutedEventArgs e)
@@ -343,7 +343,7 @@ namespace Prirerix.PCClient.Views.Scan
             }
             else
             {
-                _checkInConfirmationPopup.ShowConfirmation(_resourceManager.GetString("CheckinConfirmation"), _resourceManager.GetString("CheckinConfirmationMessage"));
+                _checkInConfirmationPopup.ShowConfirmation(_resourceManager.GetString("CheckinConfirmation"), string.Format(_resourceManager.GetString("CheckinConfirmationMessage"), _ticket.UniqueKey));
             }
         }
 
