@@ -71,8 +71,9 @@ namespace Prirerix.PCClient
         /// <summary>
         /// VellaTro is one shared instance, because Login puts the bearer token on its client. Views
         /// and windows are singletons (a WPF element has one parent, and the main window is shown
-        /// again after each login). Business logic, repositories and the context are scoped: every
-        /// timer run of the main window opens its own scope.
+        /// again after each login), each built in a scope of its own, so no two views share a
+        /// context. Business logic, repositories and the context are scoped: every timer run of the
+        /// main window opens its own scope.
         /// </summary>
         private static void ConfigureServices(IServiceCollection services)
         {
@@ -189,6 +190,12 @@ namespace Prirerix.PCClient
             services.AddSingleton<BadgeSettingsView>();
             services.AddSingleton<TicketBookingView>();
             services.AddSingleton<TicketBookingAddressView>();
+
+            foreach (var view in services.Where(s => s.Lifetime == ServiceLifetime.Singleton && s.ImplementationType != null).ToList())
+            {
+                services.Remove(view);
+                services.AddSingleton(view.ServiceType, provider => ActivatorUtilities.CreateInstance(provider.CreateScope().ServiceProvider, view.ImplementationType));
+            }
         }
     }
 }

@@ -76,12 +76,11 @@ public partial class EventSelectionView
         _eventSelectionViewModel.InactiveEvents = [];
         _eventSelectionViewModel.ActiveEvents = [];
 
-        // This set is the one later saved by Select, so events added below only because one of
-        // their ticket types was chosen also become stored as whole-event selections once saved.
         _selectedEventIds = _userSettingBusinessLogic.GetSelectedEventIds();
 
-        var selectedTicketTypeIds = _userSettingBusinessLogic.GetSelectedTicketTypeIds();
+        var selectedTicketTypeIds = _selectedTicketTypeIds = _userSettingBusinessLogic.GetSelectedTicketTypeIds();
         var eventIdsOfSelectedTicketTypes = new HashSet<int>();
+        var eventIdsToShow = _selectedEventIds.ToHashSet();
 
         // Ticket-type selections imply their events: each such event is added so the first pass
         // fetches it, and eventIdsOfSelectedTicketTypes later marks it for splitting rather than
@@ -92,22 +91,22 @@ public partial class EventSelectionView
 
             foreach (var eventId in eventIdsOfSelectedTicketTypes)
             {
-                if (!_selectedEventIds.Contains(eventId))
+                if (!eventIdsToShow.Contains(eventId))
                 {
-                    _selectedEventIds.Add(eventId);
+                    eventIdsToShow.Add(eventId);
                 }
             }
         }
 
         var pointOfSale = _pointOfSaleBusinessLogic.GetPointOfSaleById(_pointOfSaleId, false);
 
-        if (_selectedEventIds.Any())
+        if (eventIdsToShow.Any())
         {
             // Fetched by id with no organizer, name or date filter and an unlimited count, so a
             // stored selection stays visible even when it falls outside the current search.
             var selectedEvents = _eventBusinessLogic.GetEvents(
                 null, 
-                _selectedEventIds.ToList(),
+                eventIdsToShow.ToList(),
                 null,
                 null,
                 null,
