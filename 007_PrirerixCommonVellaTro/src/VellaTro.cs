@@ -137,8 +137,9 @@ namespace Prirerix.Common.VellaTro
             if (response.IsError)
             {
                 // The exception message is the error code from the token endpoint, for example
-                // "invalid_grant". It is not the HTTP status.
-                throw new Exception(response.Error);
+                // "invalid_grant". It is not the HTTP status. When the server could not be reached,
+                // the transport's exception is the inner exception.
+                throw new Exception(response.Error, response.Exception);
             }
 
             // BearerToken is set before the header. Both always hold the same access token after a

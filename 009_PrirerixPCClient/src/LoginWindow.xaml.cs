@@ -66,16 +66,22 @@ namespace Prirerix.PCClient
             }
 
             btnLogin.IsEnabled = false;
-            IEnumerable<Claim> claims;
+            IEnumerable<Claim> claims = null;
+            LoginUser offlineLoginUser = null;
             try
             {
                 var tokenResponse = await _vellaTro.Login(userName, password, _identityServerUrl);
                 claims = (await _vellaTro.GetUserInfo(tokenResponse.AccessToken, _identityServerUrl)).Claims;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MsgBox.Instance.ShowDialog(_mainWindowResource.GetString("UserNameOrPasswordIncorrect"));
-                return;
+                // Without the sign-in server, the stored user whose hash matches logs in offline.
+                offlineLoginUser = _loginViewModel.GetOfflineLoginUser(ex, _loginUserBusinessLogic);
+                if (offlineLoginUser == null)
+                {
+                    MsgBox.Instance.ShowDialog(_mainWindowResource.GetString("UserNameOrPasswordIncorrect"));
+                    return;
+                }
             }
             finally
             {
@@ -83,8 +89,9 @@ namespace Prirerix.PCClient
             }
 
             // The platform issues one claim per right, named <right><scope>; the organizer scope ends in "Organizer".
-            var loginUserId = Convert.ToInt32(claims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier)?.Value);
-            var organizerId = Convert.ToInt32(claims.FirstOrDefault(c => c.Type.EndsWith("Organizer"))?.Value);
+            // Offline, the stored user's id and the stored organizer of the login user are kept.
+            var loginUserId = offlineLoginUser?.Id ?? Convert.ToInt32(claims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier)?.Value);
+            var organizerId = offlineLoginUser != null ? _userSettingBusinessLogic.GetOrganizerIdOfLoginUser() : Convert.ToInt32(claims.FirstOrDefault(c => c.Type.EndsWith("Organizer"))?.Value);
 
             _userSettingBusinessLogic.SetLoggedInUserName(userName);
             _userSettingBusinessLogic.SetLoggedInUserPassword(password);

@@ -1418,12 +1418,7 @@ namespace Prirerix.PCClient
                 _localOrderSynching = false;
                 return;
             }
-            const int orderBatchSize = 10;
-            for (int i = 0; i <= numberOfLocalOrders; i += orderBatchSize)
-            {
-                foreach (var localOrder in localOrderBusinessLogic.GetLocalOrdersToSynchronize(i, orderBatchSize))
-                    await localOrderBusinessLogic.SyncLocalOrders(localOrder.Id);
-            }
+            await localOrderBusinessLogic.SyncLocalOrders();
             _localOrderSynching = false;
         }
         #endregion

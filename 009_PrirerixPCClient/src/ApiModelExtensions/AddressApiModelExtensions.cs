@@ -21,6 +21,8 @@ namespace Prirerix.PCClient.ApiModelExtensions
                 Function = address.Function,
                 Street = address.Street,
                 PostCode = address.PostCode,
+                City = address.City,
+                Telephone = address.Phone,
                 Mobile = address.Mobile,
                 Email = address.Email,
                 Code1 = address.Code1,

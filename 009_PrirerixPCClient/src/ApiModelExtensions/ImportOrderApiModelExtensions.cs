@@ -42,6 +42,7 @@ namespace Prirerix.PCClient.ApiModelExtensions
             importOrderApiModel.ClimatePartnerAmountWithoutVat = localOrder.ClimatePartnerAmountWithoutVat;
             importOrderApiModel.ClimatePartnerVat = localOrder.ClimatePartnerVat;
             importOrderApiModel.PrirerixClimatePartnerCosts = localOrder.PrirerixClimatePartnerCosts;
+            importOrderApiModel.TotalPrice = localOrder.TotalPrice;
             importOrderApiModel.Total = localOrder.Total;
             importOrderApiModel.VatOfAllTickets = localOrder.VatOfAllTickets;
             importOrderApiModel.TotalPosCharge = localOrder.TotalPosCharge;

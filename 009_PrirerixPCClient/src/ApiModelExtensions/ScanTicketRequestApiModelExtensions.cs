@@ -12,6 +12,7 @@ namespace Prirerix.PCClient.ApiModelExtensions
             scanTicketRequestApiModel.EventId = scanLog.EventId.Value;
             scanTicketRequestApiModel.TicketTypeId = scanLog.TicketTypeId;
             scanTicketRequestApiModel.OrganizerId = scanLog.OrganizerId;
+            scanTicketRequestApiModel.TimeStamp = scanLog.TimeStamp;
             // A deleted scan log is sent as an unmark request, so the ticket's scanned state is
             // reversed online.
             scanTicketRequestApiModel.MarkScannedTicket = !scanLog.IsDeleted;

@@ -334,6 +334,16 @@ namespace Prirerix.PCClient.BusinessLogic
             _localOrderRepository.Commit();
         }
 
+        /// <summary>
+        /// Uploads every offline sale waiting at the start. An upload takes its sale out of the
+        /// query, so the waiting sales are read once, before the first upload.
+        /// </summary>
+        public async Task SyncLocalOrders()
+        {
+            foreach (var localOrder in GetLocalOrdersToSynchronize(0, int.MaxValue))
+                await SyncLocalOrders(localOrder.Id);
+        }
+
         public int CountNotSynchronizedLocalOrdersByTicketTypeIds(IList<int> ticketTypeIds, string? filter = null,
             string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null)
         {

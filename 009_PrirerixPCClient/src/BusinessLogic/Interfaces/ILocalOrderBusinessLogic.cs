@@ -11,6 +11,7 @@ public interface ILocalOrderBusinessLogic
     /// </summary>
     void DeleteNotCompletedLocalOrders(int currentLocalOrderId);
     int CountLocalOrdersToSynchronize();
+    Task SyncLocalOrders();
     Task SyncLocalOrders(int localOrderId);
     bool IsExistShopBasketOrder(int shopBasketOrderId);
 

@@ -1,3 +1,6 @@
+using Prirerix.PCClient.BusinessLogic.Interfaces;
+using Prirerix.PCClient.Helpers;
+using Prirerix.PCClient.Models;
 using Prirerix.PCClient.ViewModels.Base;
 
 namespace Prirerix.PCClient.ViewModels.Login
@@ -42,6 +45,18 @@ namespace Prirerix.PCClient.ViewModels.Login
         }
 
         public LoginViewModel() { }
+
+        /// <summary>
+        /// For a login the sign-in server could not answer (no inner exception means it refused):
+        /// the stored login user whose password hash matches, otherwise null.
+        /// </summary>
+        public LoginUser GetOfflineLoginUser(Exception loginException, ILoginUserBusinessLogic loginUserBusinessLogic)
+        {
+            if (loginException.InnerException == null)
+                return null;
+            var loginUser = loginUserBusinessLogic.GetLoginUserByUserName(UserName);
+            return loginUser?.Password == PasswordHash.GetHashPassword(Password) ? loginUser : null;
+        }
 
     }
 }
