@@ -355,7 +355,7 @@ namespace Prirerix.Api.Stub
                         {
                             ["UniqueKey"] = NewKey(), ["OrderId"] = order["Id"], ["TicketTypeId"] = type["Id"], ["TicketTypePrice"] = M(type["Price"]), ["Currency"] = type["Currency"],
                             ["TicketVatPercentage"] = type["VatPercentage"], ["IsCancelled"] = false, ["CancelledByOrganizer"] = false, ["BookedDate"] = Now, ["ModifiedDate"] = Now,
-                            ["PromotionCode"] = (string)G(item, "PromotionCode"), ["TimeOfEntryFrom"] = G(item, "TimOfEntryFrom"), ["TimeOfEntryTo"] = G(item, "TimOfEntryTo"),
+                            ["PromotionCode"] = (string)G(item, "PromotionCode"), ["TimeOfEntryFrom"] = D(G(item, "TimOfEntryFrom"))?.TimeOfDay.ToString("c"), ["TimeOfEntryTo"] = D(G(item, "TimOfEntryTo"))?.TimeOfDay.ToString("c"),
                             ["OccupancyId"] = s.Add("Occupancies", new JObject { ["TicketTypeId"] = type["Id"], ["ZoneId"] = seat?["ZoneId"] ?? G(item, "ZoneId"), ["SeatId"] = seat?["Id"] })["Id"],
                         });
                 }

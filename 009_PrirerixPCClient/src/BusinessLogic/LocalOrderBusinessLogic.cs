@@ -1,10 +1,13 @@
 using Prirerix.Common.ApiModels.Order;
 using Prirerix.Common.ApiModels.ShopBasket;
 using Prirerix.Common.Enumerations;
+using Prirerix.Common.Model.Interfaces;
+using Prirerix.Common.Model.Interfaces.Extensions;
 using Prirerix.Common.VellaTro;
 using Prirerix.PCClient.ApiModelExtensions;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
+using Prirerix.PCClient.Models.Extensions;
 using Prirerix.PCClient.Repositories.Interfaces;
 
 namespace Prirerix.PCClient.BusinessLogic
@@ -23,13 +26,27 @@ namespace Prirerix.PCClient.BusinessLogic
         private readonly ITicketTypeRepository _ticketTypeRepository;
         private readonly IPromotionCodeRepository _promotionCodeRepository;
         private readonly IPromotionRepository _promotionRepository;
+        private readonly IOrderRepository _orderRepository;
+        private readonly ITicketRepository _ticketRepository;
+        private readonly IOccupancyRepository _occupancyRepository;
+        private readonly IPointOfSaleRepository _pointOfSaleRepository;
+        private readonly IPosChargeItemRepository _posChargeItemRepository;
+        private readonly ICountryVatRateRepository _countryVatRateRepository;
+        private readonly IEventCalculationDefinitionRepository _eventCalculationDefinitionRepository;
 
         public LocalOrderBusinessLogic(VellaTro vellaTro,
                                        ILocalOrderRepository localOrderRepository,
                                        ILocalTicketRepository localTicketRepository,
                                        ITicketTypeRepository ticketTypeRepository,
                                        IPromotionCodeRepository promotionCodeRepository,
-                                       IPromotionRepository promotionRepository)
+                                       IPromotionRepository promotionRepository,
+                                       IOrderRepository orderRepository,
+                                       ITicketRepository ticketRepository,
+                                       IOccupancyRepository occupancyRepository,
+                                       IPointOfSaleRepository pointOfSaleRepository,
+                                       IPosChargeItemRepository posChargeItemRepository,
+                                       ICountryVatRateRepository countryVatRateRepository,
+                                       IEventCalculationDefinitionRepository eventCalculationDefinitionRepository)
         {
             _vellaTro = vellaTro;
             _localOrderRepository = localOrderRepository;
@@ -37,6 +54,13 @@ namespace Prirerix.PCClient.BusinessLogic
             _ticketTypeRepository = ticketTypeRepository;
             _promotionCodeRepository = promotionCodeRepository;
             _promotionRepository = promotionRepository;
+            _orderRepository = orderRepository;
+            _ticketRepository = ticketRepository;
+            _occupancyRepository = occupancyRepository;
+            _pointOfSaleRepository = pointOfSaleRepository;
+            _posChargeItemRepository = posChargeItemRepository;
+            _countryVatRateRepository = countryVatRateRepository;
+            _eventCalculationDefinitionRepository = eventCalculationDefinitionRepository;
         }
 
         public LocalOrder CreateLocalOrder(int organizerId, int pointOfSaleId, string currency, string stationId, PaymentTypeEnum paymentType)
@@ -69,6 +93,9 @@ namespace Prirerix.PCClient.BusinessLogic
 
         public bool IsExistShopBasketOrder(int shopBasketOrderId)
         {
+            if (!_vellaTro.HasConnectionToApi)
+                return false;
+
             return Task.Run(() => _vellaTro.GetShopBasketOrder(shopBasketOrderId)).Result != null;
         }
 
@@ -90,7 +117,8 @@ namespace Prirerix.PCClient.BusinessLogic
                     return;
 
                 // The promotion code is not sent per ticket: the service prices the tickets with
-                // the code applied to the order. Time slots are for today.
+                // the code applied to the order. Time slots are on the event's date.
+                var ticketTypesToAdd = _ticketTypeRepository.GetTicketTypesByIds(ticketsToAdd.Select(t => t.Item1).Distinct().ToList());
                 var request = new AddTicketsToOrderApiModel
                 {
                     TicketsToAdd = ticketsToAdd.Select(t => new TicketToAddToShopBasketOrderApiModel
@@ -99,8 +127,8 @@ namespace Prirerix.PCClient.BusinessLogic
                         ZoneId = t.Item2,
                         SeatId = t.Item3,
                         Quantity = t.Item4,
-                        TimOfEntryFrom = t.Item6.HasValue ? DateTime.Today.Add(t.Item6.Value) : null,
-                        TimOfEntryTo = t.Item7.HasValue ? DateTime.Today.Add(t.Item7.Value) : null
+                        TimOfEntryFrom = t.Item6.HasValue ? ticketTypesToAdd[t.Item1].Event.Start.Date.Add(t.Item6.Value) : null,
+                        TimOfEntryTo = t.Item7.HasValue ? ticketTypesToAdd[t.Item1].Event.Start.Date.Add(t.Item7.Value) : null
                     }).ToList()
                 };
                 var shopBasketOrder = Task.Run(() => _vellaTro.AddTicketsToOrder(localOrder.OrderId.Value, request)).Result;
@@ -109,8 +137,8 @@ namespace Prirerix.PCClient.BusinessLogic
                 return;
             }
 
-            // Offline the tickets are priced from the stored ticket types; a seat cannot be held
-            // without the service.
+            // Offline the tickets are priced from the stored master data (PriceLocalTickets); a
+            // seat cannot be held without the service.
             var ticketTypes = _ticketTypeRepository.GetTicketTypesByIds(ticketsToAdd.Select(t => t.Item1).Distinct().ToList());
             var newLocalTickets = new List<LocalTicket>();
             foreach (var ticketToAdd in ticketsToAdd)
@@ -141,6 +169,7 @@ namespace Prirerix.PCClient.BusinessLogic
             localOrder.LocalTickets ??= new List<LocalTicket>();
             foreach (var localTicket in newLocalTickets)
                 localOrder.LocalTickets.Add(localTicket);
+            PriceLocalTickets(localOrder);
             SetTotals(localOrder);
             SaveLocalOrder(localOrder, newLocalTickets, null);
         }
@@ -199,12 +228,17 @@ namespace Prirerix.PCClient.BusinessLogic
                 // PaidMoney is what the buyer handed over (cash); it stays as entered here.
                 var shopBasketOrder = Task.Run(() => _vellaTro.ConfirmOrder(localOrder.OrderId.Value, localOrder.PaidMoney)).Result;
                 if (shopBasketOrder != null)
+                {
                     SaveShopBasketOrder(localOrder, shopBasketOrder);
+                    if (shopBasketOrder.IsCompleted)
+                        SaveOrder(shopBasketOrder);
+                }
                 return;
             }
 
-            // Completed offline: uploaded later by SyncLocalOrders.
+            // Completed offline: uploaded later by SyncLocalOrders. A cash sale is paid at once.
             localOrder.IsCompleted = true;
+            localOrder.IsPaid = localOrder.PaymentMethodId == (int)PaymentTypeEnum.POS;
             localOrder.HasToBeSynchronized = true;
             SaveLocalOrder(localOrder, null, null);
         }
@@ -244,6 +278,8 @@ namespace Prirerix.PCClient.BusinessLogic
             unlockedTicketTypeIds = promotion.UnlockedTicketTypes?.Select(u => u.TicketTypeId).ToList() ?? new List<int>();
             localOrder.PromotionCode = code;
             localOrder.PromotionCodeId = promotionCode.Id;
+            PriceLocalTickets(localOrder);
+            SetTotals(localOrder);
             SaveLocalOrder(localOrder, null, null);
             return true;
         }
@@ -270,6 +306,11 @@ namespace Prirerix.PCClient.BusinessLogic
             }
             foreach (var localTicket in localOrder.LocalTickets?.Where(t => t.PromotionCodeCode == code) ?? Enumerable.Empty<LocalTicket>())
                 localTicket.PromotionCodeCode = null;
+            if (localOrder.LocalTickets != null)
+            {
+                PriceLocalTickets(localOrder);
+                SetTotals(localOrder);
+            }
             SaveLocalOrder(localOrder, null, null);
             return true;
         }
@@ -354,6 +395,82 @@ namespace Prirerix.PCClient.BusinessLogic
         {
             localOrder.TotalPrice = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.Price ?? 0);
             localOrder.Total = localOrder.TotalPrice;
+            localOrder.VatOfAllTickets = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.Vat ?? 0);
+            localOrder.TotalPosCharge = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.PosCharge ?? 0);
+            localOrder.TotalPosChargeVat = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.PosChargeVat ?? 0);
+        }
+
+        /// <summary>
+        /// Prices the offline order's tickets as the service prices a shop basket: the ticket's or
+        /// the order's promotion code where it applies, VAT, the point of sale's charge items and the
+        /// event's overhead, from the synced VAT rates, charge items and calculation definitions.
+        /// </summary>
+        private void PriceLocalTickets(LocalOrder localOrder)
+        {
+            var localTickets = localOrder.LocalTickets.Where(t => !t.IsCancelled).ToList();
+            var ticketTypes = _ticketTypeRepository.GetTicketTypesByIds(localTickets.Select(t => t.TicketTypeId).Distinct().ToList());
+            var pointOfSale = _pointOfSaleRepository.GetPointOfSaleById(localOrder.PointOfSaleId);
+            var posChargeItems = pointOfSale?.PosChargeGroupId == null ? new List<IPosChargeItem>() : _posChargeItemRepository.GetPosChargeItemsByPosChargeGroupId(pointOfSale.PosChargeGroupId.Value);
+            localOrder.DiscountOrderPromotion = 0;
+            foreach (var localTicket in localTickets)
+            {
+                if (!ticketTypes.TryGetValue(localTicket.TicketTypeId, out var ticketType))
+                    continue;
+
+                var theEvent = ticketType.Event;
+                var code = localTicket.PromotionCodeCode ?? localOrder.PromotionCode;
+                var promotionCode = string.IsNullOrEmpty(code) ? null : _promotionCodeRepository.GetPromotionCode(code, theEvent.OrganizerId);
+                var promotion = promotionCode == null ? null : _promotionRepository.GetPromotionsByIds(new List<int> { promotionCode.PromotionId }, includeUnlockTicketTypes: true, includePromotionTicketTypes: true).Values.FirstOrDefault();
+                if (promotion != null && !promotion.IsPromoApplicable(theEvent.OrganizerId, new HashSet<int>(), theEvent.Id, ticketType.Id,
+                        promotion.PromotionTicketTypes?.Select(p => p.TicketTypeId).ToHashSet() ?? new HashSet<int>(), promotion.UnlockedTicketTypes?.Select(u => u.TicketTypeId).ToHashSet() ?? new HashSet<int>()))
+                    promotion = null;
+                localTicket.PromotionCodeCode = promotion == null ? null : code;
+
+                var countryVatRate = _countryVatRateRepository.GetCountryVatRate(theEvent.CountryId ?? 0, DateTime.Now);
+                _eventCalculationDefinitionRepository.GetEventCalculationsByEvent(new Dictionary<int, int> { { theEvent.Id, theEvent.OrganizerId } }, theEvent.TenantId ?? 0, localOrder.Currency)
+                    .TryGetValue(theEvent.Id, out var eventCalculationDefinition);
+                localTicket.CalculateTicketPrice(localOrder, ticketType, theEvent, promotion, null, null, posChargeItems, eventCalculationDefinition, 1, countryVatRate, countryVatRate,
+                    new List<ITicketTypePriceOverride>(), localTickets.Count(t => t.TicketTypeId == ticketType.Id));
+            }
+        }
+
+        /// <summary>
+        /// Stores the confirmed shop basket order and its tickets as the order and ticket sync store
+        /// them, so that the sale's tickets can be checked in and scanned at once. The buyer is left
+        /// to the order sync, which stores it with its address.
+        /// </summary>
+        private void SaveOrder(ShopBasketOrderApiModel shopBasketOrder)
+        {
+            _orderRepository.ClearTracker();
+            var order = _orderRepository.GetOrderById(shopBasketOrder.Id);
+            var isNewOrder = order == null;
+            order ??= new Order();
+            order.MapOrderApiModel(shopBasketOrder);
+            order.OrganizerBuyerId = null;
+            order.LastTimeSynchronized = DateTime.Now;
+            if (isNewOrder)
+                _orderRepository.InsertOrder(order);
+            else
+                _orderRepository.UpdateOrder(order);
+            _orderRepository.Commit();
+
+            var existingTickets = _ticketRepository.GetTicketsByTicketIds(shopBasketOrder.Tickets.Select(t => t.Id).ToList());
+            foreach (var shopBasketTicket in shopBasketOrder.Tickets)
+            {
+                var isNewTicket = !existingTickets.TryGetValue(shopBasketTicket.Id, out var ticket);
+                ticket ??= new Ticket();
+                ticket.MapShopBasketTicketApiModel(shopBasketTicket);
+                ticket.LastTimeSynchronized = DateTime.Now;
+                ticket.HasToBeSynchronized = false;
+                // A stub occupancy, dated a week back so that the occupancy sync fills it.
+                if (ticket.OccupancyId != null && _occupancyRepository.GetOccupancyById(ticket.OccupancyId.Value) == null)
+                    ticket.Occupancy = new Occupancy { Id = ticket.OccupancyId.Value, LastTimeSynchronized = DateTime.Now.AddDays(-7) };
+                if (isNewTicket)
+                    _ticketRepository.InsertTicket(ticket);
+                else
+                    _ticketRepository.UpdateTicket(ticket);
+                _ticketRepository.Commit();
+            }
         }
 
         /// <summary>

@@ -35,7 +35,9 @@ public class LocalOrderBusinessLogicTests : IAsyncLifetime
         _db.SaveChanges();
         _vellaTro = new VellaTro(new Uri($"http://127.0.0.1:{_port}/"), TimeSpan.FromSeconds(10));
         _logic = new LocalOrderBusinessLogic(_vellaTro, new LocalOrderRepository(_db), new LocalTicketRepository(_db),
-            new TicketTypeRepository(_db), new PromotionCodeRepository(_db), new PromotionRepository(_db));
+            new TicketTypeRepository(_db), new PromotionCodeRepository(_db), new PromotionRepository(_db), new OrderRepository(_db),
+            new TicketRepository(_db), new OccupancyRepository(_db), new PointOfSaleRepository(_db), new PosChargeItemRepository(_db),
+            new CountryVatRateRepository(_db), new EventCalculationDefinitionRepository(_db));
         return Task.CompletedTask;
     }
 

@@ -58,7 +58,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
                 priceAfterPromo = ticketTypePrice;
             }
 
-            if (promotion.IsDiscount)
+            if (promotion.IsDiscount && !promotion.IsDiscountInPercentage)
             {
                 priceAfterPromo = Math.Max((ticketTypePrice - (promotion.Discount ?? 0)), 0);
             }
