@@ -63,6 +63,8 @@ namespace Prirerix.Api.Stub
             void Recalc(JObject order)
             {
                 order["TotalPrice"] = order["Total"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["Price"]));
+                order["TotalPosCharge"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosCharge"]));
+                order["TotalPosChargeVat"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosChargeVat"]));
                 order["DateModified"] = Now;
             }
 
@@ -298,6 +300,18 @@ namespace Prirerix.Api.Stub
                 var discount = M(p["Discount"]);
                 return !B(p["IsDiscount"]) ? price : Math.Max(0, B(p["IsDiscountInPercentage"]) ? Math.Round(price * (100 - discount) / 100, 2) : price - discount);
             }
+            // The point of sale's charge item for the ticket's price band, with the point of sale's VAT on it unless the item has none.
+            void Charge(JObject order, JObject ticket)
+            {
+                var pos = s.Find("PointsOfSale", I(order["PointOfSaleId"]));
+                var price = M(ticket["Price"]);
+                var item = s["PosChargeItems"].FirstOrDefault(i => I(i["PosChargeGroupId"]) == I(pos?["PosChargeGroupId"]) && (string)i["Currency"] == (string)order["Currency"]
+                    && M(i["FromPrice"]) <= price && price <= M(i["ToPrice"]));
+                var charge = item == null ? 0 : I(item["TypeOfCharge"]) == 2 ? Math.Round(price * M(item["ChargePercentage"]) / 100, 2) : M(item["Charge"]);
+                var vat = item == null || B(item["NoPosVatToAdd"]) ? 0 : Math.Round(charge * M(pos["PosChargeVATPercentage"]) / 100, 2);
+                ticket["PosCharge"] = charge + vat;
+                ticket["PosChargeVat"] = vat;
+            }
             void Reprice(JObject order)
             {
                 foreach (var ticket in sales.TicketsOf(order))
@@ -307,6 +321,7 @@ namespace Prirerix.Api.Stub
                     var p = Promotion(code);
                     ticket["PromotionCode"] = p != null && Applies(p, type) ? code : null;
                     ticket["Price"] = ticket["TicketPrice"] = Price(type, p);
+                    Charge(order, ticket);
                 }
                 Recalc(order);
             }

@@ -37,6 +37,8 @@ public class BookingJobTests : BusinessLogicFixture
         using var db = Db();
         Assert.Equal(3, db.Tickets.Count(t => t.OrderId == order.OrderId && t.Order.IsCompleted));
         Assert.Equal(3, db.ScanLogs.Count());
+        // The point of sale's charge item for 45.00 (2.50 and 8.1% VAT) on each ticket.
+        Assert.Equal(3 * 2.70m, order.TotalPosCharge);
     }
 
     [Fact]
