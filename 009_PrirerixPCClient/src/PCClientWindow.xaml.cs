@@ -488,11 +488,13 @@ namespace Prirerix.PCClient
 
 
         #region PCClientWindow_OnLoaded
-        private void PCClientWindow_Loaded(object sender, RoutedEventArgs e)
+        private async void PCClientWindow_Loaded(object sender, RoutedEventArgs e)
         {
             SetStationId();
             SetOrderSyncSettings();
             SetLocalCashRegisterSettings();
+            // Closing the window disconnects the terminal, so it is connected again on each start.
+            await ConnectTerminal();
         }
         #endregion
 

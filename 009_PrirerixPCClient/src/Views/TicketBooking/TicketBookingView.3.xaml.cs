@@ -32,6 +32,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
 
             // Get current seat occupancies from the API
             var seatOccupancies = _seatOccupancyBusinessLogic.GetSeatOccupanciesOfEvent(_ticketBookingViewModel.SelectedEvent.Id);
+            // Null while offline: the statuses stay as they are until a later tick.
+            if (seatOccupancies == null)
+            {
+                _isSeatStatusSyncing = false;
+                return;
+            }
             int forceEmptySeats = _ticketBookingViewModel.SelectedEvent.ForceEmptySeats;
             string? userSession = _localOrder?.UserSession;
             string statusHeaderText = _resourceManager.GetString("Status");

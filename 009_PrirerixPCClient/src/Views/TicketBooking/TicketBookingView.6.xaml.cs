@@ -38,14 +38,14 @@ public partial class TicketBookingView : UserControl
 
             var paymentMethodType = "";
             // Only these three payment types have a localized resource name; all others print the
-            // raw enum name.
+            // description the basket shows for them.
             if (_localOrder.PaymentMethodId == (int)PaymentTypeEnum.Paypal || _localOrder.PaymentMethodId == (int)PaymentTypeEnum.Stripe || _localOrder.PaymentMethodId == (int)PaymentTypeEnum.Alipay)
             {
                 paymentMethodType = _resourceManager.GetString(((PaymentTypeEnum)_localOrder.PaymentMethodId).ToString());
             }
             else
             {
-                paymentMethodType = ((PaymentTypeEnum)_localOrder.PaymentMethodId).ToString();
+                paymentMethodType = _ticketBookingViewModel.Order.PaymentMethod;
             }
 
             var imagePath = _templateImagePath + "receiptHeader.jpeg";
