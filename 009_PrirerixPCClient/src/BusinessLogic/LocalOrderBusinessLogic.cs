@@ -306,11 +306,8 @@ namespace Prirerix.PCClient.BusinessLogic
             }
             foreach (var localTicket in localOrder.LocalTickets?.Where(t => t.PromotionCodeCode == code) ?? Enumerable.Empty<LocalTicket>())
                 localTicket.PromotionCodeCode = null;
-            if (localOrder.LocalTickets != null)
-            {
-                PriceLocalTickets(localOrder);
-                SetTotals(localOrder);
-            }
+            PriceLocalTickets(localOrder);
+            SetTotals(localOrder);
             SaveLocalOrder(localOrder, null, null);
             return true;
         }
