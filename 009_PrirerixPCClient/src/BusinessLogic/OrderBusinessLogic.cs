@@ -217,8 +217,9 @@ namespace Prirerix.PCClient.BusinessLogic
 
             var localTicketList = _ticketRepository.GetTicketsOfOrganizerByOrderId(orderId, organizerId);
             // The local order is only loaded when this organizer holds tickets in it; otherwise it
-            // starts as null and is created from the API result.
-            var localOrder = localTicketList.Any() ? _orderRepository.GetOrderById(orderId, includeBuyerAddress: true) : null;
+            // starts as null and is created from the API result. Its tickets are loaded with it,
+            // so the list set below is not lazily loaded a second time on top of itself.
+            var localOrder = localTicketList.Any() ? _orderRepository.GetOrderById(orderId, includeTickets: true, includeBuyerAddress: true) : null;
             if (localOrder != null)
                 localOrder.Tickets = localTicketList;
 

@@ -118,10 +118,9 @@ namespace Prirerix.PCClient.Repositories
 
         public int CountScannedLocalTicketsByTicketTypeIds(List<int> ticketTypeIds)
         {
-            // Grouping by TicketId counts each ticket once even when several rows share that
-            // TicketId. Only scanned, not-cancelled tickets whose order still has to be uploaded
-            // are counted.
-            return DbContext.LocalTickets.Where(lt => lt.IsCancelled == false && lt.LocalOrder.HasToBeSynchronized && lt.IsScanned && ticketTypeIds.Contains(lt.TicketTypeId)).AsQueryable().GroupBy(lt => lt.TicketId).Count();
+            // Each row is one ticket; TicketId is still null for these offline tickets. Only scanned,
+            // not-cancelled tickets whose order still has to be uploaded are counted.
+            return DbContext.LocalTickets.Where(lt => lt.IsCancelled == false && lt.LocalOrder.HasToBeSynchronized && lt.IsScanned && ticketTypeIds.Contains(lt.TicketTypeId)).Count();
         }
 
         private IQueryable<LocalTicket> GetBaseLocalTicketsByTicketTypeIds(IList<int> ticketTypeIds, string? filter = null, bool includeLocalOrder = false, bool includeTicketTypeInfos = false, string? stationId = null, DateTime? fromDate = null, DateTime? toDate = null)

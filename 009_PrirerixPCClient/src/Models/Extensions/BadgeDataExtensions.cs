@@ -16,7 +16,7 @@ public static class BadgeDataExtensions
 {
     public static void MapTicket(this BadgeData badgeData, BadgeDetails badgeDetails, Ticket ticket)
     {
-        badgeData.Map(badgeDetails, field => GetTicketValue(ticket, field, null, null, null));
+        badgeData.Map(badgeDetails, field => GetTicketValue(ticket, field, ticket.Occupancy?.Seat?.Zone?.ZoneName, ticket.Occupancy?.Seat?.RowName, ticket.Occupancy?.Seat?.SeatNumber));
     }
 
     public static void MapLocalTicket(this BadgeData badgeData, BadgeDetails badgeDetails, LocalTicket localTicket,

@@ -58,8 +58,8 @@ namespace Prirerix.PCClient.Repositories.Base
         public void Insert<TEntity>(TEntity entity) where TEntity : BaseModel
         {
             // A detached duplicate is left out of SaveChanges, so the passed instance is the one
-            // that gets saved.
-            var contextEntry = DbContext.ChangeTracker
+            // that gets saved. Id 0 is a new row whose key the database gives, so it has no duplicate.
+            var contextEntry = entity.Id == 0 ? null : DbContext.ChangeTracker
                 .Entries<BaseModel>().FirstOrDefault(x => x.Entity.Id == entity.Id);
             if (contextEntry != null)
                 contextEntry.State = EntityState.Detached;

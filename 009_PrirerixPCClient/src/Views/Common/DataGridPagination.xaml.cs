@@ -120,8 +120,11 @@ public partial class DataGridPagination : UserControl, INotifyPropertyChanged
 
     private void BtnNextPage_Click(object sender, RoutedEventArgs e)
     {
+        // The last page has no next page.
+        if (CurrentPage >= TotalPage)
+            return;
+
         BtnNextPageClick?.Invoke(this, EventArgs.Empty);
-        // Not clamped against TotalPage either.
         CurrentPage += 1;
         SetValues();
     }

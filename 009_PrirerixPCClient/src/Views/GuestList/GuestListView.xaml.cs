@@ -1497,7 +1497,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 };
 
                 //ticket generic for print
-                if (printerTicketTemplate != PcClientTicketTemplateEnum.BocaTicketPrinter)
+                if (printerTicketTemplate != PcClientTicketTemplateEnum.Prirerix_user_email)
                     return resultHashtable;
 
                 // From here on, the keys are only needed by the Generic template. The other
@@ -1542,7 +1542,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 // Both branches currently load the same includes. The split only separates the
                 // Generic and non-Generic cases.
                 var ticket = new Models.Ticket();
-                if (printerTicketTemplate == PcClientTicketTemplateEnum.BocaTicketPrinter)
+                if (printerTicketTemplate == PcClientTicketTemplateEnum.Prirerix_user_email)
                 {
                     //includeZoneMap true
                     ticket = this._ticketBusinessLogic.GetTicket(id: ticketId,
@@ -1681,7 +1681,7 @@ namespace Prirerix.PCClient.Views.GuestList
                 };
 
                 //ticket generic for print
-                if (printerTicketTemplate != PcClientTicketTemplateEnum.BocaTicketPrinter)
+                if (printerTicketTemplate != PcClientTicketTemplateEnum.Prirerix_user_email)
                     return resultHashtable;
 
                 // The non-generic table for server tickets leaves these labels out. They are added

@@ -190,6 +190,14 @@ namespace Prirerix.PCClient.Views.Scan
         private void GetPrinterSettings()
         {
             _printerSettings = _userSettingBusinessLogic.GetPrinterSettings();
+            // The order details view prints and cancels with the same settings and station, as
+            // in the guest list.
+            if (ccOrderDetails.Content is OrderDetailsView orderDetailsView)
+            {
+                orderDetailsView._printerSettings = _printerSettings;
+                orderDetailsView._pcClientSettings = _pcClientSettings;
+                orderDetailsView._stationId = _userSettingBusinessLogic.GetStationId();
+            }
         }
 
         /// <summary>
@@ -603,7 +611,7 @@ namespace Prirerix.PCClient.Views.Scan
 
             // This template needs extra labels and values. Other templates receive only the common
             // parameters.
-            if (ticketTemplateEnum == PcClientTicketTemplateEnum.BocaTicketPrinter)
+            if (ticketTemplateEnum == PcClientTicketTemplateEnum.Prirerix_user_email)
             {
                 ticketParameter.Add("@textDate", _resourceManager.GetString("Date"));
                 ticketParameter.Add("@textOpenDoor", _resourceManager.GetString("DoorOpening"));
