@@ -400,11 +400,12 @@ namespace Prirerix.PCClient.BusinessLogic
 
         private static void SetTotals(LocalOrder localOrder)
         {
-            localOrder.TotalPrice = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.Price ?? 0);
+            var localTickets = localOrder.LocalTickets.Where(t => !t.IsCancelled).ToList();
+            localOrder.TotalPrice = localTickets.Sum(t => t.Price ?? 0);
             localOrder.Total = localOrder.TotalPrice;
-            localOrder.VatOfAllTickets = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.Vat ?? 0);
-            localOrder.TotalPosCharge = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.PosCharge ?? 0);
-            localOrder.TotalPosChargeVat = localOrder.LocalTickets.Where(t => !t.IsCancelled).Sum(t => t.PosChargeVat ?? 0);
+            localOrder.VatOfAllTickets = localTickets.Sum(t => t.Vat ?? 0);
+            localOrder.TotalPosCharge = localTickets.Sum(t => t.PosCharge ?? 0);
+            localOrder.TotalPosChargeVat = localTickets.Sum(t => t.PosChargeVat ?? 0);
         }
 
         /// <summary>
