@@ -320,7 +320,9 @@ namespace Prirerix.Api.Stub
                     var code = (string)ticket["PromotionCode"] ?? (string)order["PromotionCode"];
                     var p = Promotion(code);
                     ticket["PromotionCode"] = p != null && Applies(p, type) ? code : null;
-                    ticket["Price"] = ticket["TicketPrice"] = Price(type, p);
+                    // VAT on top of the base price (VatTypeId 3) is added after the promotion, as the client's offline pricing adds it.
+                    var price = Price(type, p);
+                    ticket["Price"] = ticket["TicketPrice"] = I(type["VatTypeId"]) == 3 ? Math.Round(price * (100 + M(type["VatPercentage"])) / 100, 2) : price;
                     Charge(order, ticket);
                 }
                 Recalc(order);

@@ -585,6 +585,14 @@ namespace Prirerix.PCClient.BusinessLogic
             localOrder.DateModified = DateTime.Now;
             _localOrderRepository.UpdateLocalOrder(localOrder);
             _localOrderRepository.Commit();
+
+            // The tickets built here get their type with its names, which the badges printed
+            // after the sale show.
+            if (!(newLocalTickets?.Count > 0))
+                return;
+            var ticketTypes = _ticketTypeRepository.GetTicketTypesByIds(newLocalTickets.Select(t => t.TicketTypeId).Distinct().ToList(), true);
+            foreach (var localTicket in newLocalTickets)
+                localTicket.TicketType = ticketTypes.TryGetValue(localTicket.TicketTypeId, out var ticketType) ? ticketType : null;
         }
     }
 }

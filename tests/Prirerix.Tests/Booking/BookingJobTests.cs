@@ -1,7 +1,9 @@
 using Microsoft.EntityFrameworkCore;
+using Prirerix.Common.ApiModels.BadgeSettings;
 using Prirerix.Common.Enumerations;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
+using Prirerix.PCClient.Models.Extensions;
 using Prirerix.PCClient.Repositories.Interfaces;
 using Prirerix.Tests.BusinessLogic;
 
@@ -108,5 +110,30 @@ public class BookingJobTests : BusinessLogicFixture
         logic.ConfirmLocalOrder(order);
 
         Assert.True(Bl<ILocalOrderBusinessLogic>().GetLocalOrderById(order.Id).IsPaid);
+    }
+
+    [Fact]
+    public async Task BadgesPrintedAfterASale_CarryTheTicketTypeName_OnlineAndOffline()
+    {
+        await Events();
+        var logic = Bl<ILocalOrderBusinessLogic>();
+        var online = logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        logic.AddTicketsToLocalOrder(online, Tickets(1, 2));
+        logic.ConfirmLocalOrder(online);
+        await Stub.StopAsync();
+        Stub = null;
+        var offline = logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        logic.AddTicketsToLocalOrder(offline, Tickets(1, 1));
+        logic.AddTicketsToLocalOrder(offline, Tickets(2, 2));
+        logic.DeleteTicketsFromLocalOrder(offline, [offline.LocalTickets[^1].Id]);
+        logic.ConfirmLocalOrder(offline);
+
+        var details = new BadgeDetails { Fields = [new BadgeField { Id = 0, FieldId = (int)BadgeFieldEnum.TicketCategoryName }] };
+        Assert.Equal(["Erwachsene", "Erwachsene", "Erwachsene", "Ermässigt"], online.LocalTickets.Concat(offline.LocalTickets).Select(t =>
+        {
+            var badge = new BadgeData();
+            badge.MapLocalTicket(details, t);
+            return badge.Data[0];
+        }));
     }
 }

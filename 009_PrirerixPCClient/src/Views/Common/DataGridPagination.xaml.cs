@@ -112,8 +112,11 @@ public partial class DataGridPagination : UserControl, INotifyPropertyChanged
 
     private void BtnPreviousPage_Click(object sender, RoutedEventArgs e)
     {
+        // The first page has no previous page.
+        if (CurrentPage <= 1)
+            return;
+
         BtnPreviousPageClick?.Invoke(this, EventArgs.Empty);
-        // Not clamped: pressing on page 1 gives page 0, or below. Callers own the bounds.
         CurrentPage -= 1;
         SetValues();
     }

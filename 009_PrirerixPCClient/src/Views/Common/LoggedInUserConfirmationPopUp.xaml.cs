@@ -103,7 +103,10 @@ namespace Prirerix.PCClient.Views.Common
         }
         private void PwdPassword_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            
+            if (e.Key == Key.Enter)
+            {
+                this.ConfirmPassword();
+            }
         }
         #endregion
     }

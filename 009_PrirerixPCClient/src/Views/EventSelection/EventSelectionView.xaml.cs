@@ -322,8 +322,12 @@ public partial class EventSelectionView
         _selectedTicketTypeIds = [];
     }
 
+    /// <summary>
+    /// Discards the unsaved moves: the lists are rebuilt from the stored selection.
+    /// </summary>
     private void BtnCancel_Click(object sender, RoutedEventArgs e)
     {
+        GetEvents();
     }
     
     /// <summary>
