@@ -65,6 +65,7 @@ namespace Prirerix.Api.Stub
                 order["TotalPrice"] = order["Total"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["Price"]));
                 order["TotalPosCharge"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosCharge"]));
                 order["TotalPosChargeVat"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosChargeVat"]));
+                order["VatOfAllTickets"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["Vat"]));
                 order["DateModified"] = Now;
             }
 
@@ -320,9 +321,12 @@ namespace Prirerix.Api.Stub
                     var code = (string)ticket["PromotionCode"] ?? (string)order["PromotionCode"];
                     var p = Promotion(code);
                     ticket["PromotionCode"] = p != null && Applies(p, type) ? code : null;
-                    // VAT on top of the base price (VatTypeId 3) is added after the promotion, as the client's offline pricing adds it.
+                    // The ticket's VAT as the client's offline pricing works it out: on top of the price after the promotion (VatTypeId 3),
+                    // where it is added to the price, or included in it (2); none otherwise.
                     var price = Price(type, p);
-                    ticket["Price"] = ticket["TicketPrice"] = I(type["VatTypeId"]) == 3 ? Math.Round(price * (100 + M(type["VatPercentage"])) / 100, 2) : price;
+                    var vat = I(type["VatTypeId"]) switch { 3 => price * M(type["VatPercentage"]) / 100, 2 => price - price / (1 + M(type["VatPercentage"]) / 100), _ => 0m };
+                    ticket["Price"] = ticket["TicketPrice"] = I(type["VatTypeId"]) == 3 ? Math.Round(price + vat, 2) : price;
+                    ticket["Vat"] = vat;
                     Charge(order, ticket);
                 }
                 Recalc(order);

@@ -572,9 +572,13 @@ namespace Prirerix.PCClient.BusinessLogic
             _localOrderRepository.ClearTracker();
             if (removedLocalTickets?.Count > 0)
             {
-                // Detached from the order, so that removing them does not attach the order too.
+                // Detached from the order and their type, so that removing them attaches neither
+                // (tickets added in separate saves hold separate instances of one type).
                 foreach (var localTicket in removedLocalTickets)
+                {
                     localTicket.LocalOrder = null;
+                    localTicket.TicketType = null;
+                }
                 _localTicketRepository.DeleteLocalTickets(removedLocalTickets);
             }
             foreach (var localTicket in localOrder.LocalTickets?.Where(t => t.Id > 0).ToList() ?? new List<LocalTicket>())

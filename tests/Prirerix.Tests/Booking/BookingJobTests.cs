@@ -118,14 +118,19 @@ public class BookingJobTests : BusinessLogicFixture
         await Events();
         var logic = Bl<ILocalOrderBusinessLogic>();
         var online = logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        // A type added in two steps, both its tickets then removed in one call (the basket's Clear).
+        logic.AddTicketsToLocalOrder(online, Tickets(2, 1));
         logic.AddTicketsToLocalOrder(online, Tickets(1, 2));
+        logic.AddTicketsToLocalOrder(online, Tickets(2, 1));
+        logic.DeleteTicketsFromLocalOrder(online, [online.LocalTickets[0].Id, online.LocalTickets[^1].Id]);
         logic.ConfirmLocalOrder(online);
         await Stub.StopAsync();
         Stub = null;
         var offline = logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        logic.AddTicketsToLocalOrder(offline, Tickets(2, 1));
         logic.AddTicketsToLocalOrder(offline, Tickets(1, 1));
         logic.AddTicketsToLocalOrder(offline, Tickets(2, 2));
-        logic.DeleteTicketsFromLocalOrder(offline, [offline.LocalTickets[^1].Id]);
+        logic.DeleteTicketsFromLocalOrder(offline, [offline.LocalTickets[0].Id, offline.LocalTickets[^1].Id]);
         logic.ConfirmLocalOrder(offline);
 
         var details = new BadgeDetails { Fields = [new BadgeField { Id = 0, FieldId = (int)BadgeFieldEnum.TicketCategoryName }] };
