@@ -62,10 +62,11 @@ namespace Prirerix.Api.Stub
 
             void Recalc(JObject order)
             {
-                order["TotalPrice"] = order["Total"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["Price"]));
-                order["TotalPosCharge"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosCharge"]));
-                order["TotalPosChargeVat"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["PosChargeVat"]));
-                order["VatOfAllTickets"] = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).Sum(t => M(t["Vat"]));
+                var tickets = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).ToList();
+                order["TotalPrice"] = order["Total"] = tickets.Sum(t => M(t["Price"]));
+                order["TotalPosCharge"] = tickets.Sum(t => M(t["PosCharge"]));
+                order["TotalPosChargeVat"] = tickets.Sum(t => M(t["PosChargeVat"]));
+                order["VatOfAllTickets"] = tickets.Sum(t => M(t["Vat"]));
                 order["DateModified"] = Now;
             }
 
