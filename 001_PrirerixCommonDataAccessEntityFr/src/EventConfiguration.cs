@@ -136,11 +136,11 @@ namespace Prirerix.Common.DataAccess.EntityFramework.Configurations
                 .WithMany()
                 .HasForeignKey(e => e.CountryId);
 
-            // The foreign key here is PaymentMethodId on the join entity, not an EventId, so EF
-            // links each EventPaymentMethods row to an event through its PaymentMethodId value.
+            // The foreign key here is EventId on the join entity, so EF links each
+            // EventPaymentMethods row to an event through its EventId value.
             modelBuilder.HasMany(e => e.EventPaymentMethods)
                 .WithOne(epm => epm.Event)
-                .HasForeignKey(epm => epm.PaymentMethodId);
+                .HasForeignKey(epm => epm.EventId);
 
             modelBuilder.HasMany(e => e.TicketTypes)
                 .WithOne(tt => tt.Event)
