@@ -869,9 +869,9 @@ namespace Prirerix.Common.DataAccess.EntityFramework.DbContexts
                 opt.UseCompatibilityLevel(100);
             });
 
-            // Includes parameter values in log messages and exception text, wherever this context
+            // Keeps parameter values out of log messages and exception text, wherever this context
             // logs.
-            optionsBuilder.EnableSensitiveDataLogging();
+            optionsBuilder.EnableSensitiveDataLogging(false);
         }
 
         /// <summary>
