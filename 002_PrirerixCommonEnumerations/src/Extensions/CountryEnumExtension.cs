@@ -11,8 +11,7 @@ namespace Prirerix.Common.Enumerations.Extensions
     {
         /// <summary>
         /// Membership is decided only by this list; a country added to CountryEnum is not an EU
-        /// member here until it is listed. Latvia has a phone prefix below but is not in this list,
-        /// so CountryBelongsToEU returns false for it.
+        /// member here until it is listed.
         /// </summary>
         private static readonly IList<CountryEnum> EuropeanUnionCountries = new List<CountryEnum>
         {
@@ -27,6 +26,7 @@ namespace Prirerix.Common.Enumerations.Extensions
             CountryEnum.Ireland,
             CountryEnum.Italy,
             CountryEnum.Croatia,
+            CountryEnum.Latvia,
             CountryEnum.Lithuania,
             CountryEnum.Luxembourg,
             CountryEnum.Malta,

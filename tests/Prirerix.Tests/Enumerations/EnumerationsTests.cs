@@ -26,7 +26,7 @@ public class EnumerationsTests
     public void Country_EuListAndPhonePrefix()
     {
         Assert.True(CountryEnum.Germany.CountryBelongsToEU());
-        Assert.False(CountryEnum.Latvia.CountryBelongsToEU());
+        Assert.True(CountryEnum.Latvia.CountryBelongsToEU());
         Assert.Equal("+41", CountryEnum.Switzerland.GetPhonePrefix());
         Assert.Equal("", CountryEnum.Afghanistan.GetPhonePrefix());
     }
