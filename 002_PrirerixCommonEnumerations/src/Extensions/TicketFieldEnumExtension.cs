@@ -9,7 +9,7 @@ namespace Prirerix.Common.Enumerations.Extensions
             {
                 TicketFieldEnum.Company => 100,
                 TicketFieldEnum.Function => 100,
-                _ => default
+                _ => (int?)null
             };
         }
     }
