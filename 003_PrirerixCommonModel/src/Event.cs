@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Prirerix.Common.Model.Base;
 using Prirerix.Common.Model.Interfaces;
@@ -131,10 +132,10 @@ namespace Prirerix.Common.Model
                         var coordinates = strippedGoogleCoordinates.Split(",").ToArray();
                         if (coordinates.Length == 2)
                         {
-                            // TryParse with no culture argument uses the current culture, so on a
-                            // comma-decimal culture "47.1" may not parse. Both parts must parse or
+                            // TryParse uses the invariant culture, so "47.1" parses whatever the
+                            // current culture is. Both parts must parse or
                             // neither is used.
-                            if (double.TryParse(coordinates[0], out double latitude) && double.TryParse(coordinates[1], out double longitude))
+                            if (double.TryParse(coordinates[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double latitude) && double.TryParse(coordinates[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double longitude))
                             {
                                 p.X = latitude;
                                 p.Y = longitude;

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using Prirerix.Common.Enumerations;
 using Prirerix.Common.Enumerations.ValidationAttributes;
 using Prirerix.Common.Model;
@@ -116,9 +117,9 @@ public class PointOfSaleApiModel
         if (!string.IsNullOrEmpty(pointOfSale.Coordinates))
         {
             var coordinates = pointOfSale.Coordinates.Split(',');
-            // double.TryParse uses the current culture here, so a culture that uses a comma as its
-            // decimal separator can read these parts differently.
-            if (coordinates.Length == 2 && double.TryParse(coordinates[0], out var latitude) && double.TryParse(coordinates[1], out var longitude))
+            // double.TryParse uses the invariant culture, so the parts read the same whatever the
+            // current culture is.
+            if (coordinates.Length == 2 && double.TryParse(coordinates[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude) && double.TryParse(coordinates[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
             {
                 Latitude = latitude;
                 Longitude = longitude;
