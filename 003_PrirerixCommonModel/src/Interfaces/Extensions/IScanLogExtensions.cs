@@ -21,7 +21,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
             {
                 return Enumerations.ScanStatusEnum.WrongEvent;
             }
-            if (scanLog.TicketTypeId != null && scanLog.TicketTypeId != 0 && ticketType != null && !validEventIds.Contains(ticketType.EventId))
+            if (scanLog.TicketTypeId != null && scanLog.TicketTypeId != 0 && ticketType != null && validEventIds != null && !validEventIds.Contains(ticketType.EventId))
             {
                 return Enumerations.ScanStatusEnum.WrongEvent;
             }
