@@ -80,8 +80,8 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
       // count. A null MaxNumberOfTicketsPerOrder becomes 0 and so allows nothing.
       maxTicketsPerOrder = Math.Min(maxTicketsPerOrder, ticketType.TicketsTotal.GetValueOrDefault() - ticketsNotCancelledOfTicketType + numberOfTicketsInTheOrder);
 
-      // Unlike the type limit, the event limit subtracts this order's tickets for the event.
-      var maxTicketsPerEvent = Math.Min(eventOfTheTicketType.MaxTicketsProOrder, eventOfTheTicketType.MaxTickets - ticketsNotCancelledOfEvent - numberOfTicketsInTheOrderWithEventId);
+      // Like the type limit, the event limit adds back this order's tickets for the event.
+      var maxTicketsPerEvent = Math.Min(eventOfTheTicketType.MaxTicketsProOrder, eventOfTheTicketType.MaxTickets - ticketsNotCancelledOfEvent + numberOfTicketsInTheOrderWithEventId);
 
       if (maxTicketsPerEvent < maxTicketsPerOrder)
       {
