@@ -172,10 +172,12 @@ namespace Prirerix.Common.ApiModels.Base
             ShareExtAPIZeroValueTickets = organizerEventCalculate.ShareExtAPIZeroValueTickets;
             ShareExtAPINonzeroValueTickets = organizerEventCalculate.ShareExtAPINonzeroValueTickets;
             ShareExtAPIPaidAmount = organizerEventCalculate.ShareExtAPIPaidAmount;
+            ShareExtAPIPaidTickets = organizerEventCalculate.ShareExtAPIPaidTickets;
             ShareExperienceBankAmount = organizerEventCalculate.ShareExperienceBankAmount;
             ShareExperienceBankZeroValueTickets = organizerEventCalculate.ShareExperienceBankZeroValueTickets;
             ShareExperienceBankNonzeroValueTickets = organizerEventCalculate.ShareExperienceBankNonzeroValueTickets;
             ShareExperienceBankPaidAmount = organizerEventCalculate.ShareExperienceBankPaidAmount;
+            ShareExperienceBankPaidTickets = organizerEventCalculate.ShareExperienceBankPaidTickets;
             CreatedDate = organizerEventCalculate.CreatedDate;
         }
 
