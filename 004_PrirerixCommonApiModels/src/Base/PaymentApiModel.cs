@@ -63,9 +63,8 @@ public class PaymentApiModel : BaseApiModel
     public PaymentApiModel(Model.Payment payment)
     {
         PaymentMethod = payment.PaymentMethod;
-        // Trim is called without a null check, so a Payment with a null ReferenceNumber throws
-        // here.
-        ReferenceNumber = payment.ReferenceNumber.Trim();
+        // A null ReferenceNumber stays null; otherwise it is trimmed.
+        ReferenceNumber = payment.ReferenceNumber?.Trim();
         Amount = payment.Amount;
         IssueDate = payment.IssueDate;
         BookingDate = payment.BookingDate;
