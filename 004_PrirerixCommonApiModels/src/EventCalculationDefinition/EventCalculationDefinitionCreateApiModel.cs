@@ -23,6 +23,7 @@ namespace Prirerix.Common.ApiModels.EventCalculationDefinition
         /// </summary>
         public EventCalculationDefinitionCreateApiModel(Model.EventCalculationDefinition eventCalculationDefinition) : base(eventCalculationDefinition)
         {
+            TenantId = eventCalculationDefinition.TenantId;
         }
 
     }
