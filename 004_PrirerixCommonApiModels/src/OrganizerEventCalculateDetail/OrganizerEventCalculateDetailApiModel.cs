@@ -33,8 +33,7 @@ namespace Prirerix.Common.ApiModels.OrganizerEventCalculateDetail
         }
 
         /// <summary>
-        /// OverheadTicketCount is never copied here and stays null on every model built by this
-        /// constructor.
+        /// Copies the detail record's fields, including OverheadTicketCount, onto this model.
         /// </summary>
         public OrganizerEventCalculateDetailApiModel(Model.OrganizerEventCalculateDetail organizerEventCalculateDetail)
         {
@@ -50,6 +49,7 @@ namespace Prirerix.Common.ApiModels.OrganizerEventCalculateDetail
             CalculationChannel = organizerEventCalculateDetail.CalculationChannel;
             OverheadAmount = organizerEventCalculateDetail.OverheadAmount;
             OverheadVATAmount = organizerEventCalculateDetail.OverheadVATAmount;
+            OverheadTicketCount = organizerEventCalculateDetail.OverheadTicketCount;
         }
     }
 }
