@@ -20,10 +20,9 @@ namespace Prirerix.Common.ApiModels.TicketTypeInfo
         public virtual string OriginalFileData { get; set; }
         
         /// <summary>
-        /// This file payload is parsed with GetImage, unlike the create and update models, which
-        /// use GetFile.
+        /// This file payload is parsed with GetFile, like the create and update models.
         /// </summary>
-        public Tuple<string, string> GetOriginalFileData() => OriginalFileData.GetImage();
+        public Tuple<string, string> GetOriginalFileData() => OriginalFileData.GetFile();
     }
 
     public class TicketTypeInfosApiModel
