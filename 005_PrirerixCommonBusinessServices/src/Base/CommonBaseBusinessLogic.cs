@@ -19,7 +19,7 @@ public class CommonBaseBusinessLogic : IDisposable
 		{
 			if (disposing)
 			{
-				this.GetType().GetFields(System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).AsEnumerable().Where(fi=>fi.GetType()==typeof(IDisposable)).Select(fi=>fi).ToList().ForEach(fi=>fi?.GetType().GetMethod("Dispose")!.Invoke(fi,null));
+				this.GetType().GetFields(System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).AsEnumerable().Where(fi=>typeof(IDisposable).IsAssignableFrom(fi.FieldType)).Select(fi=>fi.GetValue(this) as IDisposable).ToList().ForEach(d=>d?.Dispose());
 			}
 			_disposed = true;
 		}
