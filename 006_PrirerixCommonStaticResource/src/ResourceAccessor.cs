@@ -106,14 +106,19 @@ public static class ResourceAccessor
         // Copying into a new Bitmap detaches the image from the stream before it is disposed.
         Bitmap bitmap;
         using (var stream = new MemoryStream(binData, 0, binData.Length))
+        using (var sourceImage = Image.FromStream(stream))
         {
-            bitmap = new Bitmap(Image.FromStream(stream));
+            bitmap = new Bitmap(sourceImage);
         }
+        using var sourceBitmap = bitmap;
 
-        var resized = new Bitmap(imageWidth.Value, imageHeight.Value);
+        using var resized = new Bitmap(imageWidth.Value, imageHeight.Value);
         // Draws the whole source into the target box, so the aspect ratio is not kept.
-        Graphics.FromImage(resized).DrawImage(bitmap, 0, 0, imageWidth.Value, imageHeight.Value);
-        var bmp = new Bitmap(resized);
+        using (var graphics = Graphics.FromImage(resized))
+        {
+            graphics.DrawImage(bitmap, 0, 0, imageWidth.Value, imageHeight.Value);
+        }
+        using var bmp = new Bitmap(resized);
 
         for (var attempt = 1; attempt <= maxRetries; attempt++)
         {
