@@ -31,6 +31,7 @@ using Prirerix.Common.ApiModels.ZoneEvent;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -351,9 +352,9 @@ namespace Prirerix.Common.VellaTro
             // from sending an empty value.
             if (paidAmount != null)
             {
-                // The decimal is formatted with the current culture. In a culture whose decimal
-                // separator is a comma, 12.5 becomes "12,5" in the query.
-                requestUri += $"?paidAmount={paidAmount}";
+                // The decimal is formatted with the invariant culture, so 12.5 is always sent as
+                // "12.5" in the query.
+                requestUri += "?paidAmount=" + paidAmount.Value.ToString(CultureInfo.InvariantCulture);
             }
 
             var response = await _client.PutAsync(requestUri, null);
@@ -443,15 +444,15 @@ namespace Prirerix.Common.VellaTro
 
             if (fromDate != null)
             {
-                // The date is interpolated with the current culture's default DateTime format, not
-                // the fixed "yyyy-MM-dd HH:mm:ss" format that the export methods use, so the text
-                // the server receives depends on the machine's culture.
-                requestUri += $"&fromDate={fromDate}";
+                // The date is sent in the fixed "yyyy-MM-dd HH:mm:ss" format that the export
+                // methods use, so the text the server receives does not depend on the machine's
+                // culture.
+                requestUri += "&fromDate=" + fromDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             if (toDate != null)
             {
-                requestUri += $"&toDate={toDate}";
+                requestUri += "&toDate=" + toDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             // Paging is always sent. The defaults fetch the first 100 events.
@@ -525,7 +526,7 @@ namespace Prirerix.Common.VellaTro
         {
             // Null arguments interpolate as empty strings, so the query always carries every key,
             // for example "&filterText=&fromDate=&toDate=".
-            string requestUri = $"/Events/Count?organizerId={organizerId}&filterText={filterText}&fromDate={fromDate}&toDate={toDate}";
+            string requestUri = $"/Events/Count?organizerId={organizerId}&filterText={filterText}&fromDate={fromDate?.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)}&toDate={toDate?.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)}";
 
             var response = await _client.GetAsync(requestUri);
 
@@ -1971,13 +1972,13 @@ namespace Prirerix.Common.VellaTro
 
             if (fromDate != null)
             {
-                // The date uses the current culture's default format, not the fixed export format.
-                requestUri += $"&fromDate={fromDate.Value}";
+                // The date uses the fixed export format, independent of the current culture.
+                requestUri += "&fromDate=" + fromDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             if (toDate != null)
             {
-                requestUri += $"&toDate={toDate.Value}";
+                requestUri += "&toDate=" + toDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             // A numberToSkip of 0 omits the key, and the server default then applies.
@@ -2034,12 +2035,12 @@ namespace Prirerix.Common.VellaTro
 
             if (fromDate != null)
             {
-                requestUri += $"&fromDate={fromDate.Value}";
+                requestUri += "&fromDate=" + fromDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             if (toDate != null)
             {
-                requestUri += $"&toDate={toDate.Value}";
+                requestUri += "&toDate=" + toDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
 

@@ -71,14 +71,13 @@ namespace Prirerix.Api.Stub
 
         public static bool? Qb(HttpContext c, string key) => bool.TryParse(Qs(c, key), out var v) ? v : null;
 
-        /// <summary>The client formats dates and decimals in its current culture; invariant is the fallback.</summary>
+        /// <summary>The client formats some dates in its current culture; invariant is the fallback.</summary>
         public static DateTime? Qd(HttpContext c, string key) =>
             DateTime.TryParse(Qs(c, key), CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d
             : DateTime.TryParse(Qs(c, key), CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : null;
 
         public static decimal? Qm(HttpContext c, string key) =>
-            decimal.TryParse(Qs(c, key), NumberStyles.Number, CultureInfo.CurrentCulture, out var m) ? m
-            : decimal.TryParse(Qs(c, key), NumberStyles.Number, CultureInfo.InvariantCulture, out m) ? m : null;
+            decimal.TryParse(Qs(c, key), NumberStyles.Number, CultureInfo.InvariantCulture, out var m) ? m : null;
 
         public static async Task<JObject> Body(HttpContext c)
         {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.EntityFrameworkCore;
 using Prirerix.Common.ApiModels.BadgeSettings;
 using Prirerix.Common.Enumerations;
@@ -140,5 +141,20 @@ public class BookingJobTests : BusinessLogicFixture
             badge.MapLocalTicket(details, t);
             return badge.Data[0];
         }));
+    }
+
+    [Fact]
+    public async Task OnlineSale_FractionalCashUnderACommaCulture_IsPaidAsEntered()
+    {
+        await Events();
+        var logic = Bl<ILocalOrderBusinessLogic>();
+        var order = logic.CreateLocalOrder(1, 6561, "CHF", "01", PaymentTypeEnum.POS);
+        logic.AddTicketsToLocalOrder(order, Tickets(1, 1));
+        order.PaidMoney = 200.5m;
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { logic.ConfirmLocalOrder(order); }
+        finally { CultureInfo.CurrentCulture = culture; }
+        Assert.Equal(200.5m, (await Api.GetOrderDetailsByOrderId(order.OrderId.Value)).PaidAmount);
     }
 }
