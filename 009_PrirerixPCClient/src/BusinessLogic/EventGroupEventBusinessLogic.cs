@@ -27,10 +27,11 @@ public class EventGroupEventBusinessLogic : IEventGroupEventBusinessLogic
     
     public async Task SyncEventGroupEvents(int eventGroupId, string LanguageCode)
     {
-        // Fetches with the fixed code "de" and at most the first 100 members. The LanguageCode
+        // Fetches with the fixed code "de", 100 members per request. The LanguageCode
         // parameter is not used.
+        const int pageSize = 100;
         var result = _vellaTro.HasConnectionToApi 
-            ? await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", 100, 0)
+            ? await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", pageSize, 0)
             : null;
 
         // With no connection, a missing response or an empty response, the existing membership is
@@ -40,13 +41,27 @@ public class EventGroupEventBusinessLogic : IEventGroupEventBusinessLogic
             return;
         }
 
-        var eventIds = result.Events.Select(e => e.Id).ToList();
+        var allEvents = result.Events.ToList();
+        var lastPageCount = result.Events.Count;
+        while (lastPageCount >= pageSize)
+        {
+            var page = await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", pageSize, allEvents.Count);
+            if (page?.Events == null)
+            {
+                return;
+            }
+
+            allEvents.AddRange(page.Events);
+            lastPageCount = page.Events.Count;
+        }
+
+        var eventIds = allEvents.Select(e => e.Id).ToList();
         
         var existingEventIds = _eventRepository.GetExistingEventsByIds(eventIds);
 
         var eventGroupEvents = new List<EventGroupEvent>();
         
-        foreach (var ev in result.Events)
+        foreach (var ev in allEvents)
         {
             // Only events already stored locally are linked; the rest are dropped, so event sync
             // must run first for them to be kept.

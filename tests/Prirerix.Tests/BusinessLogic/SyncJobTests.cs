@@ -1,4 +1,5 @@
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
 
@@ -236,5 +237,34 @@ public class SyncJobTests : BusinessLogicFixture
         Assert.Equal("Keller", (await Api.GetAddressOfOrder(1)).Name);
         using var stored = Db();
         Assert.Equal(("Keller", false), (stored.Addresses.Single().LastName, stored.Addresses.Single().HasToBeSynchronized));
+    }
+    [Fact]
+    public async Task EventGroup_WithMoreThanAPageOfEvents_KeepsThemAll()
+    {
+        var seed = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")))!;
+        var events = seed["Events"]!.AsArray();
+        for (var id = 3; id <= 150; id++)
+        {
+            var copy = events[1]!.DeepClone();
+            copy["Id"] = id;
+            events.Add(copy);
+        }
+        seed["EventGroups"]![0]!["EventIds"] = new JsonArray(Enumerable.Range(1, 150).Select(i => (JsonNode)i).ToArray());
+        var seedFile = Path.Combine(Path.GetTempPath(), $"seed-{Guid.NewGuid():N}.json");
+        File.WriteAllText(seedFile, seed.ToJsonString());
+        var port = new Uri(Stub.BaseUrl).Port;
+        await Stub.StopAsync();
+        Stub = await Prirerix.Api.Stub.StubServer.StartAsync(port, seedFile);
+        await Api.Login("kasse@example.org", "Kasse123!", Stub.BaseUrl.TrimEnd('/'));
+        Organizers();
+        using (var db = Db())
+        {
+            db.Events.AddRange(Enumerable.Range(1, 150).Select(i => new Event { Id = i, OrganizerId = 1 }));
+            db.EventGroups.Add(new EventGroup { Id = 1, OrganizerId = 1 });
+            db.SaveChanges();
+        }
+        await Bl<IEventGroupEventBusinessLogic>().SyncEventGroupEvents(1, "de");
+        using var check = Db();
+        Assert.Equal(150, check.EventGroupEvents.Count());
     }
 }
