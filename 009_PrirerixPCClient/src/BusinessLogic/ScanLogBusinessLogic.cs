@@ -303,10 +303,15 @@ namespace Prirerix.PCClient.BusinessLogic
                     {
                         ScanLog scanLog = new ScanLog().MapScanLogApiModel(scanLogApiModel);
                         ScanLog? existingScanLog = scanLogs?.FirstOrDefault(sl => sl.ScanLogId == scanLogApiModel.Id);
+                        if (existingScanLog != null && existingScanLog.HasToBeSynchronized)
+                        {
+                            // keep rows with unsent local changes as they are
+                            continue;
+                        }
                         if (existingScanLog != null)
                         {
                             // A new entity gets the existing local Id, so the update replaces the
-                            // stored row, including any unsent local change.
+                            // stored row.
                             scanLog.Id = existingScanLog.Id;
                             _scanLogRepository.UpdateScanLog(scanLog);
                         }
@@ -339,37 +344,43 @@ namespace Prirerix.PCClient.BusinessLogic
             }
 
             List<ScanLog> scanLogsToUpdate = new List<ScanLog>();
-            // An exception from the server stops the loop, and nothing is saved locally, so every
-            // row in this call stays pending and is sent again on the next run.
-            foreach (ScanLog localScanLog in scanLogsToSycnronize)
+            // An exception from the server stops the loop; rows handled before it are still saved
+            // locally, and the remaining rows stay pending and are sent again on the next run.
+            try
             {
-                // A null ScanLogId compares as false here, so it takes the create branch.
-                if (localScanLog.ScanLogId > 0)
+                foreach (ScanLog localScanLog in scanLogsToSycnronize)
                 {
-                    // scanlog is already existing on api, just remove it
-                    if (localScanLog.IsDeleted)
+                    // A null ScanLogId compares as false here, so it takes the create branch.
+                    if (localScanLog.ScanLogId > 0)
                     {
-                        await _vellaTro.DeleteScanLog(localScanLog.ScanLogId.Value);
+                        // scanlog is already existing on api, just remove it
+                        if (localScanLog.IsDeleted)
+                        {
+                            await _vellaTro.DeleteScanLog(localScanLog.ScanLogId.Value);
+                            localScanLog.HasToBeSynchronized = false;
+                            scanLogsToUpdate.Add(localScanLog);
+                        }
+                    }
+                    else
+                    {
+                        // A row with no server id that is already deleted is still created on the
+                        // server.
+                        ScanTicketRequestApiModel apiModel = new ScanTicketRequestApiModel();
+                        apiModel.MapScanLog(localScanLog);
+                        ScanTicketResponseApiModel response = await _vellaTro.CreateScanLog(apiModel);
+                        localScanLog.ScanLogId = response.ScanLogId;
                         localScanLog.HasToBeSynchronized = false;
                         scanLogsToUpdate.Add(localScanLog);
                     }
                 }
-                else
-                {
-                    // A row with no server id that is already deleted is still created on the
-                    // server.
-                    ScanTicketRequestApiModel apiModel = new ScanTicketRequestApiModel();
-                    apiModel.MapScanLog(localScanLog);
-                    ScanTicketResponseApiModel response = await _vellaTro.CreateScanLog(apiModel);
-                    localScanLog.ScanLogId = response.ScanLogId;
-                    localScanLog.HasToBeSynchronized = false;
-                    scanLogsToUpdate.Add(localScanLog);
-                }
             }
-            if (scanLogsToUpdate.Any())
+            finally
             {
-                _scanLogRepository.UpdateScanLogs(scanLogsToUpdate);
-                _scanLogRepository.Commit();
+                if (scanLogsToUpdate.Any())
+                {
+                    _scanLogRepository.UpdateScanLogs(scanLogsToUpdate);
+                    _scanLogRepository.Commit();
+                }
             }
         }
 
