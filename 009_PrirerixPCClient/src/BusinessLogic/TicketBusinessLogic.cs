@@ -149,7 +149,7 @@ namespace Prirerix.PCClient.BusinessLogic
                     existingTicket.LastTimeSynchronized = DateTime.Now;
                     existingTicket.HasToBeSynchronized = false;
 
-                    if (ticket.OccupancyId != null)
+                    if (ticket.OccupancyId != null && _occupancyRepository.GetOccupancyById(ticket.OccupancyId.Value) == null)
                     {
                         // The stub occupancy is attached through the navigation property, so it is
                         // inserted with the ticket.
