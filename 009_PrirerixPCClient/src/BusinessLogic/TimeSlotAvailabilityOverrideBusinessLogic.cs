@@ -23,8 +23,8 @@ namespace Prirerix.PCClient.BusinessLogic
         }
 
         /// <summary>
-        /// Local overrides of the event are deleted and committed before the service call, so a
-        /// null or empty response, or no matching local time slots, leaves the event with no
+        /// Local overrides of the event are deleted and committed once the service returns a list,
+        /// so an empty response, or no matching local time slots, leaves the event with no
         /// overrides.
         /// </summary>
         public async Task SyncTimeSlotAvailabilityOverridesOfEvent(int eventId)
@@ -32,11 +32,14 @@ namespace Prirerix.PCClient.BusinessLogic
             if (!_vellaTro.HasConnectionToApi)
                 return;
 
+            var timeSlotDefinitions = await Task.Run(() => _vellaTro.GetTimeSlotAvailabilityOverrides(eventId));
+            if (timeSlotDefinitions == null)
+                return;
+
             _timeSlotAvailabilityOverrideRepository.DeleteTimeSlotAvailabilityOverridesByEventId(eventId);
             _timeSlotAvailabilityOverrideRepository.Commit();
 
-            var timeSlotDefinitions = await Task.Run(() => _vellaTro.GetTimeSlotAvailabilityOverrides(eventId));
-            if (timeSlotDefinitions == null || timeSlotDefinitions?.Count == 0)
+            if (timeSlotDefinitions.Count == 0)
                 return;
 
             List<int> timeSlotIds = timeSlotDefinitions.Select(tsao => tsao.TimeSlotDefinitionId).ToList();

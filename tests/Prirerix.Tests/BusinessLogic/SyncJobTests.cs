@@ -238,6 +238,7 @@ public class SyncJobTests : BusinessLogicFixture
         using var stored = Db();
         Assert.Equal(("Keller", false), (stored.Addresses.Single().LastName, stored.Addresses.Single().HasToBeSynchronized));
     }
+
     [Fact]
     public async Task EventGroup_WithMoreThanAPageOfEvents_KeepsThemAll()
     {
@@ -266,5 +267,17 @@ public class SyncJobTests : BusinessLogicFixture
         await Bl<IEventGroupEventBusinessLogic>().SyncEventGroupEvents(1, "de");
         using var check = Db();
         Assert.Equal(150, check.EventGroupEvents.Count());
+    }
+
+    [Fact]
+    public async Task TimeSlotOverrides_KeptWhenTheServiceFails()
+    {
+        await Events();
+        await Bl<ITimeSlotDefinitionBusinessLogic>().SyncTimeSlotDefinitionsOfEvent(2);
+        await Bl<ITimeSlotAvailabilityOverrideBusinessLogic>().SyncTimeSlotAvailabilityOverridesOfEvent(2);
+        Api.Logout();
+        await Bl<ITimeSlotAvailabilityOverrideBusinessLogic>().SyncTimeSlotAvailabilityOverridesOfEvent(2);
+        using var db = Db();
+        Assert.Equal(10, db.TimeSlotAvailabilityOverrides.Single().NumberOfAvailableTickets);
     }
 }
