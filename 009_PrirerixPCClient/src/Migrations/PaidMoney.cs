@@ -6,8 +6,6 @@ using Prirerix.PCClient.Repositories.DbContext;
 namespace Prirerix.PCClient.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PcClientDbContext))]
-    [Migration("20241014142612_PaidMoney")]
     public partial class PaidMoney : Migration
     {
         /// <summary>
