@@ -6,8 +6,6 @@ using Prirerix.PCClient.Repositories.DbContext;
 
 namespace Prirerix.PCClient.Migrations
 {
-    [DbContext(typeof(PcClientDbContext))]
-    [Migration("20241111141558_Voucher")]
     /// <inheritdoc />
     public partial class Voucher : Migration
     {
