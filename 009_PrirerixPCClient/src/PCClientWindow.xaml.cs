@@ -88,6 +88,7 @@ namespace Prirerix.PCClient
         private System.Timers.Timer _cashierTransactionsSyncTimer;
         private readonly MsgBox _msgBox;
         private readonly LoggedInUserConfirmationPopUp _loggedInUserConfirmationPopUp;
+        private bool _terminalDisconnected;
 
         #endregion
 
@@ -669,7 +670,17 @@ namespace Prirerix.PCClient
 
         private async void PCClientWindow_OnClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            await DisconnectTerminal();
+            if (_terminalDisconnected) return;
+            e.Cancel = true;
+            try
+            {
+                await DisconnectTerminal();
+            }
+            finally
+            {
+                _terminalDisconnected = true;
+                Dispatcher.BeginInvoke(new Action(Close));
+            }
         }
 
         private void SetStationId()
