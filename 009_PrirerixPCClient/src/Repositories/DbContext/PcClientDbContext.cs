@@ -154,8 +154,7 @@ public class PcClientDbContext : Microsoft.EntityFrameworkCore.DbContext
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.Country, Prirerix.PCClient.Repositories.Configurations.CountryConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.PointOfSale, Prirerix.PCClient.Repositories.Configurations.PointOfSaleConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.Promotion, Prirerix.PCClient.Repositories.Configurations.PromotionConfiguration>(modelBuilder);
-		// Some types exposed as DbSets, such as UnlockedPromotionTicketType, Address-linked
-		// Organizer data aside, are not registered in this list. Those types fall back to EF Core
+		// A type exposed as a DbSet but not registered in this list falls back to EF Core
 		// conventions for keys and relationships.
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.PromotionCode, Prirerix.PCClient.Repositories.Configurations.PromotionCodeConfiguration>(modelBuilder);
 		Prirerix.Common.DataAccess.EntityFramework.Extensions.ModelBuilderExtensions.RegisterEntityMapping<Prirerix.PCClient.Models.ScanLog, Prirerix.PCClient.Repositories.Configurations.ScanLogConfiguration>(modelBuilder);
