@@ -38,12 +38,12 @@ namespace Prirerix.PCClient.Repositories
         }
 
         /// <summary>
-        /// Only the first page of matches is returned, at most 100 rows with the default page size;
+        /// The page size follows the number of requested ids, so every match is returned;
         /// ids must be unique or ToDictionary throws.
         /// </summary>
         public IDictionary<int, DeliveryPaymentFee> GetDeliveryPaymentFeesByIds(IList<int> ids)
         {
-            return GetBaseQuery(ids).ToDictionary(dpf => dpf.Id, dpf => dpf);
+            return GetBaseQuery(ids, numberToTake: ids?.Count ?? 100).ToDictionary(dpf => dpf.Id, dpf => dpf);
         }
 
         /// <summary>
