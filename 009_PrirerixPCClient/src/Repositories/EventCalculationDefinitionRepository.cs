@@ -69,9 +69,10 @@ public class EventCalculationDefinitionRepository : PcClientRepository, IEventCa
                 .ThenByDescending(ecd => ecd.ClickPrice)
                 .FirstOrDefault());
         
-        // Event-level rows are grouped here too, under their organizer id, so an event with no
-        // rule of its own can inherit a rule written for another event of the same organizer.
+        // Only rows without an event id are grouped here, under their organizer id, so an event
+        // with no rule of its own inherits only its organizer-wide rule.
         var eventCalculationByOrganizerId = result
+            .Where(ecd => ecd.EventId.GetValueOrDefault() == default)
             .GroupBy(ecd => ecd.OrganizerId.GetValueOrDefault())
             .ToDictionary(gby => gby.Key, gby => gby
                 .OrderByDescending(ecd => ecd.Commission)
