@@ -80,7 +80,15 @@ namespace Prirerix.PCClient.Resources
     public class Translation : DependencyObject
     {
         public static readonly DependencyProperty ResourceManagerProperty =
-            DependencyProperty.RegisterAttached("ResourceManager", typeof(ResourceManager), typeof(Translation));
+            DependencyProperty.RegisterAttached("ResourceManager", typeof(ResourceManager), typeof(Translation), new PropertyMetadata(null, OnResourceManagerChanged));
+
+        private static void OnResourceManagerChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.NewValue is ResourceManager resourceManager)
+            {
+                TranslationSource.Instance.AddResourceManager(resourceManager);
+            }
+        }
 
         public static ResourceManager GetResourceManager(DependencyObject dependencyObject)
         {
