@@ -605,7 +605,7 @@ namespace Prirerix.PCClient.ViewModels.OrderDetails
             // range check. When TicketTypeInfos is null the name is empty, but a null TicketType
             // itself throws here.
             TicketType = (ticket.TicketType.TicketTypeInfos != null) ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                (LanguageEnum)selectedLanguageId, ticket.TicketType.TicketTypeInfos, tti => tti.Id, LanguageEnum.German, true).Name : "";
+                (LanguageEnum)selectedLanguageId, ticket.TicketType.TicketTypeInfos, tti => tti.Id, LanguageEnum.German, true)?.Name ?? "" : "";
             // A ticket shows as cancelled when either the holder cancelled it or the organizer
             // did.
             IsTicketCancelled = ticket.IsCancelled || ticket.CancelledByOrganizer;
@@ -672,7 +672,7 @@ namespace Prirerix.PCClient.ViewModels.OrderDetails
             // Uses the same language lookup and German fallback as the online constructor, so
             // offline tickets show the same type name.
             TicketType = (localTicket.TicketType.TicketTypeInfos != null) ? CommonLanguageBusinessLogic.MostRecentByLanguage(
-                (LanguageEnum)selectedLanguageId, localTicket.TicketType.TicketTypeInfos, tti => tti.Id, LanguageEnum.German, true).Name : "";
+                (LanguageEnum)selectedLanguageId, localTicket.TicketType.TicketTypeInfos, tti => tti.Id, LanguageEnum.German, true)?.Name ?? "" : "";
             IsTicketCancelled = localTicket.IsCancelled || localTicket.CancelledByOrganizer;
         }
     }

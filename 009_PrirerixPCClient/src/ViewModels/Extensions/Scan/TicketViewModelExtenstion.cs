@@ -13,7 +13,7 @@ namespace Prirerix.PCClient.ViewModels.Extensions.Scan
             ticketViewModel.OrderId = ticket.OrderId;
             // An empty string is used when the ticket type carries no info list, so the lookup is
             // never handed null.
-            ticketViewModel.TicketType = ticket.TicketType.TicketTypeInfos != null ? CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)selectedLanguageId, ticket.TicketType.TicketTypeInfos, tti => tti.Id).Name : "";
+            ticketViewModel.TicketType = ticket.TicketType.TicketTypeInfos != null ? CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)selectedLanguageId, ticket.TicketType.TicketTypeInfos, tti => tti.Id)?.Name ?? "" : "";
             // Each buyer field on the ticket itself wins when it isn't empty; otherwise the
             // order's organizer buyer address is used, and "" if any link in that chain is null.
             ticketViewModel.Company = string.IsNullOrEmpty(ticket.Company) ? ticket.Order?.OrganizerBuyer?.Address?.CompanyName ?? "" : ticket.Company;
