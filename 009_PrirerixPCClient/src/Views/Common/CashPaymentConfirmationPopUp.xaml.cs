@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -82,7 +83,7 @@ public partial class CashPaymentConfirmationPopUp : Window
         // text-changed handler.
         if (TotalAmount <= decimal.Zero)
         {
-            txtPaidAmount.Text = TotalAmount.ToString("0.00");
+            txtPaidAmount.Text = TotalAmount.ToString("0.00", CultureInfo.InvariantCulture);
             txtPaidAmount.IsEnabled = false;
             btnConfirm.Focus();
         }
@@ -122,11 +123,13 @@ public partial class CashPaymentConfirmationPopUp : Window
     private void BtnCancel_Click(object sender, RoutedEventArgs e)
     {
         HidePopUp();
+        CancelButtonClick?.Invoke(this, EventArgs.Empty);
     }
 
     private void BtnClose_Click(object sender, RoutedEventArgs e)
     {
         HidePopUp();
+        CancelButtonClick?.Invoke(this, EventArgs.Empty);
     }
     
     private void BtnConfirm_OnClick(object sender, RoutedEventArgs e)
@@ -279,7 +282,7 @@ public partial class CashPaymentConfirmationPopUp : Window
         }
         else
         {
-            if (decimal.TryParse(text, out decimal inputAmount))
+            if (decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal inputAmount))
             {
                 PaidAmount = inputAmount;
                 // 20 paid against 12.50 gives 7.50 change.
