@@ -69,11 +69,14 @@ namespace Prirerix.PCClient.Views.Common
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
             this.HidePopUp();
+            pwdPassword.Clear();
+            CancelButtonClick?.Invoke(this, EventArgs.Empty);
         }
 
         private void BtnClose_Click(object sender, RoutedEventArgs e)
         {
             this.HidePopUp();
+            pwdPassword.Clear();
         }
 
         private void BtnConfirm_Click(object sender, RoutedEventArgs e)
