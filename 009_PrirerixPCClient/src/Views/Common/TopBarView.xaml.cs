@@ -59,7 +59,7 @@ public partial class TopBarView : UserControl
             var selectedEvent = _eventBusinessLogic.GetEvents(null, selectedEventIds.ToList(), null, null, null, true, false, true, false)?.Values?.FirstOrDefault();
             
             // When the event has no infos, EventName stays unset and the label is left empty.
-            if (selectedEvent.EventInfos.Any())
+            if (selectedEvent != null && selectedEvent.EventInfos.Any())
             {
                 // Falls back to English when the event defines no default language, so a name can
                 // still be picked if no info matches the display language.
