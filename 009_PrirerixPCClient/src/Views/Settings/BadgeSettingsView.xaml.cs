@@ -384,7 +384,7 @@ namespace Prirerix.PCClient.Views.Settings
                 Filter = "JPEG Files (*.jpeg)|*.jpeg|PNG Files (*.png)|*.png|JPG Files (*.jpg)|*.jpg|GIF Files (*.gif)|*.gif"
             };
 
-            if (openFileDialog.ShowDialog() == true)
+            if (_badgeSettingsViewModel.SelectedFieldToEdit != null && openFileDialog.ShowDialog() == true)
             {
                 // The chosen file is loaded into a Bitmap and converted for display and storage on
                 // the selected field.
