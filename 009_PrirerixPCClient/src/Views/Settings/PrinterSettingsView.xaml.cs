@@ -202,7 +202,7 @@ public partial class PrinterSettingsView
 
         var badges = _badgeSettingsBusinessLogic.GetBadgeSettingsByOrganizerId(organizerId);
         // An empty result keeps whatever Badges collection was bound before.
-        if (badges != null && badges.Count == 0)
+        if (badges == null || badges.Count == 0)
         {
             return;
         }
