@@ -417,7 +417,7 @@ public partial class TicketBookingAddressView : UserControl
         if(ticketAddressViewModel.TicketType.AdditionalFields is not null)
         {
             // custom tixcet
-            var additionalFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(ticketAddressViewModel.TicketType.AdditionalFields);
+            var additionalFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(ticketAddressViewModel.TicketType.AdditionalFields) ?? [];
 
             var columnIndex = 0;
             var rowIndex = 0;
@@ -447,7 +447,7 @@ public partial class TicketBookingAddressView : UserControl
                         }
                     }
                     // date
-                    else if(ticketAddressViewModel.TicketType.BirthDateRequired)
+                    else if(additionalField.SaveToField == TicketFieldEnum.BirthDate && ticketAddressViewModel.TicketType.BirthDateRequired)
                     {
                         if(additionalField.Title.TryGetValue(_selectedLanguageId, out var text))
                         {
@@ -462,7 +462,7 @@ public partial class TicketBookingAddressView : UserControl
                         }
                     }
                     // email
-                    else if(ticketAddressViewModel.TicketType.EmailRequired)
+                    else if(additionalField.SaveToField == TicketFieldEnum.Email && ticketAddressViewModel.TicketType.EmailRequired)
                     {
                         var textField = CreateTicketEmailField("Email", ticketAddressViewModel.TicketType.EmailMandatory);
 
@@ -569,8 +569,8 @@ public partial class TicketBookingAddressView : UserControl
                 ticketAddressViewModel.TicketType.PhoneRequired ||
                 ticketAddressViewModel.TicketType.CustomText1Mandatory ||
                 ticketAddressViewModel.TicketType.CustomText2Mandatory ||
-                string.IsNullOrEmpty(ticketAddressViewModel.TicketType.CustomText3) ||
-                string.IsNullOrEmpty(ticketAddressViewModel.TicketType.CustomText4);
+                !string.IsNullOrEmpty(ticketAddressViewModel.TicketType.CustomText3) ||
+                !string.IsNullOrEmpty(ticketAddressViewModel.TicketType.CustomText4);
 
             if(!isAnyTicketFieldRequired)
             {
@@ -842,7 +842,7 @@ public partial class TicketBookingAddressView : UserControl
                         return;
                     }
 
-                    var firstTicketAdditionlaFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(firstTicket.TicketType.AdditionalFields);
+                    var firstTicketAdditionlaFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(firstTicket.TicketType.AdditionalFields) ?? [];
 
                     // copy fields only from ticjets with the sale ticket type
                     foreach(var ticket in _ticketBookingAddressViewModel.TicketAddresses.Where(ta => ta.TicketTypeId == firstTicket.TicketTypeId && ta.Id != firstTicketId))
@@ -1772,23 +1772,22 @@ public partial class TicketBookingAddressView : UserControl
             {
                 var ticketAddressViewModelIndex = _ticketBookingAddressViewModel.TicketAddresses.IndexOf(ticketAddressViewModel);
 
-                // Tab positions assume one tab per view model after the order tab; when
-                // CreateTicketTabItem returned null for an earlier ticket, the index found here
-                // points at a different tab than the one for this ticket.
-                if(ticketAddressViewModelIndex > -1)
+                // The tab is found by its view model, since tickets without fields have no tab
+                // and tab positions can differ from view model positions.
+                var ticketTabIndex = tabControlAddresses.Items.IndexOf(tabControlAddresses.Items.OfType<TabItem>().FirstOrDefault(t => t.DataContext == ticketAddressViewModel));
+
+                if(ticketAddressViewModelIndex > -1 && ticketTabIndex > 0)
                 {
                     // indicate is not initialized because tab is removed, fields must not be set to the model in this stage
                     _ticketsTabItemsInitialized = false;
 
-                    // get ticket tab index and skip order tab 0 index
-                    ticketAddressViewModelIndex++;
-
+                    // ticket tab index found above, the order tab 0 index is skipped
                     // remove ticket tab
-                    tabControlAddresses.Items.RemoveAt(ticketAddressViewModelIndex);
+                    tabControlAddresses.Items.RemoveAt(ticketTabIndex);
 
-                    // Only the tab at position 1 carries the copy button, and only when there is
+                    // Only the first ticket's tab carries the copy button, and only when there is
                     // more than one ticket, matching the rule used in BindAddresses.
-                    var isAddressTabItem = ticketAddressViewModelIndex == 1 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
+                    var isAddressTabItem = ticketAddressViewModelIndex == 0 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
 
                     // add ticket tab
                     var ticketTabItem = CreateTicketTabItem(ticketAddressViewModel, isAddressTabItem, isRebindingAfterCopiedDetails);
@@ -1797,7 +1796,7 @@ public partial class TicketBookingAddressView : UserControl
                     {
                         // Inserting at the same index keeps the tab order unchanged, and selecting
                         // it keeps the user on the tab they just opened.
-                        tabControlAddresses.Items.Insert(ticketAddressViewModelIndex, ticketTabItem);
+                        tabControlAddresses.Items.Insert(ticketTabIndex, ticketTabItem);
 
                         tabControlAddresses.SelectedItem = ticketTabItem;
                     }
