@@ -312,8 +312,10 @@ namespace Prirerix.PCClient.Views.TicketBooking
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Error(ex, "Printing tickets failed");
+                _msgBox.ShowDialog(ex.Message);
             }
         }
 
@@ -375,8 +377,10 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Error(ex, "Printing badges failed");
+                _msgBox.ShowDialog(ex.Message);
             }
         }
 
