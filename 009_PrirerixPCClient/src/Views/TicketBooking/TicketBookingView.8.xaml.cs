@@ -251,7 +251,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 {
 
                     // get all additional fields
-                    var additionalTicketTypeFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(ticketType.AdditionalFields);
+                    var additionalTicketTypeFields = JsonConvert.DeserializeObject<IList<AdditionalTicketTypeField>>(ticketType.AdditionalFields) ?? [];
 
                     // add additional info into alert popup additional info
                     foreach (var field in additionalTicketTypeFields)
