@@ -296,17 +296,17 @@ namespace Prirerix.PCClient
 
         public async Task ShowTicketPdf(int orderId, int organizerId)
         {
-            var _ticketPdfPath = System.Configuration.ConfigurationManager.AppSettings.Get("TicketPdfPath").ToLower();
+            var ticketPdfPath = System.Configuration.ConfigurationManager.AppSettings.Get("TicketPdfPath").ToLower();
             
             string currentTimeTicks = DateTime.Now.Ticks.ToString();
-            var pdfPathWithFileName = Path.Combine($"{_ticketPdfPath}{orderId}_{currentTimeTicks}.pdf");
+            var pdfPathWithFileName = Path.Combine($"{ticketPdfPath}{orderId}_{currentTimeTicks}.pdf");
             using var scope = _scopeFactory.CreateScope();
             var ticketBusinessLogic = scope.ServiceProvider.GetRequiredService<ITicketBusinessLogic>();
             var outputBytes = await ticketBusinessLogic.GetPdfTicketsOfOrderByOrderId(orderId, organizerId);
 
-            if (!Directory.Exists(_ticketPdfPath))
+            if (!Directory.Exists(ticketPdfPath))
             {
-                Directory.CreateDirectory(_ticketPdfPath);
+                Directory.CreateDirectory(ticketPdfPath);
             }
             
             File.WriteAllBytes(pdfPathWithFileName, outputBytes);
@@ -803,12 +803,12 @@ namespace Prirerix.PCClient
                 }
             }
 
-            var eventGroupIds = eventGroupBusinessLogic.GetEventIdsOfOrganizer(selectedOrganizerId);
+            var eventGroupIds = eventGroupBusinessLogic.GetEventGroupIdsOfOrganizer(selectedOrganizerId);
 
             if (eventGroupIds != null && eventGroupIds.Count > 0)
-                foreach (int eventId in eventGroupIds)
+                foreach (int eventGroupId in eventGroupIds)
                 {
-                    await eventGroupEventBusinessLogic.SyncEventGroupEvents(eventId, "de");
+                    await eventGroupEventBusinessLogic.SyncEventGroupEvents(eventGroupId, "de");
                 } 
             
             var eventByPointOfSaleBusinessLogic = scope.ServiceProvider.GetRequiredService<IEventByPointOfSaleBusinessLogic>();
@@ -1027,8 +1027,8 @@ namespace Prirerix.PCClient
             }
 
             var posChargeItemBl = scope.ServiceProvider.GetRequiredService<IPosChargeItemBusinessLogic>();
-            foreach (var posChargeItem in posChargeGroupIds)
-                await posChargeItemBl.SyncPosChargeItems(posChargeItem);
+            foreach (var posChargeGroupId in posChargeGroupIds)
+                await posChargeItemBl.SyncPosChargeItems(posChargeGroupId);
 
             _pointOfSaleSyncing = false;
         }
@@ -1169,8 +1169,8 @@ namespace Prirerix.PCClient
         {
             _countryVatRateSyncing = true;
             using var scope = _scopeFactory.CreateScope();
-            var userSettingBusinessLogic = scope.ServiceProvider.GetRequiredService<ICountryVatRateBusinessLogic>();
-            await userSettingBusinessLogic.SyncCountryVatRates();
+            var countryVatRateBusinessLogic = scope.ServiceProvider.GetRequiredService<ICountryVatRateBusinessLogic>();
+            await countryVatRateBusinessLogic.SyncCountryVatRates();
             _countryVatRateSyncing = false;
         }
         #endregion
@@ -1547,9 +1547,9 @@ namespace Prirerix.PCClient
 
         public void HandleDeleteTicketPdfTimer()
         {
-            var _ticketPdfPath = System.Configuration.ConfigurationManager.AppSettings.Get("TicketPdfPath").ToLower();
-            if (!Directory.Exists(_ticketPdfPath)) return;
-            string[] filePaths = Directory.GetFiles(_ticketPdfPath);
+            var ticketPdfPath = System.Configuration.ConfigurationManager.AppSettings.Get("TicketPdfPath").ToLower();
+            if (!Directory.Exists(ticketPdfPath)) return;
+            string[] filePaths = Directory.GetFiles(ticketPdfPath);
             foreach (string file in filePaths)
             {
                 try

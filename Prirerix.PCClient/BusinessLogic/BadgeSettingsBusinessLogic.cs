@@ -174,12 +174,12 @@ public class BadgeSettingsBusinessLogic : IBadgeSettingsBusinessLogic
 
     public BadgeSettings? GetBadgeSettingsById(int id)
     {
-        var eventGeneralSettingsDictionary = _badgeSettingsRepository.GetBadgeSettingsByIds([id]);
-        if (eventGeneralSettingsDictionary == null)
+        var badgeSettingsById = _badgeSettingsRepository.GetBadgeSettingsByIds([id]);
+        if (badgeSettingsById == null)
         {
             return null;
         }
-        if (eventGeneralSettingsDictionary.TryGetValue(id, out BadgeSettings? badgeSettings))
+        if (badgeSettingsById.TryGetValue(id, out BadgeSettings? badgeSettings))
         {
             return badgeSettings;
         }

@@ -66,34 +66,34 @@ public class DeliveryPaymentFeeBusinessLogic : IDeliveryPaymentFeeBusinessLogic
         var deliveryPaymentFeeIds = deliveryPaymentFeeList.Select(bs => bs.Id).ToList();
         var deliveryPaymentFeeDictionary = _deliveryPaymentFeeRepository.GetDeliveryPaymentFeesByIds(deliveryPaymentFeeIds);
 
-        var eventGeneralSettingsForUpdate = new List<DeliveryPaymentFee>();
+        var deliveryPaymentFeesForUpdate = new List<DeliveryPaymentFee>();
         var deliveryPaymentFeeForInsert = new List<DeliveryPaymentFee>();
-        foreach (var eventGeneralSettingsApiModel in deliveryPaymentFeeList!)
+        foreach (var deliveryPaymentFeeApiModel in deliveryPaymentFeeList!)
         {
             // Unlike the badge sync, a null lookup result is not replaced with an empty
             // dictionary, so this assumes the repository always returns one.
-            bool doContainsKey = deliveryPaymentFeeDictionary!.ContainsKey(eventGeneralSettingsApiModel.Id);
+            bool doContainsKey = deliveryPaymentFeeDictionary!.ContainsKey(deliveryPaymentFeeApiModel.Id);
 
-            var eventGeneralSettings = doContainsKey
-                ? deliveryPaymentFeeDictionary[eventGeneralSettingsApiModel.Id]
+            var deliveryPaymentFee = doContainsKey
+                ? deliveryPaymentFeeDictionary[deliveryPaymentFeeApiModel.Id]
                 : new DeliveryPaymentFee();
-            eventGeneralSettings.MapDeliveryPaymentFeeApiModel(eventGeneralSettingsApiModel);
+            deliveryPaymentFee.MapDeliveryPaymentFeeApiModel(deliveryPaymentFeeApiModel);
             if (doContainsKey)
             {
-                eventGeneralSettingsForUpdate.Add(eventGeneralSettings);
+                deliveryPaymentFeesForUpdate.Add(deliveryPaymentFee);
             }
             else
             {
-                deliveryPaymentFeeForInsert.Add(eventGeneralSettings);
+                deliveryPaymentFeeForInsert.Add(deliveryPaymentFee);
             }
         }
         if (deliveryPaymentFeeForInsert.Any() == true)
         {
             _deliveryPaymentFeeRepository.InsertDeliveryPaymentFees(deliveryPaymentFeeForInsert);
         }
-        if (eventGeneralSettingsForUpdate.Any() == true)
+        if (deliveryPaymentFeesForUpdate.Any() == true)
         {
-            _deliveryPaymentFeeRepository.UpdateDeliveryPaymentFees(eventGeneralSettingsForUpdate);
+            _deliveryPaymentFeeRepository.UpdateDeliveryPaymentFees(deliveryPaymentFeesForUpdate);
         }
         _deliveryPaymentFeeRepository.Commit();
     }

@@ -40,21 +40,21 @@ public class EventByPointOfSaleBusinessLogic : IEventByPointOfSaleBusinessLogic
         {
             var existingPointOfSales = _pointOfSaleRepository.GetPointsOfSaleByIds(posIds);
 
-            foreach (var ps in posIds)
+            foreach (var pointOfSaleId in posIds)
             {
                 eventByPointOfSales.Add(new EventByPointOfSale()
                 {
-                    PointOfSaleId = ps,
+                    PointOfSaleId = pointOfSaleId,
                     EventId = eventId
                 });
                 
                 // A sales point not yet stored gets a bare record with only its id, flagged so
                 // that a later sync fetches its details.
-                if (existingPointOfSales.ContainsKey(ps) == false)
+                if (existingPointOfSales.ContainsKey(pointOfSaleId) == false)
                 {
                     _pointOfSaleRepository.InsertPointOfSale(new PointOfSale()
                     {
-                        Id = ps,
+                        Id = pointOfSaleId,
                         HasToBeSynchronized = true
                     });
                 }

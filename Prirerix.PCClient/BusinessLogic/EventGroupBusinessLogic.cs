@@ -94,8 +94,8 @@ public class EventGroupBusinessLogic : IEventGroupBusinessLogic
         }
     }
 
-    public IList<int> GetEventIdsOfOrganizer(int organizerId)
+    public IList<int> GetEventGroupIdsOfOrganizer(int organizerId)
     {
-        return _eventGroupRepository.GetEventIdsOfOrganizer(organizerId);
+        return _eventGroupRepository.GetEventGroupIdsOfOrganizer(organizerId);
     }
 }

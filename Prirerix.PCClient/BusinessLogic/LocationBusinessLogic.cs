@@ -59,14 +59,14 @@ namespace Prirerix.PCClient.BusinessLogic
             // when it is passed on.
             _locationRepository.Commit();
 
-            await SyncLocationInfosOfEvent(location.Id);
+            await SyncLocationInfosOfLocation(location.Id);
         }
 
         /// <summary>
         /// Upserts each detail returned by the service. Local details missing from the response are
         /// left untouched, never deleted.
         /// </summary>
-        public async Task SyncLocationInfosOfEvent(int locationId)
+        public async Task SyncLocationInfosOfLocation(int locationId)
         {
             var locationInfosApiModel = await _vellaTro.GetLocationInfos(locationId);
             if (locationInfosApiModel == null)

@@ -81,14 +81,14 @@ namespace Prirerix.PCClient.BusinessLogic
                 // point, not by the sales point id.
                 var address = _addressRepository.GetAddressById(pointOfSaleApiModel.AddressId.Value);
 
-                var isNewEntity = address is null;
+                var isNewAddress = address is null;
                 address = address ?? new Address();
 
                 address.MapAddressApiModel(addressApiModel);                
                 address.LastTimeSynchronized = DateTime.Now;
                 address.HasToBeSynchronized = false;
 
-                if(isNewEntity)
+                if(isNewAddress)
                 {
                     _addressRepository.InsertAddress(address);
                 }
@@ -102,7 +102,7 @@ namespace Prirerix.PCClient.BusinessLogic
             }
 
             var pointOfSale = _pointOfSaleRepository.GetPointOfSaleById(pointOfSaleId);
-            var isNewEntity2 = pointOfSale is null;
+            var isNewPointOfSale = pointOfSale is null;
             // A missing row is inserted here, while placeholder rows created during organizer sync
             // take the update path.
             pointOfSale = pointOfSale ?? new PointOfSale();
@@ -111,7 +111,7 @@ namespace Prirerix.PCClient.BusinessLogic
             pointOfSale.LastTimeSynchronized = DateTime.Now;
             pointOfSale.HasToBeSynchronized = false;
 
-            if (isNewEntity2)
+            if (isNewPointOfSale)
             {
                 _pointOfSaleRepository.InsertPointOfSale(pointOfSale);
             }

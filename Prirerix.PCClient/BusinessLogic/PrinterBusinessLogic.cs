@@ -148,7 +148,7 @@ public class PrinterBusinessLogic : IPrinterBusinessLogic
 
         if (document.FindName("headerImage") is Image headerImage)
         {
-            headerImage.Source = ImageHelper.GetImageFromBase64(values["@headerImage"] as string);
+            headerImage.Source = ImageHelper.GetImageFromFile(values["@headerImage"] as string);
         }
 
         if (values["@hidePrirerixLogo"] is true)

@@ -40,19 +40,19 @@ namespace Prirerix.PCClient.BusinessLogic
 
                 foreach (var responseSeatMapShape in seatMapShapeList)
                 {
-                    if (seatMapShapes.TryGetValue(responseSeatMapShape.Id, out var s))
+                    if (seatMapShapes.TryGetValue(responseSeatMapShape.Id, out var seatMapShape))
                     {
-                        s.MapSeatMapShapeApiModel(responseSeatMapShape);
-                        seatMapShapesToBeUpdated.Add(s);
+                        seatMapShape.MapSeatMapShapeApiModel(responseSeatMapShape);
+                        seatMapShapesToBeUpdated.Add(seatMapShape);
                     }
                     else
                     {
-                        s = new SeatMapShape();
-                        s.MapSeatMapShapeApiModel(responseSeatMapShape);
-                        seatMapShapesToBeInserted.Add(s);
+                        seatMapShape = new SeatMapShape();
+                        seatMapShape.MapSeatMapShapeApiModel(responseSeatMapShape);
+                        seatMapShapesToBeInserted.Add(seatMapShape);
                         // Registering the new shape here makes a repeated Id later in the same
                         // response update this instance instead of inserting it twice.
-                        seatMapShapes.Add(responseSeatMapShape.Id, s);
+                        seatMapShapes.Add(responseSeatMapShape.Id, seatMapShape);
                     }
                 }
 

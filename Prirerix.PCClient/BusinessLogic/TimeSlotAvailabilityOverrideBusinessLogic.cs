@@ -32,17 +32,17 @@ namespace Prirerix.PCClient.BusinessLogic
             if (!_vellaTro.HasConnectionToApi)
                 return;
 
-            var timeSlotDefinitions = await Task.Run(() => _vellaTro.GetTimeSlotAvailabilityOverrides(eventId));
-            if (timeSlotDefinitions == null)
+            var timeSlotAvailabilityOverrideApiModels = await Task.Run(() => _vellaTro.GetTimeSlotAvailabilityOverrides(eventId));
+            if (timeSlotAvailabilityOverrideApiModels == null)
                 return;
 
             _timeSlotAvailabilityOverrideRepository.DeleteTimeSlotAvailabilityOverridesByEventId(eventId);
             _timeSlotAvailabilityOverrideRepository.Commit();
 
-            if (timeSlotDefinitions.Count == 0)
+            if (timeSlotAvailabilityOverrideApiModels.Count == 0)
                 return;
 
-            List<int> timeSlotIds = timeSlotDefinitions.Select(tsao => tsao.TimeSlotDefinitionId).ToList();
+            List<int> timeSlotIds = timeSlotAvailabilityOverrideApiModels.Select(tsao => tsao.TimeSlotDefinitionId).ToList();
             IDictionary<int, TimeSlotDefinition> localTimeSlotDefinitions = _timeSlotDefinitionRepository.GetTimeSlotDefinitionsByTimeSlotIds(timeSlotIds);
             // Time slot definitions must be synced before this runs, otherwise every override is
             // dropped.
@@ -50,7 +50,7 @@ namespace Prirerix.PCClient.BusinessLogic
                 return;
 
             var timeSlotAvailabilityOverrides = new List<TimeSlotAvailabilityOverride>();
-            foreach (Common.ApiModels.TimeSlotAvailabilityOverride.TimeSlotAvailabilityOverrideApiModel timeSlotAvailabilityOverrideApiModel in timeSlotDefinitions)
+            foreach (Common.ApiModels.TimeSlotAvailabilityOverride.TimeSlotAvailabilityOverrideApiModel timeSlotAvailabilityOverrideApiModel in timeSlotAvailabilityOverrideApiModels)
             {
                 //We only add availability overrides when the time slot definition exists locally. This is because we cannot add an override without a time slot definition (limitation of DB).
                 if (localTimeSlotDefinitions.ContainsKey(timeSlotAvailabilityOverrideApiModel.TimeSlotDefinitionId))

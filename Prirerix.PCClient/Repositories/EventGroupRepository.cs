@@ -51,9 +51,9 @@ public class EventGroupRepository : PcClientRepository, IEventGroupRepository
     }
 
     /// <summary>
-    /// This returns the ids of the organizer's event groups, not ids from the event table.
+    /// Returns the ids of the organizer's event groups.
     /// </summary>
-    public IList<int> GetEventIdsOfOrganizer(int organizerId)
+    public IList<int> GetEventGroupIdsOfOrganizer(int organizerId)
     {
         return DbContext.EventGroups.Where(eg => eg.OrganizerId == organizerId)
             .Select(eg => eg.Id)

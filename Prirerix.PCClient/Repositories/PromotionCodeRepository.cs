@@ -175,7 +175,7 @@ namespace Prirerix.PCClient.Repositories
         public IList<string> GetUnusedPromotionCode(int numberOfPromotionCodes, int length = 10)
         {
             var numberOfPromotionCodesToReturn = numberOfPromotionCodes;
-            var hexSymbols = "ABCDEFGHJKLMNPQRSTUVWXYZ23456789";
+            var codeSymbols = "ABCDEFGHJKLMNPQRSTUVWXYZ23456789";
             var codes = new List<string>();
 
             // Zero or a negative count skips the loop and returns an empty list.
@@ -190,7 +190,7 @@ namespace Prirerix.PCClient.Repositories
                     // Each symbol is drawn with RandomNumberGenerator, so the codes cannot be
                     // predicted from earlier ones. The alphabet has 32 symbols and leaves out I,
                     // O, 0 and 1, so a 10-symbol code has 32^10 possible values.
-                    var rndString = new string(Enumerable.Repeat(hexSymbols, length).Select(s => s[RandomNumberGenerator.GetInt32(s.Length)]).ToArray());
+                    var rndString = new string(Enumerable.Repeat(codeSymbols, length).Select(s => s[RandomNumberGenerator.GetInt32(s.Length)]).ToArray());
                     if (!randomCodes.Contains(rndString))
                     {
                         randomCodes.Add(rndString);

@@ -9,6 +9,6 @@ namespace Prirerix.PCClient.BusinessLogic.Interfaces
         /// </summary>
         Task SyncEventGroups(int organizerId, int numberToTake = int.MaxValue, int numberToSkip = 0);
 
-        IList<int> GetEventIdsOfOrganizer(int organizerId);
+        IList<int> GetEventGroupIdsOfOrganizer(int organizerId);
     }
 }

@@ -16,7 +16,7 @@ public interface IEventGroupRepository : IPcClientRepository
     void UpdateEventGroups(IList<EventGroup> eventGroups);
 
     /// <summary>
-    /// Returns the event ids reached through the organizer's event groups.
+    /// Returns the ids of the organizer's event groups.
     /// </summary>
-    IList<int> GetEventIdsOfOrganizer(int organizerId);
+    IList<int> GetEventGroupIdsOfOrganizer(int organizerId);
 }

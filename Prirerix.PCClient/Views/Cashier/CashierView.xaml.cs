@@ -526,11 +526,11 @@ namespace Prirerix.PCClient.Views.Cashier
 
                 // These ids feed one batch lookup of ticket types. Duplicates are left in.
                 var ids = localOrders.SelectMany(o => o.LocalTickets)?.Select(lt => lt.TicketTypeId).ToList();
-                IDictionary<int, TicketType> typeTickets = new Dictionary<int, TicketType>();
+                IDictionary<int, TicketType> ticketTypes = new Dictionary<int, TicketType>();
 
                 if (ids?.Count > 0)
                 {
-                    typeTickets = _ticketTypeBusinessLogic.GetTicketTypesByIds(ids, true);
+                    ticketTypes = _ticketTypeBusinessLogic.GetTicketTypesByIds(ids, true);
                 }
 
                 var totalFreeOrderTicketsCount = 0;
@@ -630,16 +630,16 @@ namespace Prirerix.PCClient.Views.Cashier
                             string ticketTypeName = "";
                             // A ticket type that the lookup did not return keeps an empty name
                             // rather than failing the print.
-                            if (typeTickets.TryGetValue(ticket.TicketTypeId, out var t))
+                            if (ticketTypes.TryGetValue(ticket.TicketTypeId, out var ticketType))
                             {
-                                var eventId = t.EventId;
+                                var eventId = ticketType.EventId;
                                 // The row label is "<eventId>/<name>", with the name taken in the
                                 // selected language and English as the fallback. The name part is
                                 // empty when the type has no infos.
-                                ticketTypeName = $"{eventId}/" + (t.TicketTypeInfos.Any() ?
+                                ticketTypeName = $"{eventId}/" + (ticketType.TicketTypeInfos.Any() ?
                                                      CommonLanguageBusinessLogic.MostRecentByLanguage(
                                                          (LanguageEnum)_selectedLanguageId,
-                                                         t.TicketTypeInfos,
+                                                         ticketType.TicketTypeInfos,
                                                          tti => tti.Id,
                                                          LanguageEnum.English,
                                                          true)

@@ -25,7 +25,7 @@ namespace Prirerix.PCClient.Views.GuestList
     using System.Windows.Controls;
     using global::Prirerix.Common.Enumerations;
     using Prirerix.Common.Enumerations.Resources.ScanStatusEnumDescriptions;
-    using Res_ScanStatus = Resources.Common.TicketStatus.TicketStatus;
+    using Res_TicketStatus = Resources.Common.TicketStatus.TicketStatus;
     using Res_Guest = Resources.GuestList.GuestList;
     using global::Prirerix.Common.Business.Services;
     using global::Prirerix.Common.Model.Interfaces;
@@ -56,7 +56,7 @@ namespace Prirerix.PCClient.Views.GuestList
         private readonly TicketBooking.TicketBookingView _ticketBookingView;
         private readonly OrderDetailsViewModel _orderDetailsViewModel = new();
         private readonly GuestListViewModel _guestListViewModel;
-        private readonly ResourceManager _ticketStatusResourceManager = new(typeof(Res_ScanStatus));
+        private readonly ResourceManager _ticketStatusResourceManager = new(typeof(Res_TicketStatus));
         private readonly ResourceManager _resourceManager = new(typeof(Res_Guest));
         private readonly BackgroundWorker _bgSyncTicketsWorker = new();
         private readonly BackgroundWorker _bgGetTicketsWorker = new();
@@ -1521,16 +1521,16 @@ namespace Prirerix.PCClient.Views.GuestList
                 var customerPlace = "";
                 if (localLocationInfos is { Count: > 0 })
                 {
-                    var defaultLanguage =
+                    var locationInfo =
                         localLocationInfos.FirstOrDefault(li => li.LanguageId == this._selectedLanguage);
                     // If the location has no entry in the selected language, the first entry is
                     // used.
-                    defaultLanguage ??= localLocationInfos.First();
+                    locationInfo ??= localLocationInfos.First();
 
-                    if (defaultLanguage != null)
-                        customerPlace = defaultLanguage.Name + ", " + defaultLanguage.Street + " " +
-                                        defaultLanguage.StreetNumber + ", " + defaultLanguage.PostalCode + " " +
-                                        defaultLanguage.City;
+                    if (locationInfo != null)
+                        customerPlace = locationInfo.Name + ", " + locationInfo.Street + " " +
+                                        locationInfo.StreetNumber + ", " + locationInfo.PostalCode + " " +
+                                        locationInfo.City;
                 }
 
                 resultHashtable.Add("@name", customerName);
@@ -1723,13 +1723,13 @@ namespace Prirerix.PCClient.Views.GuestList
                 var customerPlace = "";
                 if (locationInfos is { Count: > 0 })
                 {
-                    var defaultLanguageVar = locationInfos.FirstOrDefault(li => li.LanguageId == this._selectedLanguage);
-                    defaultLanguageVar ??= locationInfos.First();
+                    var locationInfo = locationInfos.FirstOrDefault(li => li.LanguageId == this._selectedLanguage);
+                    locationInfo ??= locationInfos.First();
 
-                    if (defaultLanguageVar != null)
-                        customerPlace = defaultLanguageVar.Name + ", " + defaultLanguageVar.Street + " " +
-                                        defaultLanguageVar.StreetNumber + ", " + defaultLanguageVar.PostalCode + " " +
-                                        defaultLanguageVar.City;
+                    if (locationInfo != null)
+                        customerPlace = locationInfo.Name + ", " + locationInfo.Street + " " +
+                                        locationInfo.StreetNumber + ", " + locationInfo.PostalCode + " " +
+                                        locationInfo.City;
                 }
 
                 resultHashtable.Add("@name", customerName);

@@ -149,13 +149,12 @@ namespace Prirerix.PCClient.Views.Settings
 
             _badgeSettingsViewModel.AvailableFields = [];
 
-            // Despite its name, this holds a CultureInfo, not an id.
-            var languageId = Prirerix.Common.Enumerations.Extensions.LanguageEnumExtensions.ToCultureInfo((LanguageEnum)_selectedLanguageId);
+            var culture = Prirerix.Common.Enumerations.Extensions.LanguageEnumExtensions.ToCultureInfo((LanguageEnum)_selectedLanguageId);
 
             foreach (var name in names)
             {
                 // If a value has no resource entry, its description is null.
-                var translatedName = BadgeFieldEnumDescriptions.ResourceManager.GetString(name.ToString(), languageId);
+                var translatedName = BadgeFieldEnumDescriptions.ResourceManager.GetString(name.ToString(), culture);
 
                 _badgeSettingsViewModel.AvailableFields.Add(new BadgeFieldEnumViewModel
                 {

@@ -78,12 +78,12 @@ public partial class PrinterSettingsView
         // file name is loaded.
         _printerSettingsViewModel.TicketHeaderImage =
             !string.IsNullOrEmpty(_printerSettings.TicketHeaderImage)
-            ? ImageHelper.GetImageFromBase64(_templateImagePath + _printerSettings.TicketHeaderImage)
+            ? ImageHelper.GetImageFromFile(_templateImagePath + _printerSettings.TicketHeaderImage)
             : null;
 
         _printerSettingsViewModel.ReceiptHeaderImage =
             !string.IsNullOrEmpty(_printerSettings.ReceiptHeaderImage)
-                ? ImageHelper.GetImageFromBase64(_templateImagePath + _printerSettings.ReceiptHeaderImage)
+                ? ImageHelper.GetImageFromFile(_templateImagePath + _printerSettings.ReceiptHeaderImage)
                 : null;
         // Badges are loaded last, after the view model holds the default badge id.
         BindBadges();
@@ -213,12 +213,12 @@ public partial class PrinterSettingsView
         {
             // Each badge stores its layout as JSON, and only its Name is shown. A null
             // deserialization gives a null name.
-            var settingsText = JsonSerializer.Deserialize<BadgeDetails>(badge.SettingsText);
+            var badgeDetails = JsonSerializer.Deserialize<BadgeDetails>(badge.SettingsText);
 
             _printerSettingsViewModel.Badges.Add(new BadgeViewModel()
             {
                 Id = badge.Id,
-                Name = settingsText?.Name,
+                Name = badgeDetails?.Name,
                 IsDefaultBadgeSettings = _printerSettingsViewModel.BadgeSettingsId==badge.Id
             });
         }

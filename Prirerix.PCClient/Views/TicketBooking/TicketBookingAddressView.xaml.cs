@@ -1445,7 +1445,7 @@ public partial class TicketBookingAddressView : UserControl
             ticketContactPhoneFieldsGrid.RowDefinitions.Add(row);
         }
 
-        var firstFielNamedsGrid = new Grid();
+        var fieldNamesGrid = new Grid();
 
         // The dial code column is half as wide as the number column, a 50 to 100 star ratio.
         var firstFieldColumn1 = new ColumnDefinition
@@ -1453,16 +1453,16 @@ public partial class TicketBookingAddressView : UserControl
             Width = new GridLength(50, GridUnitType.Star)
         };
 
-        firstFielNamedsGrid.ColumnDefinitions.Add(firstFieldColumn1);
+        fieldNamesGrid.ColumnDefinitions.Add(firstFieldColumn1);
 
         var firstFieldColumn2 = new ColumnDefinition
         {
             Width = new GridLength(100, GridUnitType.Star)
         };
 
-        firstFielNamedsGrid.ColumnDefinitions.Add(firstFieldColumn2);
+        fieldNamesGrid.ColumnDefinitions.Add(firstFieldColumn2);
 
-        Grid.SetRow(firstFielNamedsGrid, 0);
+        Grid.SetRow(fieldNamesGrid, 0);
 
         var secondFieldValueGrid = new Grid();
 
@@ -1500,8 +1500,8 @@ public partial class TicketBookingAddressView : UserControl
 
         Grid.SetColumn(secondFieldNameTextBlock, 1);
 
-        firstFielNamedsGrid.Children.Add(firstFieldNameTextBlock);
-        firstFielNamedsGrid.Children.Add(secondFieldNameTextBlock);
+        fieldNamesGrid.Children.Add(firstFieldNameTextBlock);
+        fieldNamesGrid.Children.Add(secondFieldNameTextBlock);
 
         var firstFieldValue = new TextBox
         {
@@ -1570,7 +1570,7 @@ public partial class TicketBookingAddressView : UserControl
         secondFieldValueGrid.Children.Add(firstFieldValue);
         secondFieldValueGrid.Children.Add(secondFieldValue);
 
-        ticketContactPhoneFieldsGrid.Children.Add(firstFielNamedsGrid);
+        ticketContactPhoneFieldsGrid.Children.Add(fieldNamesGrid);
         ticketContactPhoneFieldsGrid.Children.Add(secondFieldValueGrid);
 
         return ticketContactPhoneFieldsGrid;
@@ -1787,10 +1787,10 @@ public partial class TicketBookingAddressView : UserControl
 
                     // Only the first ticket's tab carries the copy button, and only when there is
                     // more than one ticket, matching the rule used in BindAddresses.
-                    var isAddressTabItem = ticketAddressViewModelIndex == 0 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
+                    var createTicketDetailsCopyButton = ticketAddressViewModelIndex == 0 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
 
                     // add ticket tab
-                    var ticketTabItem = CreateTicketTabItem(ticketAddressViewModel, isAddressTabItem, isRebindingAfterCopiedDetails);
+                    var ticketTabItem = CreateTicketTabItem(ticketAddressViewModel, createTicketDetailsCopyButton, isRebindingAfterCopiedDetails);
 
                     if(ticketTabItem is not null)
                     {
@@ -1830,15 +1830,15 @@ public partial class TicketBookingAddressView : UserControl
         {
             // The first ticket is the copy source; the button is only useful when there are other
             // tickets to copy to.
-            var isAddressTabItem = index == 0 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
+            var createTicketDetailsCopyButton = index == 0 && _ticketBookingAddressViewModel.TicketAddresses.Count > 1;
 
-            var ticketTabItem = CreateTicketTabItem(ticketAddress, isAddressTabItem, isRebindingAfterCopiedDetails);
+            var ticketTabItem = CreateTicketTabItem(ticketAddress, createTicketDetailsCopyButton, isRebindingAfterCopiedDetails);
 
             if(ticketTabItem is not null)
             {
                 tabControlAddresses.Items.Add(ticketTabItem);
 
-                if(isAddressTabItem)
+                if(createTicketDetailsCopyButton)
                 {
                     tabControlAddresses.SelectedItem = ticketTabItem;
                 }

@@ -341,7 +341,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     var badgeData = new BadgeData();
                     // The settings JSON is parsed again for every ticket, so each badge gets its
                     // own BadgeDetails instance.
-                    var badgeSetting = JsonSerializer.Deserialize<BadgeDetails>(badgeSettings.SettingsText);
+                    var badgeDetails = JsonSerializer.Deserialize<BadgeDetails>(badgeSettings.SettingsText);
                     // A null ticket stops badge printing for all following tickets, not just this
                     // one.
                     if (localTicket == null)
@@ -363,8 +363,8 @@ namespace Prirerix.PCClient.Views.TicketBooking
                         }
                     }
 
-                    badgeData.MapLocalTicket(badgeSetting, localTicket, zoneName, rowName, seatNum);
-                    var document = _printerBusinessLogic.GetBadge(badgeData, badgeSetting);
+                    badgeData.MapLocalTicket(badgeDetails, localTicket, zoneName, rowName, seatNum);
+                    var document = _printerBusinessLogic.GetBadge(badgeData, badgeDetails);
                     var printDialog = new PrintDialog
                     {
                         PageRangeSelection = PageRangeSelection.AllPages,

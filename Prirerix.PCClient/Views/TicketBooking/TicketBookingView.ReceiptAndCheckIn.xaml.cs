@@ -379,7 +379,7 @@ public partial class TicketBookingView : UserControl
             }
         }
 
-        var eventInfo = _eventBusinessLogic.GetEventById(eventId, false, false, false);
+        var eventEntity = _eventBusinessLogic.GetEventById(eventId, false, false, false);
         var pointOfSaleInfo = _pointOfSaleBusinessLogic.GetPointOfSaleById(_pointOfSaleId, false);
         var allTicketTypeIds = _ticketTypes.Keys.ToList();
         var unlockedPromoTicketByTicketTypeId = _unlockedPromotionTicketTypeBusinessLogic.GetUnlockedByPromotionTicketTypesByTicketTypeIds(allTicketTypeIds);
@@ -411,7 +411,7 @@ public partial class TicketBookingView : UserControl
             }
             // The bookability check uses the event, this point of sale and the points of sale the
             // ticket type is limited to; an empty list is passed when none are stored.
-            if (!ticketType.IsBookable(eventInfo, pointOfSaleInfo, pointOfSaleIds))
+            if (!ticketType.IsBookable(eventEntity, pointOfSaleInfo, pointOfSaleIds))
             {
                 continue;
             }

@@ -135,17 +135,17 @@ namespace Prirerix.PCClient.Views.TicketBooking
             if (string.IsNullOrEmpty(seatmapPosition))
                 return;
 
-            var v = seatmapPosition.Split(',');
+            var positionParts = seatmapPosition.Split(',');
             // Anything other than exactly three parts is ignored and the current view is kept.
             // This includes a value whose numbers themselves contain commas.
-            if (v.Length != 3)
+            if (positionParts.Length != 3)
                 return;
 
-            svSeatMap.ScrollToVerticalOffset(Convert.ToDouble(v[0]));
-            svSeatMap.ScrollToHorizontalOffset(Convert.ToDouble(v[1]));
+            svSeatMap.ScrollToVerticalOffset(Convert.ToDouble(positionParts[0]));
+            svSeatMap.ScrollToHorizontalOffset(Convert.ToDouble(positionParts[1]));
 
             // The restored scale bypasses the zoom button limits and is applied as stored.
-            _scale = Convert.ToDouble(v[2]);
+            _scale = Convert.ToDouble(positionParts[2]);
             gdSeats.LayoutTransform = new ScaleTransform(_scale, _scale);
         }
 

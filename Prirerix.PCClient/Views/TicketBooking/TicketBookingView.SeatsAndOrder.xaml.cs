@@ -314,17 +314,17 @@ namespace Prirerix.PCClient.Views.TicketBooking
             var ticketTypeIds = _localOrder.LocalTickets.Select(lt => lt.TicketTypeId).Distinct().ToList();
             _addedTicketsTicketTypes = _ticketTypeBusinessLogic.GetTicketTypesByIds(ticketTypeIds, true);
 
-            var _ticketTypeInfos = new Dictionary<int, Models.TicketTypeInfo?>();
+            var ticketTypeInfos = new Dictionary<int, Models.TicketTypeInfo?>();
             foreach (var ticketType in _addedTicketsTicketTypes.Values)
             {
                 // If no language is selected, English is used as the fallback language.
                 var usedLanguageId = _selectedLanguageId > 0 ? _selectedLanguageId : (int)LanguageEnum.English;
                 //If not default language is available we want to show the current ticket in which ever language is available
                 var ticketTypeInfo = ticketType.TicketTypeInfos.Any() ? CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)_selectedLanguageId, ticketType.TicketTypeInfos, tti => tti.Id, (LanguageEnum)usedLanguageId, true) : null;
-                _ticketTypeInfos.TryAdd(ticketType.Id, ticketTypeInfo);
+                ticketTypeInfos.TryAdd(ticketType.Id, ticketTypeInfo);
             }
 
-            Prirerix.PCClient.ViewModels.Extensions.TicketBooking.OrderViewModelExtension.MapLocalOrder(_ticketBookingViewModel.Order, _localOrder!, _ticketTypeInfos);
+            Prirerix.PCClient.ViewModels.Extensions.TicketBooking.OrderViewModelExtension.MapLocalOrder(_ticketBookingViewModel.Order, _localOrder!, ticketTypeInfos);
             // Payment methods not listed here, such as PrirerixPaymentService, show an empty
             // string.
             _ticketBookingViewModel.Order.PaymentMethod = (_localOrder!.PaymentMethodId) switch

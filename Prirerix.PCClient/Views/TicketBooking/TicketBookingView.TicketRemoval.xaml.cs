@@ -62,25 +62,25 @@ private async Task TicketItemRemovedFunc(IList<TicketViewModel> deleteTicketView
         }
         // Collects every code still in use: codes on remaining tickets, the order's own code and
         // the voucher's code.
-        HashSet<string> ticketTypeGroups = (from t in _localOrder.LocalTickets
+        HashSet<string> promotionCodesInUse = (from t in _localOrder.LocalTickets
             where !string.IsNullOrEmpty(t.PromotionCodeCode)
             select t.PromotionCodeCode).Distinct().ToHashSet();
-        if (_localOrder.PromotionCode != null && !ticketTypeGroups.Contains(_localOrder.PromotionCode))
+        if (_localOrder.PromotionCode != null && !promotionCodesInUse.Contains(_localOrder.PromotionCode))
         {
-            ticketTypeGroups.Add(_localOrder.PromotionCode);
+            promotionCodesInUse.Add(_localOrder.PromotionCode);
         }
         if (_localOrder.VoucherDetailId.HasValue)
         {
             PromotionCode entity = _promotionCodeBusinessLogic.GetPromotionCodeById(Convert.ToInt32(_localOrder.VoucherDetailId!.Value));
-            if (entity != null && !ticketTypeGroups.Contains(entity.Code))
+            if (entity != null && !promotionCodesInUse.Contains(entity.Code))
             {
-                ticketTypeGroups.Add(entity.Code);
+                promotionCodesInUse.Add(entity.Code);
             }
         }
         // Only codes with no remaining use are removed; keys of _unlockedPromotionsTicketTypes are
         // always kept.
-        List<string> tt = _ticketBookingViewModel.AppliedPromoCodes.Except(ticketTypeGroups).Except<string>(_unlockedPromotionsTicketTypes.Keys).ToList();
-        foreach (string item in tt)
+        List<string> unusedPromoCodes = _ticketBookingViewModel.AppliedPromoCodes.Except(promotionCodesInUse).Except<string>(_unlockedPromotionsTicketTypes.Keys).ToList();
+        foreach (string item in unusedPromoCodes)
         {
             _ticketBookingViewModel.AppliedPromoCodes.Remove(item);
         }

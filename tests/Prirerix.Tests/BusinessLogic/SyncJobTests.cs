@@ -27,7 +27,7 @@ public class SyncJobTests : BusinessLogicFixture
         var groups = Bl<IEventGroupBusinessLogic>();
         Assert.Equal(1, groups.CountEventGroupsOfOrganizer(1));
         await groups.SyncEventGroups(1, 50, 0);
-        foreach (var id in groups.GetEventIdsOfOrganizer(1))
+        foreach (var id in groups.GetEventGroupIdsOfOrganizer(1))
             await Bl<IEventGroupEventBusinessLogic>().SyncEventGroupEvents(id, "de");
         using var db = Db();
         Assert.Equal(1, db.EventGroups.Count());
