@@ -11,9 +11,8 @@ namespace Prirerix.PCClient.ApiModelExtensions
             payTecPaymentApiModel.TerminalId = paytecTransactionResponse.TrmID;
             payTecPaymentApiModel.Brand = paytecTransactionResponse.Brand;
             // The terminal reports the amount in minor units, so it is divided by 100. For
-            // example, TrxAmt 2550 becomes 25.50. The decimal cast keeps integer division from
-            // dropping the cents.
-            payTecPaymentApiModel.Amount = paytecTransactionResponse.TrxAmt / (decimal)100;
+            // example, TrxAmt 2550 becomes 25.50.
+            payTecPaymentApiModel.Amount = paytecTransactionResponse.TrxAmt / 100;
             payTecPaymentApiModel.SequenceNumber = paytecTransactionResponse.TrxSeqCnt;
         }
     }

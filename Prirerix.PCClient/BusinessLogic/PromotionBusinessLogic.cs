@@ -100,10 +100,10 @@ namespace Prirerix.PCClient.BusinessLogic
             List<PromotionCode> promotionCodesToInsert = new List<PromotionCode>();
 
             
-            // Ids arrive as different numeric types, so both sets are cast to long. A null code
-            // list becomes an empty set.
+            // Ids arrive as different numeric types, so the local ids are cast to long. A null
+            // code list becomes an empty set.
             var promotionCodeIdsInApiModel = promotionApi.PromotionCodes?
-            .Select(pc => (long)pc.Id)
+            .Select(pc => pc.Id)
             .Distinct()
             .ToHashSet() ?? new HashSet<long>();
 

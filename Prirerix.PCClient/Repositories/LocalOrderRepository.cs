@@ -158,15 +158,14 @@ namespace Prirerix.PCClient.Repositories
 
             if (fromDate.HasValue)
             {
-                // The bound is cast to nullable so the comparison works against a possibly
-                // nullable column. Unset bounds add no condition.
-                localOrders = localOrders.Where(o => o.DateCreated >= (DateTime?)fromDate);
+                // Unset bounds add no condition.
+                localOrders = localOrders.Where(o => o.DateCreated >= fromDate);
             }
 
             if (toDate.HasValue)
             {
 
-                localOrders = localOrders.Where(o => o.DateCreated <= (DateTime?)toDate);
+                localOrders = localOrders.Where(o => o.DateCreated <= toDate);
 
             }
 

@@ -9,9 +9,9 @@ public class BadgeSettingsConfiguration : Prirerix.Common.DataAccess.EntityFrame
 	{
 		// Id keeps the EF Core default value generation, unlike most entities here, so inserts may
 		// leave it unset.
-		builder.HasKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.BadgeSettings, object>>)((Prirerix.PCClient.Models.BadgeSettings m) => m.Id));
+		builder.HasKey(m => m.Id);
 		// The unique index rejects a second row with the same BadgeSettingsId. Refreshing data
 		// means updating the existing row, not adding another.
-		builder.HasIndex((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.BadgeSettings, object>>)((Prirerix.PCClient.Models.BadgeSettings m) => m.BadgeSettingsId)).IsUnique(true);
+		builder.HasIndex(m => m.BadgeSettingsId).IsUnique(true);
 	}
 }

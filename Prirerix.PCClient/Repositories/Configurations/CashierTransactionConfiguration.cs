@@ -9,6 +9,6 @@ public class CashierTransactionConfiguration : Prirerix.Common.DataAccess.Entity
 	{
 		// Id is the key with default generation, so new cashier records can be inserted without
 		// assigning it.
-		builder.HasKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.CashierTransaction, object>>)((Prirerix.PCClient.Models.CashierTransaction m) => m.Id));
+		builder.HasKey(m => m.Id);
 	}
 }

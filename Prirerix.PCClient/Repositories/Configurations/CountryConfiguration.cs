@@ -7,9 +7,9 @@ public class CountryConfiguration : Prirerix.Common.DataAccess.EntityFramework.C
 {
 	public void Map(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Prirerix.PCClient.Models.Country> builder)
 	{
-		builder.HasKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.Country, object>>)((Prirerix.PCClient.Models.Country m) => m.Id));
+		builder.HasKey(m => m.Id);
 		// No generation, so the caller must set Id. Inserting an Id that already exists fails on
 		// the key.
-		builder.Property<int>((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.Country, int>>)((Prirerix.PCClient.Models.Country m) => m.Id)).ValueGeneratedNever();
+		builder.Property(m => m.Id).ValueGeneratedNever();
 	}
 }

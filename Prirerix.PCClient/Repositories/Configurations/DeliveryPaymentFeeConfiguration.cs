@@ -7,11 +7,11 @@ public class DeliveryPaymentFeeConfiguration : Prirerix.Common.DataAccess.Entity
 {
 	public void Map(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Prirerix.PCClient.Models.DeliveryPaymentFee> builder)
 	{
-		builder.HasKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.DeliveryPaymentFee, object>>)((Prirerix.PCClient.Models.DeliveryPaymentFee m) => m.Id));
+		builder.HasKey(m => m.Id);
 		// Id is stored as supplied and never generated.
-		builder.Property<int>((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.DeliveryPaymentFee, int>>)((Prirerix.PCClient.Models.DeliveryPaymentFee m) => m.Id)).ValueGeneratedNever();
+		builder.Property(m => m.Id).ValueGeneratedNever();
 		// WithMany(null) leaves Organizer without a collection of fees, so fees are found only by
 		// querying this set on OrganizerId. OrganizerId must match an organizer stored locally.
-		builder.HasOne<Prirerix.PCClient.Models.Organizer>((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.DeliveryPaymentFee, Prirerix.PCClient.Models.Organizer>>)((Prirerix.PCClient.Models.DeliveryPaymentFee dpf) => dpf.Organizer)).WithMany((string)null).HasForeignKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.DeliveryPaymentFee, object>>)((Prirerix.PCClient.Models.DeliveryPaymentFee dpf) => dpf.OrganizerId));
+		builder.HasOne(dpf => dpf.Organizer).WithMany().HasForeignKey(dpf => dpf.OrganizerId);
 	}
 }

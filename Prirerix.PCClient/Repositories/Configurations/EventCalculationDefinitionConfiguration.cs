@@ -7,8 +7,8 @@ public class EventCalculationDefinitionConfiguration : Prirerix.Common.DataAcces
 {
 	public void Map(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Prirerix.PCClient.Models.EventCalculationDefinition> builder)
 	{
-		builder.HasKey((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.EventCalculationDefinition, object>>)((Prirerix.PCClient.Models.EventCalculationDefinition m) => m.Id));
+		builder.HasKey(m => m.Id);
 		// Id is never generated, so the same row keeps the same Id across reloads.
-		builder.Property<int>((System.Linq.Expressions.Expression<System.Func<Prirerix.PCClient.Models.EventCalculationDefinition, int>>)((Prirerix.PCClient.Models.EventCalculationDefinition m) => m.Id)).ValueGeneratedNever();
+		builder.Property(m => m.Id).ValueGeneratedNever();
 	}
 }

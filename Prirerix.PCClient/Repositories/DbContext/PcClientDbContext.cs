@@ -125,8 +125,8 @@ public class PcClientDbContext : Microsoft.EntityFrameworkCore.DbContext
 	{
 		// The path is relative, so the file is resolved against the process working directory, not
 		// the executable folder. Starting the app from another directory opens or creates a
-		// different database. The null callback leaves SQLite provider options at their defaults.
-		Microsoft.EntityFrameworkCore.SqliteDbContextOptionsBuilderExtensions.UseSqlite(optionsBuilder, "Data Source=pcclient.db", (System.Action<Microsoft.EntityFrameworkCore.Infrastructure.SqliteDbContextOptionsBuilder>)null);
+		// different database.
+		Microsoft.EntityFrameworkCore.SqliteDbContextOptionsBuilderExtensions.UseSqlite(optionsBuilder, "Data Source=pcclient.db");
 		// The models mark their navigations virtual so that they load when first read.
 		Microsoft.EntityFrameworkCore.ProxiesExtensions.UseLazyLoadingProxies(optionsBuilder, proxiesOptions => proxiesOptions.IgnoreNonVirtualNavigations());
 		// The base call comes after UseSqlite and adds nothing of its own. Keep any provider setup

@@ -317,7 +317,7 @@ namespace Prirerix.PCClient.ViewModels.GuestList
             // A missing invoice number becomes 0, which InvoiceNumberFormatted then displays as
             // empty. The "order?." here does not protect against null, because order.Id on the
             // line above already dereferences it.
-            InvoiceNumber = (int)(order?.InvoiceNr ?? 0);
+            InvoiceNumber = order?.InvoiceNr ?? 0;
             IsOfflineOrder = false;
             LastName = order?.OrganizerBuyer?.Address?.LastName ?? "";
             FirstName = order?.OrganizerBuyer?.Address?.FirstName ?? "";
@@ -347,7 +347,7 @@ namespace Prirerix.PCClient.ViewModels.GuestList
         public OrderViewModel(LocalOrder localOrder)
         {
             Id = localOrder.Id;
-            InvoiceNumber = (int)(localOrder?.InvoiceNr ?? 0);
+            InvoiceNumber = localOrder?.InvoiceNr ?? 0;
             IsOfflineOrder = true;
             LastName = localOrder?.LastName ?? "";
             FirstName = localOrder?.FirstName ?? "";

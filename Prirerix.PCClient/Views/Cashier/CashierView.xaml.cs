@@ -942,7 +942,7 @@ namespace Prirerix.PCClient.Views.Cashier
 
             _cashierViewModel.SelectedCashierTransaction.Status = (int)CashierTransactionStatusEnum.Completed;
             _cashierViewModel.SelectedCashierTransaction.StatusText =
-                _resourceManager.GetString(((CashierTransactionStatusEnum)CashierTransactionStatusEnum.Completed).ToString());
+                _resourceManager.GetString(CashierTransactionStatusEnum.Completed.ToString());
             _cashierViewModel.SelectedCashierTransaction.EndDate = DateTime.Now;
 
             await SaveTransaction();

@@ -52,7 +52,7 @@ namespace Prirerix.PCClient.Views.Common
 
             _timer = new DispatcherTimer()
             {
-                Interval = TimeSpan.FromSeconds((long) closeTimeSeconds)
+                Interval = TimeSpan.FromSeconds(closeTimeSeconds)
             };
 
             _timer.Tick += (sender, e) =>

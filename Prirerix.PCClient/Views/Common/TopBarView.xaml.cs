@@ -46,7 +46,7 @@ public partial class TopBarView : UserControl
 
         var selectedEventIds = _userSettingBusinessLogic.GetSelectedEventIds();
         var selectedTicketTypeIds = _userSettingBusinessLogic.GetSelectedTicketTypeIds();
-        var language = (int) LanguageEnum.German;
+        var language = LanguageEnum.German;
         
         // Several events, or one event narrowed to specific ticket types, show only a generic
         // label; a single event with no ticket-type filter shows that event's own name and start.
@@ -66,7 +66,7 @@ public partial class TopBarView : UserControl
                 var defaultLanguageId = (LanguageEnum)(selectedEvent.DefaultLanguageId.HasValue ? selectedEvent.DefaultLanguageId.Value : (int)LanguageEnum.English);
                  // The label combines the chosen name and the start, e.g. "Name  24.12.2024
                  // 18:30", separated by two spaces.
-                 _topBarViewModel.EventName = CommonLanguageBusinessLogic.MostRecentByLanguage((LanguageEnum)language, selectedEvent.EventInfos, ei => ei.Id, defaultLanguageId).Name + "  " + selectedEvent.Start.ToString("dd.MM.yyyy HH:mm");
+                 _topBarViewModel.EventName = CommonLanguageBusinessLogic.MostRecentByLanguage(language, selectedEvent.EventInfos, ei => ei.Id, defaultLanguageId).Name + "  " + selectedEvent.Start.ToString("dd.MM.yyyy HH:mm");
             }
                 
         }

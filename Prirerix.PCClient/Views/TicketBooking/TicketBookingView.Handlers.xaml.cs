@@ -313,12 +313,12 @@ public partial class TicketBookingView : UserControl
 
         if (selectedEvent.ZoneMapId is > 0)
         {
-            ((UIElement)gdSeatmap).Visibility = Visibility.Visible;
+            gdSeatmap.Visibility = Visibility.Visible;
             BindSeatmapZones();
         }
         else
         {
-            ((UIElement)gdSeatmap).Visibility = Visibility.Collapsed;
+            gdSeatmap.Visibility = Visibility.Collapsed;
         }
     }
 

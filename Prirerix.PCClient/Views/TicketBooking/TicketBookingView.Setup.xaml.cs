@@ -206,7 +206,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
 
             if (_userSelectedEventIds.Count == 0)
             {
-                ((UIElement)gdNoEventSelected).Visibility = Visibility.Visible;
+                gdNoEventSelected.Visibility = Visibility.Visible;
                 return;
             }
 
@@ -216,7 +216,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
             {
                 if (!IsSingleTicketBooking)
                 {
-                    ((UIElement)gdNoEventSelected).Visibility = Visibility.Collapsed;
+                    gdNoEventSelected.Visibility = Visibility.Collapsed;
                 }
 
                 var events = _eventBusinessLogic
@@ -260,12 +260,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
                         var zoneMapId = previousSelectedEvent.ZoneMapId;
                         if (zoneMapId > 0)
                         {
-                            ((UIElement)gdSeatmap).Visibility = Visibility.Visible;
+                            gdSeatmap.Visibility = Visibility.Visible;
                             BindSeatmapZones();
                         }
                         else
                         {
-                            ((UIElement)gdSeatmap).Visibility = Visibility.Collapsed;
+                            gdSeatmap.Visibility = Visibility.Collapsed;
                         }
                     }
                 }
@@ -282,7 +282,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 if (!IsSingleTicketBooking)
                 {
 
-                    ((UIElement)gdNoEventSelected).Visibility = Visibility.Collapsed;
+                    gdNoEventSelected.Visibility = Visibility.Collapsed;
 
                     BindTimeslots();
                     if (selectedTimeSoltId > 0)
@@ -306,12 +306,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     var zoneMapId = singleEvent.ZoneMapId;
                     if (zoneMapId > 0)
                     {
-                        ((UIElement)gdSeatmap).Visibility = Visibility.Visible;
+                        gdSeatmap.Visibility = Visibility.Visible;
                         BindSeatmapZones();
                     }
                     else
                     {
-                        ((UIElement)gdSeatmap).Visibility = Visibility.Collapsed;
+                        gdSeatmap.Visibility = Visibility.Collapsed;
                     }
                 }
             }
