@@ -3,7 +3,7 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json.Linq;
-using static Prirerix.Api.Stub.H;
+using static Prirerix.Api.Stub.StubHelpers;
 
 namespace Prirerix.Api.Stub
 {
@@ -15,7 +15,7 @@ namespace Prirerix.Api.Stub
 
             // Organizers the user has a right on: directly, or through an event of the organizer.
             IEnumerable<int> OrganizerIds(JObject user) => user["Rights"].Children<JObject>()
-                .Select(r => I(r["OrganizerId"]) ?? I(s.Find("Events", I(r["EventId"]))?["OrganizerId"]))
+                .Select(r => ToInt(r["OrganizerId"]) ?? ToInt(s.Find("Events", ToInt(r["EventId"]))?["OrganizerId"]))
                 .Where(id => id != null).Select(id => id.Value).Distinct();
 
             app.MapPost("/connect/token", async (HttpContext c) =>
@@ -53,27 +53,27 @@ namespace Prirerix.Api.Stub
                 // One claim per right: <right><scope> = scope id, as the platform issues them.
                 foreach (var right in user["Rights"].Children<JObject>())
                     claims[(string)right["Right"] + (right["EventId"] != null ? "Event" : "Organizer")] = (right["EventId"] ?? right["OrganizerId"]).ToString();
-                return J(claims);
+                return Json(claims);
             });
 
             app.MapGet("/LoginUser/Organizers", (HttpContext c) =>
             {
-                var filter = Qs(c, "filter") ?? "";
-                return J(OrganizerIds(User(c)).Select(id => s.Find("Organizers", id)).Where(o => o != null)
+                var filter = QueryText(c, "filter") ?? "";
+                return Json(OrganizerIds(User(c)).Select(id => s.Find("Organizers", id)).Where(o => o != null)
                     .Where(o => ((string)o["Username"] ?? "").Contains(filter, StringComparison.OrdinalIgnoreCase))
                     .Select(o => new JObject { ["Id"] = o["Id"], ["AddressId"] = o["AddressId"], ["Username"] = o["Username"], ["TenantId"] = o["TenantId"] }));
             });
 
             app.MapGet("/LoginUser/{id:int}/PCClientSettings", (int id) =>
-                s["PCClientSettings"].FirstOrDefault(p => I(p["LoginUserId"]) == id) is { } settings ? J(settings) : Results.NotFound());
+                s["PCClientSettings"].FirstOrDefault(p => ToInt(p["LoginUserId"]) == id) is { } settings ? Json(settings) : Results.NotFound());
 
             app.MapPost("/LoginUser/{id:int}/PCClientSettings", async (int id, HttpContext c) =>
             {
                 if (s.Find("LoginUsers", id) == null)
                     return Results.NotFound();
-                var settings = s["PCClientSettings"].FirstOrDefault(p => I(p["LoginUserId"]) == id) ?? s.Add("PCClientSettings", new JObject { ["LoginUserId"] = id });
+                var settings = s["PCClientSettings"].FirstOrDefault(p => ToInt(p["LoginUserId"]) == id) ?? s.Add("PCClientSettings", new JObject { ["LoginUserId"] = id });
                 Merge(settings, await Body(c), "Id", "LoginUserId");
-                return J(true);
+                return Json(true);
             });
         }
     }

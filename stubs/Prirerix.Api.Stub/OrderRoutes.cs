@@ -4,7 +4,7 @@ using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json.Linq;
-using static Prirerix.Api.Stub.H;
+using static Prirerix.Api.Stub.StubHelpers;
 
 namespace Prirerix.Api.Stub
 {
@@ -14,24 +14,24 @@ namespace Prirerix.Api.Stub
         readonly Store s;
         public Sales(Store store) => s = store;
 
-        public int? EventOf(int? ticketTypeId) => I(s.Find("TicketTypes", ticketTypeId)?["EventId"]);
-        public int? EventOf(JObject ticket) => EventOf(I(ticket["TicketTypeId"]));
-        public int? OrganizerOf(int? eventId) => I(s.Find("Events", eventId)?["OrganizerId"]);
-        public IEnumerable<JObject> TicketsOf(JObject order) => s["Tickets"].Where(t => I(t["OrderId"]) == I(order["Id"]));
+        public int? EventOf(int? ticketTypeId) => ToInt(s.Find("TicketTypes", ticketTypeId)?["EventId"]);
+        public int? EventOf(JObject ticket) => EventOf(ToInt(ticket["TicketTypeId"]));
+        public int? OrganizerOf(int? eventId) => ToInt(s.Find("Events", eventId)?["OrganizerId"]);
+        public IEnumerable<JObject> TicketsOf(JObject order) => s["Tickets"].Where(t => ToInt(t["OrderId"]) == ToInt(order["Id"]));
 
         /// <summary>An open basket expires 10 minutes after its last change.</summary>
-        public static bool Expired(JObject order) => !B(order["IsCompleted"]) && D(order["DateModified"]) < DateTime.Now.AddMinutes(-10);
+        public static bool Expired(JObject order) => !IsTrue(order["IsCompleted"]) && ToDate(order["DateModified"]) < DateTime.Now.AddMinutes(-10);
 
         /// <summary>Tickets that take capacity and seats: not cancelled, in a completed order or a basket that has not expired.</summary>
-        public IEnumerable<(JObject Ticket, JObject Order)> Active() => s["Tickets"].Where(t => !B(t["IsCancelled"]))
-            .Select(t => (t, s.Find("Orders", I(t["OrderId"])))).Where(x => x.Item2 != null && !B(x.Item2["IsCancelled"]) && !Expired(x.Item2));
+        public IEnumerable<(JObject Ticket, JObject Order)> Active() => s["Tickets"].Where(t => !IsTrue(t["IsCancelled"]))
+            .Select(t => (t, s.Find("Orders", ToInt(t["OrderId"])))).Where(x => x.Item2 != null && !IsTrue(x.Item2["IsCancelled"]) && !Expired(x.Item2));
 
         /// <summary>3 (sold) or 2 (held in a basket) with the order, or null when the seat is free for the event.</summary>
         public (int Status, JObject Order)? SeatStatus(int eventId, int seatId)
         {
             foreach (var (ticket, order) in Active())
-                if (I(s.Find("Occupancies", I(ticket["OccupancyId"]))?["SeatId"]) == seatId && EventOf(ticket) == eventId)
-                    return (B(order["IsCompleted"]) ? 3 : 2, order);
+                if (ToInt(s.Find("Occupancies", ToInt(ticket["OccupancyId"]))?["SeatId"]) == seatId && EventOf(ticket) == eventId)
+                    return (IsTrue(order["IsCompleted"]) ? 3 : 2, order);
             return null;
         }
     }
@@ -62,64 +62,64 @@ namespace Prirerix.Api.Stub
 
             void Recalc(JObject order)
             {
-                var tickets = sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).ToList();
-                order["TotalPrice"] = order["Total"] = tickets.Sum(t => M(t["Price"]));
-                order["TotalPosCharge"] = tickets.Sum(t => M(t["PosCharge"]));
-                order["TotalPosChargeVat"] = tickets.Sum(t => M(t["PosChargeVat"]));
-                order["VatOfAllTickets"] = tickets.Sum(t => M(t["Vat"]));
+                var tickets = sales.TicketsOf(order).Where(t => !IsTrue(t["IsCancelled"])).ToList();
+                order["TotalPrice"] = order["Total"] = tickets.Sum(t => ToDecimal(t["Price"]));
+                order["TotalPosCharge"] = tickets.Sum(t => ToDecimal(t["PosCharge"]));
+                order["TotalPosChargeVat"] = tickets.Sum(t => ToDecimal(t["PosChargeVat"]));
+                order["VatOfAllTickets"] = tickets.Sum(t => ToDecimal(t["Vat"]));
                 order["DateModified"] = Now;
             }
 
             // Orders and their tickets
             IEnumerable<JObject> Orders(HttpContext c)
             {
-                int? organizerId = Q(c, "organizerId"), eventId = Q(c, "eventId");
-                var filter = Qs(c, "filterText");
-                DateTime? from = Qd(c, "fromDate"), to = Qd(c, "toDate");
+                int? organizerId = QueryInt(c, "organizerId"), eventId = QueryInt(c, "eventId");
+                var filter = QueryText(c, "filterText");
+                DateTime? from = QueryDate(c, "fromDate"), to = QueryDate(c, "toDate");
                 return s["Orders"].Where(o => (eventId == null || EventsOf(o).Contains(eventId.Value))
-                    && (organizerId == null || I(o["OrganizerId"]) == organizerId || EventsOf(o).Any(e => sales.OrganizerOf(e) == organizerId))
-                    && (Qb(c, "includeCancelledOrders") != false || !B(o["IsCancelled"]))
-                    && (Qb(c, "isLiveOrder") != true || B(o["IsCompleted"]))
-                    && (from == null || D(o["DateCreated"]) >= from) && (to == null || D(o["DateCreated"]) <= to)
-                    && (string.IsNullOrEmpty(filter) || $"{o["InvoiceNumber"]} {string.Join(" ", s.Find("Addresses", I(o["AddressId"]))?.Values().ToList() ?? [])}".Contains(filter, StringComparison.OrdinalIgnoreCase)));
+                    && (organizerId == null || ToInt(o["OrganizerId"]) == organizerId || EventsOf(o).Any(e => sales.OrganizerOf(e) == organizerId))
+                    && (QueryBool(c, "includeCancelledOrders") != false || !IsTrue(o["IsCancelled"]))
+                    && (QueryBool(c, "isLiveOrder") != true || IsTrue(o["IsCompleted"]))
+                    && (from == null || ToDate(o["DateCreated"]) >= from) && (to == null || ToDate(o["DateCreated"]) <= to)
+                    && (string.IsNullOrEmpty(filter) || $"{o["InvoiceNumber"]} {string.Join(" ", s.Find("Addresses", ToInt(o["AddressId"]))?.Values().ToList() ?? [])}".Contains(filter, StringComparison.OrdinalIgnoreCase)));
             }
-            app.MapGet("/Orders/Count", (HttpContext c) => J(Orders(c).Count()));
-            app.MapGet("/Orders", (HttpContext c) => J(List("OrderList",
-                Orders(c).OrderByDescending(o => D(o["DateModified"])).ThenByDescending(o => (int)o["Id"]).Page(Q(c, "numberToSkip"), 100))));
+            app.MapGet("/Orders/Count", (HttpContext c) => Json(Orders(c).Count()));
+            app.MapGet("/Orders", (HttpContext c) => Json(List("OrderList",
+                Orders(c).OrderByDescending(o => ToDate(o["DateModified"])).ThenByDescending(o => (int)o["Id"]).Page(QueryInt(c, "numberToSkip"), 100))));
             app.MapGet("/Order/{id:int}", (int id) =>
             {
                 if (s.Find("Orders", id) is not { } order)
                     return Results.NotFound();
-                var paid = M(order["PaidMoney"]);
-                return J(Merge(new JObject(order), new JObject
+                var paid = ToDecimal(order["PaidMoney"]);
+                return Json(Merge(new JObject(order), new JObject
                 {
-                    ["PaidAmount"] = paid, ["AmountToBePaid"] = Math.Max(0, M(order["TotalPrice"]) - paid),
-                    ["AddressDetails"] = s.Find("Addresses", I(order["AddressId"])), ["Tickets"] = new JArray(sales.TicketsOf(order)),
+                    ["PaidAmount"] = paid, ["AmountToBePaid"] = Math.Max(0, ToDecimal(order["TotalPrice"]) - paid),
+                    ["AddressDetails"] = s.Find("Addresses", ToInt(order["AddressId"])), ["Tickets"] = new JArray(sales.TicketsOf(order)),
                 }));
             });
-            app.MapGet("/Order/{id:int}/Address", (int id) => s.Find("Addresses", I(s.Find("Orders", id)?["AddressId"])) is { } a ? J(a) : Results.NotFound());
+            app.MapGet("/Order/{id:int}/Address", (int id) => s.Find("Addresses", ToInt(s.Find("Orders", id)?["AddressId"])) is { } a ? Json(a) : Results.NotFound());
             app.MapPut("/Order/{id:int}/Address", async (int id, HttpContext c) =>
             {
                 if (s.Find("Orders", id) is not { } order)
                     return Results.NotFound();
-                var address = s.Find("Addresses", I(order["AddressId"]));
+                var address = s.Find("Addresses", ToInt(order["AddressId"]));
                 if (address == null)
                     Buyer(order, address = s.Add("Addresses", new JObject()));
                 Merge(address, await Body(c), "Id")["ModifiedDate"] = Now;
                 order["DateModified"] = Now;
-                return J(true);
+                return Json(true);
             });
             app.MapGet("/Order/{id:int}/TicketsPdf", (int id, HttpContext c) =>
             {
                 var order = s.Find("Orders", id);
-                var tickets = order == null ? new List<JObject>() : sales.TicketsOf(order).Where(t => !B(t["IsCancelled"])).ToList();
-                if (tickets.Count == 0 || Q(c, "organizerId") is > 0 and var org && EventsOf(order).All(e => sales.OrganizerOf(e) != org))
+                var tickets = order == null ? new List<JObject>() : sales.TicketsOf(order).Where(t => !IsTrue(t["IsCancelled"])).ToList();
+                if (tickets.Count == 0 || QueryInt(c, "organizerId") is > 0 and var org && EventsOf(order).All(e => sales.OrganizerOf(e) != org))
                     return Results.NotFound();
                 return Results.File(Pdf(tickets.Select(t =>
                 {
-                    var type = s.Find("TicketTypes", I(t["TicketTypeId"]));
-                    var ev = s.Find("Events", I(type?["EventId"]));
-                    string Name(string collection, string field, JToken id) => (string)s[collection].FirstOrDefault(i => I(i[field]) == I(id))?["Name"];
+                    var type = s.Find("TicketTypes", ToInt(t["TicketTypeId"]));
+                    var ev = s.Find("Events", ToInt(type?["EventId"]));
+                    string Name(string collection, string field, JToken id) => (string)s[collection].FirstOrDefault(i => ToInt(i[field]) == ToInt(id))?["Name"];
                     return new[] { Name("EventInfos", "EventId", ev?["Id"]), $"{ev?["Start"]}", Name("TicketTypeInfos", "TicketTypeId", type?["Id"]),
                         $"{t["firstName"]} {t["lastName"]}".Trim(), $"{t["Price"]} {t["Currency"]}", $"Order {order["InvoiceNumber"]}", $"Ticket {t["UniqueKey"]}" };
                 })), "application/pdf");
@@ -131,15 +131,15 @@ namespace Prirerix.Api.Stub
                 var order = s.Add("Orders", Merge(new JObject(), body, buyerFields.Concat(new[] { "Id", "Tickets" }).ToArray()));
                 order["InvoiceNumber"] = 100000 + (int)order["Id"];
                 order["DateCreated"] = order["DateModified"] = Now;
-                order["IsPaid"] = B(order["IsCompleted"]);
-                order["PaidMoney"] = B(order["IsCompleted"]) ? M(order["TotalPrice"]) : 0;
+                order["IsPaid"] = IsTrue(order["IsCompleted"]);
+                order["PaidMoney"] = IsTrue(order["IsCompleted"]) ? ToDecimal(order["TotalPrice"]) : 0;
                 if (new[] { "Company", "FirstName", "LastName", "Email" }.Any(f => !string.IsNullOrEmpty((string)body[f])))
                     Buyer(order, s.Add("Addresses", new JObject
                     {
                         ["Company"] = body["Company"], ["Salutation"] = body["Salutation"], ["Title"] = body["Title"], ["FirstName"] = body["FirstName"],
                         ["Name"] = body["LastName"], ["Function"] = body["Function"], ["Street"] = body["Street"], ["PostCode"] = body["PostalCode"],
                         ["City"] = body["City"], ["Telephone"] = body["Phone"], ["Mobile"] = body["Mobile"], ["Email"] = body["Email"],
-                        ["CountryId"] = I(body["CountryId"]) ?? 0, ["ModifiedDate"] = Now,
+                        ["CountryId"] = ToInt(body["CountryId"]) ?? 0, ["ModifiedDate"] = Now,
                     }));
                 void AddTicket(JObject source, int? masterId)
                 {
@@ -150,12 +150,12 @@ namespace Prirerix.Api.Stub
                         source["lastName"]?.Type == JTokenType.String ? source["lastName"] : source["lastname"]);
                     ticket["UniqueKey"] = (string)ticket["UniqueKey"] ?? NewKey();
                     ticket["ModifiedDate"] = Now;
-                    if (s.Find("Occupancies", I(ticket["OccupancyId"])) == null)
+                    if (s.Find("Occupancies", ToInt(ticket["OccupancyId"])) == null)
                         ticket["OccupancyId"] = s.Add("Occupancies", new JObject { ["TicketTypeId"] = ticket["TicketTypeId"], ["ZoneId"] = null, ["SeatId"] = null })["Id"];
                     s.Add("Tickets", ticket);
                     foreach (var code in s["PromotionCodes"].Where(p => (string)p["Code"] == (string)ticket["PromotionCode"]))
                         code["IsUsed"] = true;
-                    if (B(source["IsScanned"]))
+                    if (IsTrue(source["IsScanned"]))
                         s.Add("ScanLogs", new JObject
                         {
                             ["TimeStamp"] = Now, ["TicketUniqueKey"] = ticket["UniqueKey"], ["StatusId"] = 1, ["EntryStatusId"] = 0, ["OrganizerId"] = order["OrganizerId"],
@@ -166,19 +166,19 @@ namespace Prirerix.Api.Stub
                 }
                 foreach (var ticket in body["Tickets"]?.Children<JObject>().ToList() ?? [])
                     AddTicket(ticket, null);
-                return J((int)order["Id"]);
+                return Json((int)order["Id"]);
             });
 
             IEnumerable<JObject> Tickets(int? organizerId, int? eventId, int? eventGroupId) => s["Tickets"].Where(t =>
             {
                 var ev = sales.EventOf(t);
-                return B(s.Find("Orders", I(t["OrderId"]))?["IsCompleted"]) && (eventId == null || ev == eventId)
+                return IsTrue(s.Find("Orders", ToInt(t["OrderId"]))?["IsCompleted"]) && (eventId == null || ev == eventId)
                     && (organizerId == null || sales.OrganizerOf(ev) == organizerId)
                     && (eventGroupId == null || s.Find("EventGroups", eventGroupId)?["EventIds"]?.Any(e => (int)e == ev) == true);
             });
-            app.MapGet("/Tickets/Count", (HttpContext c) => J(Tickets(Q(c, "organizerId"), Q(c, "eventId"), Q(c, "eventGroupId")).Count()));
-            app.MapGet("/Event/{id:int}/Tickets", (int id, HttpContext c) => J(List("Tickets",
-                Tickets(null, id, null).OrderByDescending(t => D(t["ModifiedDate"])).ThenByDescending(t => (int)t["Id"]).Page((Q(c, "page") ?? 0) * 100, 100))));
+            app.MapGet("/Tickets/Count", (HttpContext c) => Json(Tickets(QueryInt(c, "organizerId"), QueryInt(c, "eventId"), QueryInt(c, "eventGroupId")).Count()));
+            app.MapGet("/Event/{id:int}/Tickets", (int id, HttpContext c) => Json(List("Tickets",
+                Tickets(null, id, null).OrderByDescending(t => ToDate(t["ModifiedDate"])).ThenByDescending(t => (int)t["Id"]).Page((QueryInt(c, "page") ?? 0) * 100, 100))));
             app.MapPut("/Ticket/{id:int}/Address", async (int id, HttpContext c) =>
             {
                 if (s.Find("Tickets", id) is not { } ticket)
@@ -188,31 +188,31 @@ namespace Prirerix.Api.Stub
                 Merge(ticket, body, "Id", "FirstName", "Name", "LastName");
                 Holder(ticket, body["FirstName"], (string)body["Name"] ?? (string)body["LastName"]);
                 ticket["ModifiedDate"] = Now;
-                return J(true);
+                return Json(true);
             });
             app.MapDelete("/Organizer/Ticket/{id:int}/Cancel", (int id, HttpContext c) =>
             {
-                if (s.Find("Tickets", id) is not { } ticket || s.Find("Orders", I(ticket["OrderId"])) is not { } order)
+                if (s.Find("Tickets", id) is not { } ticket || s.Find("Orders", ToInt(ticket["OrderId"])) is not { } order)
                     return Results.NotFound();
                 ticket["IsCancelled"] = ticket["CancelledByOrganizer"] = true;
                 ticket["CancelledDate"] = ticket["OrganizerCancelledDate"] = ticket["ModifiedDate"] = Now;
-                ticket["OrganizerCancelledStationId"] = Qs(c, "stationId");
+                ticket["OrganizerCancelledStationId"] = QueryText(c, "stationId");
                 ticket["OrganizerCancelledUserId"] = (int)c.Items["userId"];
-                if (sales.TicketsOf(order).All(t => B(t["IsCancelled"])))
+                if (sales.TicketsOf(order).All(t => IsTrue(t["IsCancelled"])))
                 {
                     order["IsCancelled"] = true;
                     order["CancelledDate"] = Now;
                 }
                 Recalc(order);
-                return J(true);
+                return Json(true);
             });
 
             // Scan logs
             app.MapGet("/ScanLogs/Count", (HttpContext c) =>
-                J(s["ScanLogs"].By("OrganizerId", Q(c, "organizerId")).By("EventId", Q(c, "eventId")).By("TicketTypeId", Q(c, "ticketTypeId")).Count()));
-            app.MapGet("/Event/{id:int}/ScanLogs", (int id, HttpContext c) => J(List("ScanLogs",
-                s["ScanLogs"].By("EventId", id).OrderByDescending(l => D(l["TimeStamp"])).ThenByDescending(l => (int)l["Id"]).Page((Q(c, "page") ?? 0) * 100, 100))));
-            app.MapGet("/Ticket/{id:int}/ScanLogs", (int id) => J(List("ScanLogs", s["ScanLogs"].By("TicketId", id))));
+                Json(s["ScanLogs"].By("OrganizerId", QueryInt(c, "organizerId")).By("EventId", QueryInt(c, "eventId")).By("TicketTypeId", QueryInt(c, "ticketTypeId")).Count()));
+            app.MapGet("/Event/{id:int}/ScanLogs", (int id, HttpContext c) => Json(List("ScanLogs",
+                s["ScanLogs"].By("EventId", id).OrderByDescending(l => ToDate(l["TimeStamp"])).ThenByDescending(l => (int)l["Id"]).Page((QueryInt(c, "page") ?? 0) * 100, 100))));
+            app.MapGet("/Ticket/{id:int}/ScanLogs", (int id) => Json(List("ScanLogs", s["ScanLogs"].By("TicketId", id))));
             void Delete(JObject log)
             {
                 log["IsDeleted"] = true;
@@ -220,38 +220,38 @@ namespace Prirerix.Api.Stub
             }
             app.MapPut("/Ticket/{id:int}/ScanLogs", (int id) =>
             {
-                foreach (var log in s["ScanLogs"].By("TicketId", id).Where(l => !B(l["IsDeleted"])))
+                foreach (var log in s["ScanLogs"].By("TicketId", id).Where(l => !IsTrue(l["IsDeleted"])))
                     Delete(log);
-                return J(true);
+                return Json(true);
             });
             app.MapPut("/ScanLog/{id:int}", (int id) =>
             {
                 if (s.Find("ScanLogs", id) is not { } log)
                     return Results.NotFound();
                 Delete(log);
-                return J(true);
+                return Json(true);
             });
             app.MapPost("/ScanLog", async (HttpContext c) =>
             {
                 var body = await Body(c);
                 var key = (string)body["UniqueKey"];
                 var ticket = s["Tickets"].FirstOrDefault(t => !string.IsNullOrEmpty(key) && ((string)t["UniqueKey"] == key || (string)t["DbCode"] == key));
-                var eventId = I(body["EventId"]);
+                var eventId = ToInt(body["EventId"]);
                 // 1 valid, 3 used, 5 cancelled, 50 not found, 51 wrong event or ticket type.
                 var result = ticket == null ? 50
-                    : sales.EventOf(ticket) != eventId || (I(body["TicketTypeId"]) is int type && type != I(ticket["TicketTypeId"])) ? 51
-                    : B(ticket["IsCancelled"]) ? 5
-                    : s["ScanLogs"].By("TicketId", I(ticket["Id"])).Any(l => !B(l["IsDeleted"]) && I(l["StatusId"]) == 1) ? 3 : 1;
+                    : sales.EventOf(ticket) != eventId || (ToInt(body["TicketTypeId"]) is int type && type != ToInt(ticket["TicketTypeId"])) ? 51
+                    : IsTrue(ticket["IsCancelled"]) ? 5
+                    : s["ScanLogs"].By("TicketId", ToInt(ticket["Id"])).Any(l => !IsTrue(l["IsDeleted"]) && ToInt(l["StatusId"]) == 1) ? 3 : 1;
                 var deleted = body["MarkScannedTicket"]?.Type == JTokenType.Boolean && !(bool)body["MarkScannedTicket"];
                 var log = s.Add("ScanLogs", new JObject
                 {
-                    ["TimeStamp"] = (string)body["TimeStamp"] ?? Now, ["TicketUniqueKey"] = key, ["StatusId"] = result, ["EntryStatusId"] = I(body["EntryStatus"]) ?? 0,
-                    ["OrganizerId"] = sales.OrganizerOf(eventId) ?? I(body["OrganizerId"]), ["EventId"] = eventId, ["TicketTypeId"] = ticket?["TicketTypeId"] ?? body["TicketTypeId"],
+                    ["TimeStamp"] = (string)body["TimeStamp"] ?? Now, ["TicketUniqueKey"] = key, ["StatusId"] = result, ["EntryStatusId"] = ToInt(body["EntryStatus"]) ?? 0,
+                    ["OrganizerId"] = sales.OrganizerOf(eventId) ?? ToInt(body["OrganizerId"]), ["EventId"] = eventId, ["TicketTypeId"] = ticket?["TicketTypeId"] ?? body["TicketTypeId"],
                     ["TicketId"] = ticket?["Id"], ["IsDeleted"] = deleted, ["DeleteDate"] = deleted ? Now : null, ["MacAddress"] = body["MacAddress"],
                     ["DeviceName"] = body["DeviceName"], ["ExitScan"] = false, ["TicketBuyerName"] = ticket?["firstName"], ["TicketBuyerLastName"] = ticket?["lastName"],
                 });
-                var order = s.Find("Orders", I(ticket?["OrderId"]));
-                return J(new JObject
+                var order = s.Find("Orders", ToInt(ticket?["OrderId"]));
+                return Json(new JObject
                 {
                     ["ScanLogId"] = log["Id"], ["ScanResult"] = result, ["EntryStatus"] = log["EntryStatusId"], ["EventId"] = eventId, ["TicketTypeId"] = log["TicketTypeId"],
                     ["OrganizerId"] = log["OrganizerId"], ["TicketId"] = log["TicketId"], ["TimeStamp"] = log["TimeStamp"], ["TicketUniqueKey"] = key,
@@ -262,55 +262,55 @@ namespace Prirerix.Api.Stub
             });
 
             // Cashier transactions and card payments
-            app.MapPost("/CashierTransaction", async Task<IResult> (HttpContext c) => J((int)s.Add("CashierTransactions", await Body(c))["Id"]));
+            app.MapPost("/CashierTransaction", async Task<IResult> (HttpContext c) => Json((int)s.Add("CashierTransactions", await Body(c))["Id"]));
             app.MapPut("/CashierTransaction/{id:int}", async (int id, HttpContext c) =>
             {
                 if (s.Find("CashierTransactions", id) is not { } transaction)
                     return Results.NotFound();
                 Merge(transaction, await Body(c), "Id");
-                return J(true);
+                return Json(true);
             });
             app.MapPost("/PayTecPayment", async (HttpContext c) =>
             {
                 var payment = await Body(c);
-                if (s.Find("Orders", I(payment["OrderId"])) is not { } order)
+                if (s.Find("Orders", ToInt(payment["OrderId"])) is not { } order)
                     return Results.NotFound();
                 s.Add("PayTecPayments", payment);
-                order["PaidMoney"] = M(order["PaidMoney"]) + M(payment["Amount"]);
-                order["IsPaid"] = M(order["PaidMoney"]) >= M(order["TotalPrice"]);
+                order["PaidMoney"] = ToDecimal(order["PaidMoney"]) + ToDecimal(payment["Amount"]);
+                order["IsPaid"] = ToDecimal(order["PaidMoney"]) >= ToDecimal(order["TotalPrice"]);
                 order["DateModified"] = Now;
-                return J(true);
+                return Json(true);
             });
 
             // Shop basket: an open order the box office fills, then confirms.
             JObject Basket(JObject order) => Merge(new JObject(order), List("Tickets", sales.TicketsOf(order)));
-            JObject Open(int id) => s.Find("Orders", id) is { } o && !B(o["IsCompleted"]) && !B(o["IsCancelled"]) && !Sales.Expired(o) ? o : null;
+            JObject Open(int id) => s.Find("Orders", id) is { } o && !IsTrue(o["IsCompleted"]) && !IsTrue(o["IsCancelled"]) && !Sales.Expired(o) ? o : null;
             JObject Promotion(string code) =>
-                s["PromotionCodes"].FirstOrDefault(p => string.Equals((string)p["Code"], code, StringComparison.OrdinalIgnoreCase) && !B(p["IsUsed"])) is { } pc
-                && s.Find("Promotions", (long)pc["PromotionId"]) is { } p && (D(p["Start"]) ?? DateTime.MinValue) <= DateTime.Now && (D(p["Stop"]) ?? DateTime.MaxValue) >= DateTime.Now
+                s["PromotionCodes"].FirstOrDefault(p => string.Equals((string)p["Code"], code, StringComparison.OrdinalIgnoreCase) && !IsTrue(p["IsUsed"])) is { } pc
+                && s.Find("Promotions", (long)pc["PromotionId"]) is { } p && (ToDate(p["Start"]) ?? DateTime.MinValue) <= DateTime.Now && (ToDate(p["Stop"]) ?? DateTime.MaxValue) >= DateTime.Now
                     ? p : null;
             bool Applies(JObject p, JObject type) => p["TicketTypesGroup"]?.Any() == true
                 ? p["TicketTypesGroup"].Any(t => (int)t == (int)type["Id"])
-                : (I(p["TicketTypeId"]) ?? (int)type["Id"]) == (int)type["Id"] && (I(p["EventId"]) ?? I(type["EventId"])) == I(type["EventId"]);
+                : (ToInt(p["TicketTypeId"]) ?? (int)type["Id"]) == (int)type["Id"] && (ToInt(p["EventId"]) ?? ToInt(type["EventId"])) == ToInt(type["EventId"]);
             decimal Price(JObject type, JObject p)
             {
-                var price = M(type["Price"]);
+                var price = ToDecimal(type["Price"]);
                 if (p == null || !Applies(p, type))
                     return price;
                 if (p["Price"]?.Type is JTokenType.Integer or JTokenType.Float)
-                    return M(p["Price"]);
-                var discount = M(p["Discount"]);
-                return !B(p["IsDiscount"]) ? price : Math.Max(0, B(p["IsDiscountInPercentage"]) ? Math.Round(price * (100 - discount) / 100, 2) : price - discount);
+                    return ToDecimal(p["Price"]);
+                var discount = ToDecimal(p["Discount"]);
+                return !IsTrue(p["IsDiscount"]) ? price : Math.Max(0, IsTrue(p["IsDiscountInPercentage"]) ? Math.Round(price * (100 - discount) / 100, 2) : price - discount);
             }
             // The point of sale's charge item for the ticket's price band, with the point of sale's VAT on it unless the item has none.
             void Charge(JObject order, JObject ticket)
             {
-                var pos = s.Find("PointsOfSale", I(order["PointOfSaleId"]));
-                var price = M(ticket["Price"]);
-                var item = s["PosChargeItems"].FirstOrDefault(i => I(i["PosChargeGroupId"]) == I(pos?["PosChargeGroupId"]) && (string)i["Currency"] == (string)order["Currency"]
-                    && M(i["FromPrice"]) <= price && price <= M(i["ToPrice"]));
-                var charge = item == null ? 0 : I(item["TypeOfCharge"]) == 2 ? Math.Round(price * M(item["ChargePercentage"]) / 100, 2) : M(item["Charge"]);
-                var vat = item == null || B(item["NoPosVatToAdd"]) ? 0 : Math.Round(charge * M(pos["PosChargeVATPercentage"]) / 100, 2);
+                var pos = s.Find("PointsOfSale", ToInt(order["PointOfSaleId"]));
+                var price = ToDecimal(ticket["Price"]);
+                var item = s["PosChargeItems"].FirstOrDefault(i => ToInt(i["PosChargeGroupId"]) == ToInt(pos?["PosChargeGroupId"]) && (string)i["Currency"] == (string)order["Currency"]
+                    && ToDecimal(i["FromPrice"]) <= price && price <= ToDecimal(i["ToPrice"]));
+                var charge = item == null ? 0 : ToInt(item["TypeOfCharge"]) == 2 ? Math.Round(price * ToDecimal(item["ChargePercentage"]) / 100, 2) : ToDecimal(item["Charge"]);
+                var vat = item == null || IsTrue(item["NoPosVatToAdd"]) ? 0 : Math.Round(charge * ToDecimal(pos["PosChargeVATPercentage"]) / 100, 2);
                 ticket["PosCharge"] = charge + vat;
                 ticket["PosChargeVat"] = vat;
             }
@@ -318,15 +318,15 @@ namespace Prirerix.Api.Stub
             {
                 foreach (var ticket in sales.TicketsOf(order))
                 {
-                    var type = s.Find("TicketTypes", I(ticket["TicketTypeId"]));
+                    var type = s.Find("TicketTypes", ToInt(ticket["TicketTypeId"]));
                     var code = (string)ticket["PromotionCode"] ?? (string)order["PromotionCode"];
                     var p = Promotion(code);
                     ticket["PromotionCode"] = p != null && Applies(p, type) ? code : null;
                     // The ticket's VAT as the client's offline pricing works it out: on top of the price after the promotion (VatTypeId 3),
                     // where it is added to the price, or included in it (2); none otherwise.
                     var price = Price(type, p);
-                    var vat = I(type["VatTypeId"]) switch { 3 => price * M(type["VatPercentage"]) / 100, 2 => price - price / (1 + M(type["VatPercentage"]) / 100), _ => 0m };
-                    ticket["Price"] = ticket["TicketPrice"] = I(type["VatTypeId"]) == 3 ? Math.Round(price + vat, 2) : price;
+                    var vat = ToInt(type["VatTypeId"]) switch { 3 => price * ToDecimal(type["VatPercentage"]) / 100, 2 => price - price / (1 + ToDecimal(type["VatPercentage"]) / 100), _ => 0m };
+                    ticket["Price"] = ticket["TicketPrice"] = ToInt(type["VatTypeId"]) == 3 ? Math.Round(price + vat, 2) : price;
                     ticket["Vat"] = vat;
                     Charge(order, ticket);
                 }
@@ -336,7 +336,7 @@ namespace Prirerix.Api.Stub
             app.MapPost("/ShopBasket/Order", async (HttpContext c) =>
             {
                 var body = await Body(c);
-                if (s.Find("PointsOfSale", I(body["PointOfSaleId"])) is not { } pos)
+                if (s.Find("PointsOfSale", ToInt(body["PointOfSaleId"])) is not { } pos)
                     return Fail("Point of sale not found.");
                 var order = s.Add("Orders", new JObject
                 {
@@ -345,57 +345,57 @@ namespace Prirerix.Api.Stub
                     ["AffiliatePartnerId"] = body["AffiliateShopId"], ["IsCompleted"] = false, ["IsCancelled"] = false, ["IsPaid"] = false, ["PaidMoney"] = 0, ["TotalPrice"] = 0, ["Total"] = 0,
                 });
                 order["InvoiceNumber"] = 100000 + (int)order["Id"];
-                return J(Basket(order));
+                return Json(Basket(order));
             });
-            app.MapGet("/ShopBasket/Order/{id:int}", (int id) => s.Find("Orders", id) is { } o ? J(Basket(o)) : Results.NotFound());
+            app.MapGet("/ShopBasket/Order/{id:int}", (int id) => s.Find("Orders", id) is { } o ? Json(Basket(o)) : Results.NotFound());
             app.MapPost("/ShopBasket/Order/{id:int}/Tickets", async (int id, HttpContext c) =>
             {
                 if (Open(id) is not { } order)
                     return Fail("The order is not open.");
-                var items = G(await Body(c), "TicketsToAdd")?.Children<JObject>().ToList() ?? [];
+                var items = Field(await Body(c), "TicketsToAdd")?.Children<JObject>().ToList() ?? [];
                 var planned = new Dictionary<int, int>();
                 foreach (var item in items)
                 {
-                    if (s.Find("TicketTypes", I(G(item, "TicketTypeId"))) is not { } type)
+                    if (s.Find("TicketTypes", ToInt(Field(item, "TicketTypeId"))) is not { } type)
                         return Fail("Ticket type not found.");
-                    var quantity = I(G(item, "Quantity")) ?? 1;
-                    if (I(G(item, "SeatId")) is int seatId && (quantity != 1 || s.Find("Seats", seatId) is not { } seat || sales.SeatStatus((int)type["EventId"], seatId) != null
-                        || seat["TicketTypes"]?.Any() == true && seat["TicketTypes"].All(t => I(t["Id"]) != (int)type["Id"])))
+                    var quantity = ToInt(Field(item, "Quantity")) ?? 1;
+                    if (ToInt(Field(item, "SeatId")) is int seatId && (quantity != 1 || s.Find("Seats", seatId) is not { } seat || sales.SeatStatus((int)type["EventId"], seatId) != null
+                        || seat["TicketTypes"]?.Any() == true && seat["TicketTypes"].All(t => ToInt(t["Id"]) != (int)type["Id"])))
                         return Fail("The seat is not available.");
                     planned[(int)type["Id"]] = planned.GetValueOrDefault((int)type["Id"]) + quantity;
-                    if (I(type["TicketsTotal"]) is int total && sales.Active().Count(x => I(x.Ticket["TicketTypeId"]) == (int)type["Id"]) + planned[(int)type["Id"]] > total)
+                    if (ToInt(type["TicketsTotal"]) is int total && sales.Active().Count(x => ToInt(x.Ticket["TicketTypeId"]) == (int)type["Id"]) + planned[(int)type["Id"]] > total)
                         return Fail("Not enough tickets available.");
-                    if ((string)G(item, "PromotionCode") is { Length: > 0 } code && Promotion(code) == null)
+                    if ((string)Field(item, "PromotionCode") is { Length: > 0 } code && Promotion(code) == null)
                         return Fail("Invalid promotion code.");
                 }
                 foreach (var item in items)
                 {
-                    var type = s.Find("TicketTypes", I(G(item, "TicketTypeId")));
-                    var seat = s.Find("Seats", I(G(item, "SeatId")));
-                    for (var i = 0; i < (I(G(item, "Quantity")) ?? 1); i++)
+                    var type = s.Find("TicketTypes", ToInt(Field(item, "TicketTypeId")));
+                    var seat = s.Find("Seats", ToInt(Field(item, "SeatId")));
+                    for (var i = 0; i < (ToInt(Field(item, "Quantity")) ?? 1); i++)
                         s.Add("Tickets", new JObject
                         {
-                            ["UniqueKey"] = NewKey(), ["OrderId"] = order["Id"], ["TicketTypeId"] = type["Id"], ["TicketTypePrice"] = M(type["Price"]), ["Currency"] = type["Currency"],
+                            ["UniqueKey"] = NewKey(), ["OrderId"] = order["Id"], ["TicketTypeId"] = type["Id"], ["TicketTypePrice"] = ToDecimal(type["Price"]), ["Currency"] = type["Currency"],
                             ["TicketVatPercentage"] = type["VatPercentage"], ["IsCancelled"] = false, ["CancelledByOrganizer"] = false, ["BookedDate"] = Now, ["ModifiedDate"] = Now,
-                            ["PromotionCode"] = (string)G(item, "PromotionCode"), ["TimeOfEntryFrom"] = D(G(item, "TimOfEntryFrom"))?.TimeOfDay.ToString("c"), ["TimeOfEntryTo"] = D(G(item, "TimOfEntryTo"))?.TimeOfDay.ToString("c"),
-                            ["OccupancyId"] = s.Add("Occupancies", new JObject { ["TicketTypeId"] = type["Id"], ["ZoneId"] = seat?["ZoneId"] ?? G(item, "ZoneId"), ["SeatId"] = seat?["Id"] })["Id"],
+                            ["PromotionCode"] = (string)Field(item, "PromotionCode"), ["TimeOfEntryFrom"] = ToDate(Field(item, "TimOfEntryFrom"))?.TimeOfDay.ToString("c"), ["TimeOfEntryTo"] = ToDate(Field(item, "TimOfEntryTo"))?.TimeOfDay.ToString("c"),
+                            ["OccupancyId"] = s.Add("Occupancies", new JObject { ["TicketTypeId"] = type["Id"], ["ZoneId"] = seat?["ZoneId"] ?? Field(item, "ZoneId"), ["SeatId"] = seat?["Id"] })["Id"],
                         });
                 }
                 Reprice(order);
-                return J(Basket(order));
+                return Json(Basket(order));
             });
             app.MapDelete("/ShopBasket/Order/{id:int}/Tickets", async (int id, HttpContext c) =>
             {
                 if (Open(id) is not { } order)
                     return Fail("The order is not open.");
-                var ids = G(await Body(c), "TicketsToRemove")?.Select(t => (int)t).ToList() ?? [];
+                var ids = Field(await Body(c), "TicketsToRemove")?.Select(t => (int)t).ToList() ?? [];
                 foreach (var ticket in sales.TicketsOf(order).Where(t => ids.Contains((int)t["Id"])).ToList())
                 {
-                    s["Occupancies"].Remove(s.Find("Occupancies", I(ticket["OccupancyId"])));
+                    s["Occupancies"].Remove(s.Find("Occupancies", ToInt(ticket["OccupancyId"])));
                     s["Tickets"].Remove(ticket);
                 }
                 Recalc(order);
-                return J(Basket(order));
+                return Json(Basket(order));
             });
             app.MapPut("/ShopBasket/Order/{id:int}/PaymentType/{type:int}", (int id, int type) =>
             {
@@ -403,19 +403,19 @@ namespace Prirerix.Api.Stub
                     return Fail("The order is not open.");
                 order["PaymentMethodId"] = type;
                 Recalc(order);
-                return J(Basket(order));
+                return Json(Basket(order));
             });
             app.MapPut("/ShopBasket/Order/{id:int}/PromotionCode/{code}", (int id, string code, HttpContext c) =>
             {
                 if (Open(id) is not { } order)
                     return Fail("The order is not open.");
-                if (Promotion(code) is not { } p || Q(c, "eventId") is int e && I(p["EventId"]) is int pe && pe != e)
+                if (Promotion(code) is not { } p || QueryInt(c, "eventId") is int e && ToInt(p["EventId"]) is int pe && pe != e)
                     return Fail("Invalid promotion code.");
                 order["PromotionCode"] = order["PromoCode"] = code;
                 foreach (var ticket in sales.TicketsOf(order))
                     ticket["PromotionCode"] = null;
                 Reprice(order);
-                return J(Merge(Basket(order), new JObject { ["UnlockedTicketTypes"] = p["UnlockTicketTypeGroup"] is JArray unlocked ? unlocked : new JArray() }));
+                return Json(Merge(Basket(order), new JObject { ["UnlockedTicketTypes"] = p["UnlockTicketTypeGroup"] is JArray unlocked ? unlocked : new JArray() }));
             });
             app.MapDelete("/ShopBasket/Order/{id:int}/PromotionCode/{code}", (int id, string code) =>
             {
@@ -425,7 +425,7 @@ namespace Prirerix.Api.Stub
                 foreach (var ticket in sales.TicketsOf(order).Where(t => string.Equals((string)t["PromotionCode"], code, StringComparison.OrdinalIgnoreCase)))
                     ticket["PromotionCode"] = null;
                 Reprice(order);
-                return J(Basket(order));
+                return Json(Basket(order));
             });
             app.MapPut("/ShopBasket/Order/{id:int}/Confirm", (int id, HttpContext c) =>
             {
@@ -433,15 +433,15 @@ namespace Prirerix.Api.Stub
                     return Fail("The order is not open.");
                 Reprice(order);
                 order["IsCompleted"] = true;
-                order["PaidMoney"] = M(order["PaidMoney"]) + (Qm(c, "paidAmount") ?? 0);
-                order["IsPaid"] = M(order["PaidMoney"]) >= M(order["TotalPrice"]);
+                order["PaidMoney"] = ToDecimal(order["PaidMoney"]) + (QueryDecimal(c, "paidAmount") ?? 0);
+                order["IsPaid"] = ToDecimal(order["PaidMoney"]) >= ToDecimal(order["TotalPrice"]);
                 foreach (var ticket in sales.TicketsOf(order))
                 {
                     ticket["ModifiedDate"] = Now;
                     foreach (var code in s["PromotionCodes"].Where(p => string.Equals((string)p["Code"], (string)ticket["PromotionCode"], StringComparison.OrdinalIgnoreCase)))
                         code["IsUsed"] = true;
                 }
-                return J(Basket(order));
+                return Json(Basket(order));
             });
         }
 

@@ -4,7 +4,7 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json.Linq;
-using static Prirerix.Api.Stub.H;
+using static Prirerix.Api.Stub.StubHelpers;
 
 namespace Prirerix.Api.Stub
 {
@@ -26,22 +26,22 @@ namespace Prirerix.Api.Stub
                 if (from != null && !from.Split('|').Contains((string)terminal["State"]))
                     return Results.Text($"The terminal is {terminal["State"]}.", statusCode: 409);
                 terminal["State"] = to;
-                return J(answer);
+                return Json(answer);
             }
 
             app.MapPost("/paytec/pair", async (HttpContext c) =>
             {
                 var body = await Body(c);
-                var code = (string)G(body, "PairingCode");
+                var code = (string)Field(body, "PairingCode");
                 if (code?.Length != 7 || s["PaytecPairingCodes"].FirstOrDefault(p => (string)p["Code"] == code) is not { } pairing)
                     return Results.Text("Invalid pairing code.", statusCode: 400);
                 s["PaytecPairingCodes"].Remove(pairing);
                 var terminal = s.Add("PaytecTerminals", new JObject
                 {
                     ["AccessToken"] = Guid.NewGuid().ToString("N"), ["TrmID"] = pairing["TrmID"], ["IFDSerialNum"] = pairing["IFDSerialNum"],
-                    ["StationId"] = G(body, "StationId"), ["State"] = "paired", ["Sequence"] = 0,
+                    ["StationId"] = Field(body, "StationId"), ["State"] = "paired", ["Sequence"] = 0,
                 });
-                return J(new JObject { ["AccessToken"] = terminal["AccessToken"], ["TrmID"] = terminal["TrmID"], ["IFDSerialNum"] = terminal["IFDSerialNum"] });
+                return Json(new JObject { ["AccessToken"] = terminal["AccessToken"], ["TrmID"] = terminal["TrmID"], ["IFDSerialNum"] = terminal["IFDSerialNum"] });
             });
             app.MapPost("/paytec/connect", (HttpContext c) => Step(c, null, "connected", new { Connected = true }));
             app.MapPost("/paytec/activate", (HttpContext c) => Step(c, "connected|active", "active", new { Activated = true }));
@@ -58,12 +58,12 @@ namespace Prirerix.Api.Stub
                 var approved = s.PaytecApproves;
                 var transaction = s.Add("PaytecTransactions", new JObject
                 {
-                    ["OrderId"] = G(body, "OrderId"), ["Currency"] = G(body, "Currency"), ["Timestamp"] = Now,
+                    ["OrderId"] = Field(body, "OrderId"), ["Currency"] = Field(body, "Currency"), ["Timestamp"] = Now,
                     ["TrmID"] = terminal["TrmID"], ["TrxResult"] = approved ? 0 : 1, ["Brand"] = approved ? "VISA" : null,
-                    ["TrxRefNum"] = approved ? $"{terminal["TrmID"]}-{sequence:D6}" : null, ["TrxAmt"] = M(G(body, "Amount")) * 100, ["TrxSeqCnt"] = sequence.ToString("D6"),
+                    ["TrxRefNum"] = approved ? $"{terminal["TrmID"]}-{sequence:D6}" : null, ["TrxAmt"] = ToDecimal(Field(body, "Amount")) * 100, ["TrxSeqCnt"] = sequence.ToString("D6"),
                     ["CardholderText"] = approved ? "Approved" : "Not paid", ["AttendantText"] = approved ? "Approved" : "Payment declined",
                 });
-                return J(transaction);
+                return Json(transaction);
             });
             app.MapPost("/paytec/transactions/{orderId:int}/abort", (int orderId, HttpContext c) =>
             {
@@ -72,10 +72,10 @@ namespace Prirerix.Api.Stub
                 var aborted = (string)terminal["State"] == "active";
                 if (aborted)
                     s.Add("PaytecTransactions", new JObject { ["OrderId"] = orderId, ["TrmID"] = terminal["TrmID"], ["TrxResult"] = -1, ["Timestamp"] = Now, ["AttendantText"] = "Aborted" });
-                return J(new { Aborted = aborted });
+                return Json(new { Aborted = aborted });
             });
             // Only tests call this: from now on the terminal approves payments (?approve=false switches back).
-            app.MapPost("/paytec-test/approve", (HttpContext c) => J(s.PaytecApproves = Qb(c, "approve") ?? true));
+            app.MapPost("/paytec-test/approve", (HttpContext c) => Json(s.PaytecApproves = QueryBool(c, "approve") ?? true));
         }
     }
 }

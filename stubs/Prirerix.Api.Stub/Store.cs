@@ -45,39 +45,39 @@ namespace Prirerix.Api.Stub
         }
     }
 
-    static class H
+    static class StubHelpers
     {
         public static string Now => DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
 
-        public static IResult J(object value) => Results.Text(JsonConvert.SerializeObject(value), "application/json");
+        public static IResult Json(object value) => Results.Text(JsonConvert.SerializeObject(value), "application/json");
 
-        public static JToken G(JObject o, string key) => o?.GetValue(key, StringComparison.OrdinalIgnoreCase);
+        public static JToken Field(JObject o, string key) => o?.GetValue(key, StringComparison.OrdinalIgnoreCase);
 
-        public static int? I(JToken t) => t == null || t.Type == JTokenType.Null ? null : (int?)t;
+        public static int? ToInt(JToken t) => t == null || t.Type == JTokenType.Null ? null : (int?)t;
 
-        public static decimal M(JToken t) => t == null || t.Type == JTokenType.Null ? 0 : (decimal)t;
+        public static decimal ToDecimal(JToken t) => t == null || t.Type == JTokenType.Null ? 0 : (decimal)t;
 
-        public static bool B(JToken t) => t != null && t.Type == JTokenType.Boolean && (bool)t;
+        public static bool IsTrue(JToken t) => t != null && t.Type == JTokenType.Boolean && (bool)t;
 
-        public static DateTime? D(JToken t) =>
+        public static DateTime? ToDate(JToken t) =>
             t == null || t.Type == JTokenType.Null ? null
             : t.Type == JTokenType.Date ? (DateTime)t
             : DateTime.TryParse((string)t, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : null;
 
-        public static string Qs(HttpContext c, string key) => c.Request.Query[key].FirstOrDefault();
+        public static string QueryText(HttpContext c, string key) => c.Request.Query[key].FirstOrDefault();
 
         /// <summary>Query int; a missing or empty value (e.g. "organizerId=") is null.</summary>
-        public static int? Q(HttpContext c, string key) => int.TryParse(Qs(c, key), out var v) ? v : null;
+        public static int? QueryInt(HttpContext c, string key) => int.TryParse(QueryText(c, key), out var v) ? v : null;
 
-        public static bool? Qb(HttpContext c, string key) => bool.TryParse(Qs(c, key), out var v) ? v : null;
+        public static bool? QueryBool(HttpContext c, string key) => bool.TryParse(QueryText(c, key), out var v) ? v : null;
 
         /// <summary>The client formats some dates in its current culture; invariant is the fallback.</summary>
-        public static DateTime? Qd(HttpContext c, string key) =>
-            DateTime.TryParse(Qs(c, key), CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d
-            : DateTime.TryParse(Qs(c, key), CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : null;
+        public static DateTime? QueryDate(HttpContext c, string key) =>
+            DateTime.TryParse(QueryText(c, key), CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d
+            : DateTime.TryParse(QueryText(c, key), CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : null;
 
-        public static decimal? Qm(HttpContext c, string key) =>
-            decimal.TryParse(Qs(c, key), NumberStyles.Number, CultureInfo.InvariantCulture, out var m) ? m : null;
+        public static decimal? QueryDecimal(HttpContext c, string key) =>
+            decimal.TryParse(QueryText(c, key), NumberStyles.Number, CultureInfo.InvariantCulture, out var m) ? m : null;
 
         public static async Task<JObject> Body(HttpContext c)
         {
@@ -87,7 +87,7 @@ namespace Prirerix.Api.Stub
 
         /// <summary>Filter on an int field by a query value: empty means no filter.</summary>
         public static IEnumerable<JObject> By(this IEnumerable<JObject> items, string field, int? value) =>
-            value == null ? items : items.Where(o => I(o[field]) == value);
+            value == null ? items : items.Where(o => ToInt(o[field]) == value);
 
         public static IEnumerable<JObject> Page(this IEnumerable<JObject> items, int? skip, int? take) =>
             items.Skip(skip ?? 0).Take(take ?? int.MaxValue);

@@ -69,7 +69,7 @@ namespace Prirerix.Api.Stub
                 }
             });
 
-            app.MapGet("/ApiStatus", () => H.J(true));
+            app.MapGet("/ApiStatus", () => StubHelpers.Json(true));
             AuthRoutes.Map(app, store);
             MasterDataRoutes.Map(app, store);
             OrderRoutes.Map(app, store);
