@@ -20,8 +20,8 @@ namespace Prirerix.Common.ApiModels.ValidationAttributes
         /// </summary>
         protected override ValidationResult IsValid(object? value, ValidationContext validationContext)
         {
-            var width836 = 0;
-            var height418 = 0;
+            var expectedWidth = 0;
+            var expectedHeight = 0;
             double expectedRatio = 0;
             var maxSizeInMB = 8;
 
@@ -79,23 +79,23 @@ namespace Prirerix.Common.ApiModels.ValidationAttributes
                 image.Width == 134 && image.Height == 134 || // dskStop
                 image.Width == 800 && image.Height == 433) // mobil
             {
-                height418 = image.Height;
-                width836 = image.Width;
-                expectedRatio = Convert.ToDouble(width836) / height418;
+                expectedHeight = image.Height;
+                expectedWidth = image.Width;
+                expectedRatio = Convert.ToDouble(expectedWidth) / expectedHeight;
             }
             else
             {
                 return new ValidationResult("image declined: invalid image-sizes");
             }
 
-            if (image.Height < height418)
+            if (image.Height < expectedHeight)
             {
-                return new ValidationResult($"image declined: height must be at least {height418}");
+                return new ValidationResult($"image declined: height must be at least {expectedHeight}");
             }
 
-            if (image.Width < width836)
+            if (image.Width < expectedWidth)
             {
-                return new ValidationResult($"image declined: width must be at least {width836}");
+                return new ValidationResult($"image declined: width must be at least {expectedWidth}");
             }
 
             if (expectedRatio > 0)

@@ -7,11 +7,11 @@ namespace Prirerix.Common.Enumerations.Extensions
     {
         public static string GetDescription(this AccountTransactionTypeEnum accountTransactionType)
         {
-            var v = accountTransactionType.GetType().GetMember(accountTransactionType.ToString());
-            if (v != null && v.Length > 0)
+            var members = accountTransactionType.GetType().GetMember(accountTransactionType.ToString());
+            if (members != null && members.Length > 0)
             {
                 // Only the first attribute found is used.
-                var attributes = v[0].GetCustomAttributes(typeof(Utilities.Enumerations.Attributes.LocalizedDescriptionAttribute), false);
+                var attributes = members[0].GetCustomAttributes(typeof(Utilities.Enumerations.Attributes.LocalizedDescriptionAttribute), false);
                 if (attributes != null && attributes.Count() > 0)
                     return ((Utilities.Enumerations.Attributes.LocalizedDescriptionAttribute)attributes.ElementAt(0)).Description;
             }
