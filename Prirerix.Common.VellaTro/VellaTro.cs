@@ -119,10 +119,7 @@ namespace Prirerix.Common.VellaTro
         /// <returns></returns>
         public async Task<TokenResponse> Login(string username, string password, string endpointAddress)
         {
-            var client = _client;
-
-
-            var response = await client.RequestPasswordTokenAsync(new PasswordTokenRequest
+            var response = await _client.RequestPasswordTokenAsync(new PasswordTokenRequest
             {
                 Address = endpointAddress + "/connect/token",
                 ClientId = "YOUR_CLIENT_ID",

@@ -58,15 +58,15 @@ namespace Prirerix.Common.ApiModels.Base
         public DeliveryPaymentFeeApiModel(Model.DeliveryPaymentFee deliveryPaymentFee)
         {
             Country = deliveryPaymentFee.Country == "0" ? null : deliveryPaymentFee.Country;
-            OrganizerId = deliveryPaymentFee.OrganizerId == 0 ? (int?)null : deliveryPaymentFee.OrganizerId;
-            EventId = deliveryPaymentFee.EventId == 0 ? (int?)null : deliveryPaymentFee.EventId;
+            OrganizerId = deliveryPaymentFee.OrganizerId == 0 ? null : deliveryPaymentFee.OrganizerId;
+            EventId = deliveryPaymentFee.EventId == 0 ? null : deliveryPaymentFee.EventId;
             Currency = deliveryPaymentFee.Currency;
             // A missing price or percentage becomes 0, which cannot be told apart from a real
             // zero.
             Price = deliveryPaymentFee.Price.GetValueOrDefault();
             CostPercentage = deliveryPaymentFee.CostPercentage.GetValueOrDefault();
-            PaymentMethodId = deliveryPaymentFee.PaymentMethodId == 0 ? (int?)null : deliveryPaymentFee.PaymentMethodId;
-            DeliveryMethodId = deliveryPaymentFee.DeliveryMethodId == 0 ? (int?)null : deliveryPaymentFee.DeliveryMethodId;
+            PaymentMethodId = deliveryPaymentFee.PaymentMethodId == 0 ? null : deliveryPaymentFee.PaymentMethodId;
+            DeliveryMethodId = deliveryPaymentFee.DeliveryMethodId == 0 ? null : deliveryPaymentFee.DeliveryMethodId;
         }
 
         #endregion Public constructors

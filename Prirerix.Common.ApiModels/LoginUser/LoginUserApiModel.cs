@@ -17,8 +17,8 @@ namespace Prirerix.Common.ApiModels.LoginUser
         public LoginUserApiModel(Model.LoginUser loginUser) : base(loginUser)
         {
             Username = loginUser.Username;
-            // The status enum is sent as its integer value.
-            Status = (int)loginUser.Status;
+            // The status is sent as its integer value.
+            Status = loginUser.Status;
             AddressId = loginUser.AddressId;
             IsMfaEnabled = loginUser.IsMfaEnabled;
         }
