@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace Prirerix.Common.ApiModels.EventCalculation
 {
+    using Prirerix.Common.Enumerations;
     using Prirerix.Common.Model;
     /// <summary>
     /// Wraps an OrganizerEventCalculate for PDF reporting. Most properties read and write straight
@@ -186,7 +187,7 @@ namespace Prirerix.Common.ApiModels.EventCalculation
                 if (_OrganizerEventCalculateOrgDetails == null)
                 {
                     _OrganizerEventCalculateOrgDetails = _OrganizerEventCalculateDetailsAll
-                        .Where(oecd => oecd.Tickets > 0 && (oecd.CalculationChannel == 1 || oecd.CalculationChannel == 2))
+                        .Where(oecd => oecd.Tickets > 0 && (oecd.CalculationChannel == (int)EventCalculationChannelEnum.OrganizerPriceZero || oecd.CalculationChannel == (int)EventCalculationChannelEnum.OrganizerPriceNonZero))
                         .OrderBy(oecd => oecd.ReportListOrder)
                         .ToList();
                     if (_OrganizerEventCalculateOrgDetails.Count > 0)
@@ -212,7 +213,7 @@ namespace Prirerix.Common.ApiModels.EventCalculation
                 if (_OrganizerEventCalculateOrgPOSDetails == null)
                 {
                     _OrganizerEventCalculateOrgPOSDetails = _OrganizerEventCalculateDetailsAll
-                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == 3)
+                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == (int)EventCalculationChannelEnum.OrganizerPOSPriceZero)
                         .OrderBy(oecd => oecd.ReportListOrder)
                         .ToList();
                     if (_OrganizerEventCalculateOrgPOSDetails.Count > 0)
@@ -235,7 +236,7 @@ namespace Prirerix.Common.ApiModels.EventCalculation
                 if (_OrganizerEventCalculateReservationDetails == null)
                 {
                     _OrganizerEventCalculateReservationDetails = _OrganizerEventCalculateDetailsAll
-                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == 5)
+                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == (int)EventCalculationChannelEnum.ReservationPriceZero)
                         .OrderBy(oecd => oecd.ReportListOrder)
                         .ToList();
                     if (_OrganizerEventCalculateReservationDetails.Count > 0)
@@ -258,7 +259,7 @@ namespace Prirerix.Common.ApiModels.EventCalculation
                 if (_OrganizerEventCalculateFreeDetails == null)
                 {
                     _OrganizerEventCalculateFreeDetails = _OrganizerEventCalculateDetailsAll
-                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == 9)
+                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == (int)EventCalculationChannelEnum.KostenlosPriceZero)
                         .OrderBy(oecd => oecd.ReportListOrder)
                         .ToList();
                     if (_OrganizerEventCalculateFreeDetails.Count > 0)
@@ -282,7 +283,7 @@ namespace Prirerix.Common.ApiModels.EventCalculation
                 if (_OrganizerEventCalculateDetails == null)
                 {
                     _OrganizerEventCalculateDetails = _OrganizerEventCalculateDetailsAll
-                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == 8)
+                        .Where(oecd => oecd.Tickets > 0 && oecd.CalculationChannel == (int)EventCalculationChannelEnum.CreditCardPriceNonZero)
                         .OrderBy(oecd => oecd.ReportListOrder)
                         .ToList();
                     if (_OrganizerEventCalculateDetails.Count > 0)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Prirerix.Common.Enumerations;
 using Prirerix.Common.Model;
 
 namespace Prirerix.Common.ApiModels.SeatMap
@@ -59,7 +60,7 @@ namespace Prirerix.Common.ApiModels.SeatMap
 		{
 			// A stored seat status of 6 always wins; otherwise an occupancy record overrides the
 			// stored status, falling back to it when there is no occupancy.
-			this.Status = (seat.Status != 6) ? seatOccupancy?.SeatStatusId ?? seat.Status : seat.Status;
+			this.Status = (seat.Status != (int)SeatStatusEnum.Tische) ? seatOccupancy?.SeatStatusId ?? seat.Status : seat.Status;
 			// ticketTypes must not be null; it replaces the empty list set by the chained
 			// constructor.
 			this.TicketTypeIds = ticketTypes.Select(tt => tt.Id).ToList();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Prirerix.Common.Enumerations;
 using Prirerix.Common.Model;
 
 namespace Prirerix.Common.ApiModels.SeatMap
@@ -60,7 +61,7 @@ namespace Prirerix.Common.ApiModels.SeatMap
 		{
 			// Status 6 on the seat is kept as is; any other status yields to the occupancy's
 			// status when one is given.
-			this.SeatStatus = (seat.Status != 6) ? seatOccupancy?.SeatStatusId ?? seat.Status : seat.Status;
+			this.SeatStatus = (seat.Status != (int)SeatStatusEnum.Tische) ? seatOccupancy?.SeatStatusId ?? seat.Status : seat.Status;
 			// Only the ticket-type ids are carried over; ticketTypes must not be null.
 			this.TicketTypes = ticketTypes.Select(tt => new SeatMapTicketTypeApiModel(){Id = tt.Id}).ToList();
 		}

@@ -26,7 +26,7 @@ namespace Prirerix.Common.Enumerations.Extensions
 
             // Tenant id 2 additionally excludes PostFinance.
             if (
-                (tenantId == 2)
+                (tenantId == (int)TenantEnum.TeldeVan)
                 && (paymentMethodGroup == PaymentMethodGroupEnum.PostFinance))
             {
                 return false;

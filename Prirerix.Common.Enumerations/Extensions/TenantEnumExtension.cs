@@ -178,7 +178,7 @@ namespace Prirerix.Common.Enumerations.Extensions
         /// </summary>
         public static bool IsValidCurrency(this TenantEnum tenant, int currencyId)
         {
-            return tenant != TenantEnum.TeldeVan || currencyId == 2;
+            return tenant != TenantEnum.TeldeVan || currencyId == (int)CurrencyEnum.EUR;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Prirerix.Common.Enumerations;
 
 namespace Prirerix.Common.Model.Extensions
 {
@@ -35,7 +36,7 @@ namespace Prirerix.Common.Model.Extensions
     public static string GetContactRegion(this Address address)
     {
       // Countries 228 and 229 return the DE/AT region; all others are mapped by postcode.
-      if (address.CountryId != 228 && address.CountryId != 229)
+      if (address.CountryId != (int)CountryEnum.Germany && address.CountryId != (int)CountryEnum.Austria)
       {
         var pc = 0;
         string[] parts = null;
@@ -63,7 +64,7 @@ namespace Prirerix.Common.Model.Extensions
           return "CH-FR";
         }
       }
-      else if (address.CountryId == 228 || address.CountryId == 229)
+      else if (address.CountryId == (int)CountryEnum.Germany || address.CountryId == (int)CountryEnum.Austria)
       {
         return "DE/AT-DE";
       }

@@ -1,4 +1,5 @@
 using Prirerix.Common.ApiModels.Address;
+using Prirerix.Common.Enumerations;
 using Prirerix.PCClient.Models;
 
 namespace Prirerix.PCClient.ApiModelExtensions
@@ -51,7 +52,7 @@ namespace Prirerix.PCClient.ApiModelExtensions
                 City = localOrder.City,
                 Email = localOrder.Email,
                 Telephone = localOrder.Phone,
-                CountryId = localOrder.CountryId ?? 176,
+                CountryId = localOrder.CountryId ?? (int)CountryEnum.Switzerland,
             };
         }
     }

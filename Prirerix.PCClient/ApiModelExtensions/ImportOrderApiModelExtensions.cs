@@ -16,7 +16,7 @@ namespace Prirerix.PCClient.ApiModelExtensions
             importOrderApiModel.City = localOrder.City;
             importOrderApiModel.Email = localOrder.Email;
             // A local order with no country gets country id 176 in the import.
-            importOrderApiModel.CountryId = localOrder.CountryId ?? 176;
+            importOrderApiModel.CountryId = localOrder.CountryId ?? (int)Common.Enumerations.CountryEnum.Switzerland;
             importOrderApiModel.Salutation = localOrder.Salutation;
             importOrderApiModel.Title = localOrder.Title;
             importOrderApiModel.Function = localOrder.Function;

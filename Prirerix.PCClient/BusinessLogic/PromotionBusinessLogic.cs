@@ -180,7 +180,7 @@ namespace Prirerix.PCClient.BusinessLogic
         /// Upserts a page of the organizer's promotions. Promotions that exist locally but are
         /// absent from the page are left untouched.
         /// </summary>
-        public async Task SyncPromotions(int organizerId, int numberToTake = 2147483647, int numberToSkip = 0)
+        public async Task SyncPromotions(int organizerId, int numberToTake = int.MaxValue, int numberToSkip = 0)
         {
             if (!_vellaTro.HasConnectionToApi) return;
 

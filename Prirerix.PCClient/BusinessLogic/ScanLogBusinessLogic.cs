@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using Prirerix.Common.ApiModels.ScanLog;
+using Prirerix.Common.Enumerations;
 using Prirerix.Common.VellaTro;
 using Prirerix.PCClient.ApiModelExtensions;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
@@ -182,7 +183,7 @@ namespace Prirerix.PCClient.BusinessLogic
             {
                 TimeStamp = DateTime.Now,
                 TicketUniqueKey = (!string.IsNullOrEmpty(ticket.DbCode) ? ticket.DbCode : ticket.UniqueKey), // sending dbcode, if an dbCode is existing. otherwise sendung uniquey key. Reason: backward compability with desktoplcient, which does not create db key.
-                StatusId = 1,
+                StatusId = (int)ScanStatusEnum.Valid,
                 EventId = ticket.TicketType?.EventId,
                 TicketTypeId = ticket.TicketTypeId,
                 TicketId = ticket.Id,
@@ -223,7 +224,7 @@ namespace Prirerix.PCClient.BusinessLogic
             {
                 TimeStamp = DateTime.Now,
                 TicketUniqueKey = (!string.IsNullOrEmpty(ticket.DbCode) ? ticket.DbCode : ticket.UniqueKey), // sending dbcode, if an dbCode is existing. otherwise sendung uniquey key. Reason: backward compability with desktoplcient, which does not create db key.
-                StatusId = 1,
+                StatusId = (int)ScanStatusEnum.Valid,
                 EventId = eventId,
                 TicketTypeId = ticket.TicketTypeId,
                 TicketId = ticket.TicketId,

@@ -1,4 +1,5 @@
 using Prirerix.Common.ApiModels.Ticket;
+using Prirerix.Common.Enumerations;
 using Prirerix.Common.VellaTro;
 using Prirerix.PCClient.ApiModelExtensions;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
@@ -189,9 +190,9 @@ namespace Prirerix.PCClient.BusinessLogic
         {
             if (ticket.ScanLogs != null)
             {
-                // Status values 1, 3, 4 and -1 count as an entry; deleted scan logs are ignored.
-                return ticket.ScanLogs.Any(sl => !sl.IsDeleted && (sl.StatusId == 1 || sl.StatusId == 3
-                    || sl.StatusId == 4 || sl.StatusId == -1));
+                // Valid, used, not-paid and error scans count as an entry; deleted scan logs are ignored.
+                return ticket.ScanLogs.Any(sl => !sl.IsDeleted && (sl.StatusId == (int)ScanStatusEnum.Valid || sl.StatusId == (int)ScanStatusEnum.Used
+                    || sl.StatusId == (int)ScanStatusEnum.NotPaid || sl.StatusId == (int)ScanStatusEnum.ErrorOrInvalid));
             }
             // Scan logs that were not loaded give false, not an error.
             return false;

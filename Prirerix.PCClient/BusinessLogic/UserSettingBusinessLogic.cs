@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Prirerix.Common.Enumerations;
 using Prirerix.Common.Security;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
 using Prirerix.PCClient.Models;
@@ -255,8 +256,8 @@ namespace Prirerix.PCClient.BusinessLogic
             var selectedLanguageIdString = _userSettingRepository.GetUserSettingByKey(SelectedLanguageId)?.Value;
             if (String.IsNullOrEmpty(selectedLanguageIdString))
             {
-                // Defaults to language id 1 when nothing is stored.
-                return 1;
+                // Defaults to German when nothing is stored.
+                return (int)LanguageEnum.German;
             }
 
            return JsonSerializer.Deserialize<int>(selectedLanguageIdString);

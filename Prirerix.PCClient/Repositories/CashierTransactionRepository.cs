@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
+using Prirerix.Common.Enumerations;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Repositories.Base;
 using Prirerix.PCClient.Repositories.DbContext;
@@ -74,7 +75,7 @@ public class CashierTransactionRepository : PcClientRepository, ICashierTransact
     public IList<CashierTransaction> GetUnCompletedTransactionByOrganizerId(int organizerId)
     {
         return DbContext.CashierTransactions.AsNoTracking().Where(ct => ct.OrganizerId == organizerId)
-            .Where(ct => ct.Status == 0 || ct.Status != 3).ToList();
+            .Where(ct => ct.Status == 0 || ct.Status != (int)CashierTransactionStatusEnum.Completed).ToList();
     }
 
    /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Prirerix.Common.Enumerations;
 using Prirerix.PCClient.Models;
 using Prirerix.PCClient.Repositories.Base;
 using Prirerix.PCClient.Repositories.DbContext;
@@ -68,7 +69,7 @@ public class ScanLogRepository(PcClientDbContext dbContext) : PcClientRepository
         // A log with no ticket type is compared as 0, so it matches only when 0 is in the list.
         return DbContext.ScanLogs
                    .Where(sl => sl.IsDeleted == false &&
-                                (sl.StatusId == 1 || sl.StatusId == 3 || sl.StatusId == 4 || sl.StatusId == -1) &&
+                                (sl.StatusId == (int)ScanStatusEnum.Valid || sl.StatusId == (int)ScanStatusEnum.Used || sl.StatusId == (int)ScanStatusEnum.NotPaid || sl.StatusId == (int)ScanStatusEnum.ErrorOrInvalid) &&
                                 sl.Ticket.IsCancelled == false &&
                                 ticketTypeIds.Contains(sl.TicketTypeId ?? 0))
                    .AsQueryable()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Prirerix.Common.Enumerations;
 
 namespace Prirerix.Common.Model.Interfaces.Extensions
 {
@@ -28,7 +29,7 @@ namespace Prirerix.Common.Model.Interfaces.Extensions
             }
 
             // Only status 1 is bookable.
-            if (theEvent.Status != 1)
+            if (theEvent.Status != (int)EventStatusEnum.ActiveForSale)
             {
                 return false;
             }

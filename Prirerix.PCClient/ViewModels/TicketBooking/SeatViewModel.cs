@@ -1,4 +1,5 @@
 using Prirerix.Common.ApiModels.SeatMap;
+using Prirerix.Common.Enumerations;
 using Prirerix.PCClient.ViewModels.Base;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -315,7 +316,7 @@ namespace Prirerix.PCClient.ViewModels.TicketBooking
             StatusColor = statusColor;
             // Only status 1 or 4 counts as bookable; any other status leaves the seat visible but
             // not selectable.
-            IsBookable= seat.SeatStatus == 1 || seat.SeatStatus == 4;
+            IsBookable= seat.SeatStatus == (int)SeatStatusEnum.Leer || seat.SeatStatus == (int)SeatStatusEnum.ReserviertVeranstalter;
             SeatStatus = seat.SeatStatus;
             // Copies the ids into a new collection, so later changes to the caller's list do not
             // reach this seat.

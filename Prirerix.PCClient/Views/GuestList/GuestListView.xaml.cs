@@ -1790,8 +1790,8 @@ namespace Prirerix.PCClient.Views.GuestList
                         PrintQueue = new PrintQueue(new PrintServer(), printerName)
                     };
 
-                    // If no template is configured, enum value 1 is used.
-                    var ticketTemplate = (PcClientTicketTemplateEnum)(this._printerSettings?.TicketTemplate.HasValue == true ? this._printerSettings.TicketTemplate! : 1);
+                    // If no template is configured, NormalEpsonPrinter is used.
+                    var ticketTemplate = (PcClientTicketTemplateEnum)(this._printerSettings?.TicketTemplate.HasValue == true ? this._printerSettings.TicketTemplate! : (int)PcClientTicketTemplateEnum.NormalEpsonPrinter);
                     var doc = this._printerBusinessLogic.GetTicket(ticketTemplate: ticketTemplate, ticketDetails: ticketDetails);
                     pd.PrintDocument(doc, "Printing Ticket");
                 }
@@ -1821,7 +1821,7 @@ namespace Prirerix.PCClient.Views.GuestList
                             UserPageRangeEnabled = true,
                             PrintQueue = new PrintQueue(new PrintServer(), printerName)
                         };
-                        var ticketTemplate = (PcClientTicketTemplateEnum)(this._printerSettings?.TicketTemplate.HasValue == true ? this._printerSettings.TicketTemplate! : 1);
+                        var ticketTemplate = (PcClientTicketTemplateEnum)(this._printerSettings?.TicketTemplate.HasValue == true ? this._printerSettings.TicketTemplate! : (int)PcClientTicketTemplateEnum.NormalEpsonPrinter);
                         var doc = this._printerBusinessLogic.GetTicket(ticketTemplate: ticketTemplate, ticketDetails: ticketDetails);
                         pd.PrintDocument(doc, "Printing Ticket");
                     }

@@ -462,7 +462,7 @@ public partial class TicketSalesSettingsView
                                      TicketCount = g.Count(),
                                      TotalPrice = g.Sum(lt => lt.Price.GetValueOrDefault()),
                                      TotalDiscount = g.Sum(t => t.TicketTypePrice.GetValueOrDefault()) -
-                                         (g.Sum(t => t.OriginalPrice) - g.Sum(t => t.OriginalVat) - g.Sum(lt => lt.OverheadCalculationStatus == 1 ? lt.OverheadAmount + lt.OverheadVatAmount : default)).GetValueOrDefault()
+                                         (g.Sum(t => t.OriginalPrice) - g.Sum(t => t.OriginalVat) - g.Sum(lt => lt.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated ? lt.OverheadAmount + lt.OverheadVatAmount : default)).GetValueOrDefault()
                                  })
                                  .ToList())
                     {
@@ -482,7 +482,7 @@ public partial class TicketSalesSettingsView
 
                     var localOrderTicketsTotalAmount = localTicketsDetail.Sum(t => t.TicketTypePrice.GetValueOrDefault());
                     var localOrderTicketsTotalDiscount = localTicketsDetail.Sum(t => t.OriginalPrice) - localTicketsDetail.Sum(t => t.OriginalVat);
-                    var localOrderTicketsTotalOverhead = localTicketsDetail.Sum(lt => lt.OverheadCalculationStatus == 1 ? lt.OverheadAmount + lt.OverheadVatAmount : default);
+                    var localOrderTicketsTotalOverhead = localTicketsDetail.Sum(lt => lt.OverheadCalculationStatus == (int)TicketCalculationStatusEnum.OverheadIncludedAndCalculated ? lt.OverheadAmount + lt.OverheadVatAmount : default);
 
                     // This is the same discount formula as per type, but taken over all tickets at
                     // once and floored at 0. The per-type discounts are not floored, so their sum

@@ -42,8 +42,8 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     includeEventInfo: true);
                 var locationIds = events.Values.Where(e => e.LocationId != null).Select(e => e.LocationId.Value).Distinct().ToList();
                 var locations = _locationBusinessLogic.GetLocationsByIds(locationIds, true);
-                // Template 1 is used when there are no printer settings or no template is set.
-                var ticketTemplate = (PcClientTicketTemplateEnum)(_printerSettings?.TicketTemplate == null ? 1 : _printerSettings.TicketTemplate);
+                // NormalEpsonPrinter is used when there are no printer settings or no template is set.
+                var ticketTemplate = (PcClientTicketTemplateEnum)(_printerSettings?.TicketTemplate == null ? (int)PcClientTicketTemplateEnum.NormalEpsonPrinter : _printerSettings.TicketTemplate);
 
 
                 foreach (var ticket in _localOrder.LocalTickets)
@@ -54,7 +54,7 @@ namespace Prirerix.PCClient.Views.TicketBooking
                     Models.Event? ticketEvent = events.ContainsKey((int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)) ? events[(int)(ticketType?.EventId == null ? 0 : ticketType?.EventId)] : null;
                     // Fallback language used by MostRecentByLanguage when the selected id is zero
                     // or negative; the first argument still passes the raw _selectedLanguageId.
-                    var langEnum = (LanguageEnum)(_selectedLanguageId > 0 ? _selectedLanguageId : 3);
+                    var langEnum = (LanguageEnum)(_selectedLanguageId > 0 ? _selectedLanguageId : (int)LanguageEnum.English);
                     // ticketType is dereferenced here without a null check, so a ticket whose type
                     // was not returned by the lookup throws, and the empty catch below ends
                     // printing for all remaining tickets in the order.

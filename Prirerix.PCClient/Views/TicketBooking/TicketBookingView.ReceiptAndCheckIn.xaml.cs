@@ -230,12 +230,12 @@ public partial class TicketBookingView : UserControl
     /// </summary>
     private void ConfirmPrintTickets()
     {
-        if (_pcClientSettings.TicketBookingPrintTicket == null || _pcClientSettings.TicketBookingPrintTicket == 1)
+        if (_pcClientSettings.TicketBookingPrintTicket == null || _pcClientSettings.TicketBookingPrintTicket == (int)PcClientWorkFlowEnum.Automaltically)
         {
             PrintTickets();
             ConfirmPrintTicketsPdf();
         }
-        else if (_pcClientSettings.TicketBookingPrintTicket == 2)
+        else if (_pcClientSettings.TicketBookingPrintTicket == (int)PcClientWorkFlowEnum.Manually)
         {
             _ticketPrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("TicketPrintConfirmation"), _resourceManager.GetString("TicketPrintConfirmationMessage"));
         }
@@ -249,12 +249,12 @@ public partial class TicketBookingView : UserControl
     {
         // Unlike the other steps, a null setting here skips the PDF instead of running it; only 1
         // runs it straight away.
-        if (_pcClientSettings.TicketBookingPrintTicketPdf == 1)
+        if (_pcClientSettings.TicketBookingPrintTicketPdf == (int)PcClientWorkFlowEnum.Automaltically)
         {
             PrintTicketsPdf();
             ConfirmPrintBadges();
         }
-        else if (_pcClientSettings.TicketBookingPrintTicketPdf == 2)
+        else if (_pcClientSettings.TicketBookingPrintTicketPdf == (int)PcClientWorkFlowEnum.Manually)
         {
             _ticketPdfPrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("TicketPdfOpenConfirmation"), _resourceManager.GetString("TicketPdfOpenConfirmationMessage"));
         }
@@ -266,12 +266,12 @@ public partial class TicketBookingView : UserControl
 
     private void ConfirmPrintReceipt()
     {
-        if (_pcClientSettings.TicketBookingPrintReceipt == null || _pcClientSettings.TicketBookingPrintReceipt == 1)
+        if (_pcClientSettings.TicketBookingPrintReceipt == null || _pcClientSettings.TicketBookingPrintReceipt == (int)PcClientWorkFlowEnum.Automaltically)
         {
             PrintOrderReceipt();
             ConfirmCheckInTickets();
         }
-        else if (_pcClientSettings.TicketBookingPrintReceipt == 2)
+        else if (_pcClientSettings.TicketBookingPrintReceipt == (int)PcClientWorkFlowEnum.Manually)
         {
             _receiptPrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("ReceiptConfirmation"), _resourceManager.GetString("ReceiptConfirmationMessage"));
         }
@@ -283,12 +283,12 @@ public partial class TicketBookingView : UserControl
 
     private void ConfirmPrintBadges()
     {
-        if (_pcClientSettings.TicketBookingPrintBadge == null || _pcClientSettings.TicketBookingPrintBadge == 1)
+        if (_pcClientSettings.TicketBookingPrintBadge == null || _pcClientSettings.TicketBookingPrintBadge == (int)PcClientWorkFlowEnum.Automaltically)
         {
             PrintBadges();
             ConfirmPrintReceipt();
         }
-        else if (_pcClientSettings.TicketBookingPrintBadge == 2)
+        else if (_pcClientSettings.TicketBookingPrintBadge == (int)PcClientWorkFlowEnum.Manually)
         {
             _badgePrintConfirmationPopup.ShowConfirmation(_resourceManager.GetString("BadgePrintConfirmation"), _resourceManager.GetString("BadgePrintConfirmationMessage"));
         }
@@ -300,14 +300,14 @@ public partial class TicketBookingView : UserControl
 
     private void ConfirmCheckInTickets()
     {
-        if (_pcClientSettings.TicketBookingMarkAsEntered == null || _pcClientSettings.TicketBookingMarkAsEntered == 1)
+        if (_pcClientSettings.TicketBookingMarkAsEntered == null || _pcClientSettings.TicketBookingMarkAsEntered == (int)PcClientWorkFlowEnum.Automaltically)
         {
             CheckInTickets();
             // A new local order is created only after check-in, because check-in reads the current
             // order.
             CreateNewLocalOrder();
         }
-        else if (_pcClientSettings.TicketBookingMarkAsEntered == 2)
+        else if (_pcClientSettings.TicketBookingMarkAsEntered == (int)PcClientWorkFlowEnum.Manually)
         {
             _scanLogConfirmationPopup.ShowConfirmation(_resourceManager.GetString("CheckinConfirmation"), _resourceManager.GetString("CheckinConfirmationMessage"));
         }

@@ -357,12 +357,12 @@ namespace Prirerix.PCClient.Views.TicketBooking
             
             foreach (var zone in zones.Values)
             {
-                // Zone type 1 holds ticket types sold by quantity instead of by seat. Each ticket
+                // A ZoneWithNonSeatmapTickets zone holds ticket types sold by quantity instead of by seat. Each ticket
                 // type is added once across all such zones and keeps the first zone id it was
                 // found in. The limit is the smaller of the ticket type's and the event's
                 // per-order maximum, so a type limit of 10 with an event limit of 6 gives 6. A
                 // type without a limit yields 0.
-                if (zone.TypeOfZone == 1)
+                if (zone.TypeOfZone == (int)ZoneTypeEnum.ZoneWithNonSeatmapTickets)
                 {
                     if (zoneEvents != null && zoneEvents.TryGetValue(zone.Id, out var zoneEvent))
                     {

@@ -56,7 +56,7 @@ private async Task TicketItemRemovedFunc(IList<TicketViewModel> deleteTicketView
             if (seatViewModel != null)
             {
                 seatViewModel.IsBookable = true;
-                seatViewModel.SeatStatus = 1;
+                seatViewModel.SeatStatus = (int)SeatStatusEnum.Leer;
                 seatViewModel.StatusColor = GetSeatStatusColor(SeatStatusEnum.Leer);
             }
         }

@@ -76,15 +76,15 @@ namespace Prirerix.PCClient.Views.TicketBooking
     {
         new Tuple<int, int?, int?, int, string, TimeSpan?, TimeSpan?>(selectedTicketType.Id, null, selectedTicketSeat.Item2, 1, null, null, null)
     });
-                    // When the order uses payment method 2 and invoice payment is turned off, the
+                    // When the order uses payment by invoice and invoice payment is turned off, the
                     // method is reset to credit card (only for an order that already has an id) or
                     // else to cash; either path is expected to refresh the order view, otherwise
                     // it is remapped directly.
-                    if (_localOrder?.PaymentMethodId == 2 && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCreditcardActive == true && _localOrder.OrderId > 0)
+                    if (_localOrder?.PaymentMethodId == (int)PaymentTypeEnum.Invoice && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCreditcardActive == true && _localOrder.OrderId > 0)
                     {
                         SetPaymentMethod(PaymentTypeEnum.CreditcardOnsite);
                     }
-                    else if (_localOrder?.PaymentMethodId == 2 && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCashActive == true)
+                    else if (_localOrder?.PaymentMethodId == (int)PaymentTypeEnum.Invoice && !(_pcClientSettings.IsPaymentByInvoiceActive == true) && _pcClientSettings.IsPaymentByCashActive == true)
                     {
                         SetPaymentMethod(PaymentTypeEnum.POS);
                     }
