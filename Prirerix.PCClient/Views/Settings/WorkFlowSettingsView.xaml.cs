@@ -306,8 +306,8 @@ public partial class WorkFlowSettingsView : UserControl
                     .NextCashRegisterBillNumber);
             }
 
-            // A cleared or non-positive cash float is never written, yet line 479 still records it
-            // as saved, so the box keeps showing it until the view is bound again.
+            // A cleared or non-positive cash float is never written, yet the assignment below still
+            // records it as saved, so the box keeps showing it until the view is bound again.
             if (_workFlowSettingsViewModel.DefaultCashIn is > 0)
                 if (_workFlowSettingsViewModel.SavedDefaultCashIn !=
                     _workFlowSettingsViewModel.DefaultCashIn)
