@@ -25,20 +25,20 @@ public class StubFixture : IAsyncLifetime
 
 public class VellaTroStubTests : IClassFixture<StubFixture>
 {
-    private readonly StubFixture _f;
-    private ApiClient Api => _f.Client;
+    private readonly StubFixture _fixture;
+    private ApiClient Api => _fixture.Client;
 
-    public VellaTroStubTests(StubFixture fixture) => _f = fixture;
+    public VellaTroStubTests(StubFixture fixture) => _fixture = fixture;
 
     [Fact]
     public async Task LoginWithWrongPasswordThrowsAndRightOneSetsToken()
     {
-        var client = StubFixture.NewClient(_f.Server);
-        var ex = await Assert.ThrowsAsync<Exception>(() => client.Login("kasse@example.org", "wrong", _f.Server.BaseUrl.TrimEnd('/')));
+        var client = StubFixture.NewClient(_fixture.Server);
+        var ex = await Assert.ThrowsAsync<Exception>(() => client.Login("kasse@example.org", "wrong", _fixture.Server.BaseUrl.TrimEnd('/')));
         Assert.Equal("invalid_grant", ex.Message);
         Assert.Null(await client.GetOrganizerProfile(1));
 
-        await client.Login("kasse@example.org", "Kasse123!", _f.Server.BaseUrl.TrimEnd('/'));
+        await client.Login("kasse@example.org", "Kasse123!", _fixture.Server.BaseUrl.TrimEnd('/'));
         Assert.False(string.IsNullOrEmpty(client.BearerToken));
         Assert.Equal(1, (await client.GetOrganizersWithRightsOfLoginUser("", CancellationToken.None)).Single().Id);
     }
