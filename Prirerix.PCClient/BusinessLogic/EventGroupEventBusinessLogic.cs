@@ -1,3 +1,4 @@
+using Prirerix.Common.ApiModels.Event.EventsThatAreInEventGroup;
 using Prirerix.Common.VellaTro;
 using Prirerix.Common.Utilities;
 using Prirerix.PCClient.BusinessLogic.Interfaces;
@@ -30,29 +31,30 @@ public class EventGroupEventBusinessLogic : IEventGroupEventBusinessLogic
         // Fetches with the fixed code "de", 100 members per request. The LanguageCode
         // parameter is not used.
         const int pageSize = 100;
-        var result = _vellaTro.HasConnectionToApi 
-            ? await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", pageSize, 0)
-            : null;
 
         // With no connection, a missing response or an empty response, the existing membership is
         // left untouched rather than cleared.
-        if (result?.Events == null || result.Events.Count == 0)
+        if (!_vellaTro.HasConnectionToApi)
         {
             return;
         }
 
-        var allEvents = result.Events.ToList();
-        var lastPageCount = result.Events.Count;
-        while (lastPageCount >= pageSize)
+        var allEvents = new List<EventApiModel>();
+        IList<EventApiModel> page;
+        do
         {
-            var page = await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", pageSize, allEvents.Count);
-            if (page?.Events == null)
+            page = (await _vellaTro.GetEventsThatAreInEventGroup(eventGroupId, "de", pageSize, allEvents.Count))?.Events;
+            if (page == null)
             {
                 return;
             }
 
-            allEvents.AddRange(page.Events);
-            lastPageCount = page.Events.Count;
+            allEvents.AddRange(page);
+        } while (page.Count >= pageSize);
+
+        if (allEvents.Count == 0)
+        {
+            return;
         }
 
         var eventIds = allEvents.Select(e => e.Id).ToList();
