@@ -219,7 +219,7 @@ namespace Prirerix.Common.Enumerations
 		/// <summary>
 		/// 41
 		/// </summary>
-		[LocalizedDescriptionAttribute(nameof(RightEnumDescriptions.PrirerixStaffEventCalculationQueue), typeof(RightEnumDescriptions))]
+		[LocalizedDescriptionAttribute(nameof(RightEnumDescriptions.OrganizerView), typeof(RightEnumDescriptions))]
 		OrganizerView = 41,
 
 		/// <summary>

@@ -168,6 +168,15 @@ namespace Prirerix.Common.Enumerations.Resources.RightEnumDescriptions {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Organizer view.
+        /// </summary>
+        public static string OrganizerView {
+            get {
+                return ResourceManager.GetString("OrganizerView", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Prirerix staff bookkeeping reports.
         /// </summary>
         public static string PrirerixStaffBookkeepingReports {

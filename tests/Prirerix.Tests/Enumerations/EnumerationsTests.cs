@@ -10,6 +10,7 @@ public class EnumerationsTests
     public void LocalizedDescription_ReadsResourceText()
     {
         Assert.Equal("Date of Birth", TicketFieldEnum.BirthDate.GetDescription());
+        Assert.Equal("Organizer view", RightEnum.OrganizerView.GetDescription());
     }
 
     [Fact]
