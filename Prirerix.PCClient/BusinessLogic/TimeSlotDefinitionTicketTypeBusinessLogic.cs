@@ -43,13 +43,16 @@ namespace Prirerix.PCClient.BusinessLogic
                 || eventId <= 0)
                 return;
 
-            // Deletion is committed before the service call, so a failed or empty response leaves
+            var timeSlotDefinitionTicketTypeApiModel = await Task.Run(() => _vellaTro.GetTimeSlotDefinitionTicketTypessOfEvent(eventId));
+            if (timeSlotDefinitionTicketTypeApiModel == null)
+                return;
+
+            // Deletion is committed once the service returns a list, so an empty response leaves
             // the event with none.
             _timeSlotDefinitionTicketTypeRepository.DeleteTimeSlotDefinitionTicketTypesByEventId(eventId);
             _timeSlotDefinitionTicketTypeRepository.Commit();
 
-            var timeSlotDefinitionTicketTypeApiModel = await Task.Run(() => _vellaTro.GetTimeSlotDefinitionTicketTypessOfEvent(eventId));
-            if (timeSlotDefinitionTicketTypeApiModel == null || timeSlotDefinitionTicketTypeApiModel?.Count == 0)
+            if (timeSlotDefinitionTicketTypeApiModel.Count == 0)
                 return;
 
             List<int>? timeSlotIds = timeSlotDefinitionTicketTypeApiModel.Select(tsdtt => tsdtt.TimeSlotDefinitionId)?.ToList();

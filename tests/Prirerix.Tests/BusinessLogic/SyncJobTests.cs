@@ -270,14 +270,17 @@ public class SyncJobTests : BusinessLogicFixture
     }
 
     [Fact]
-    public async Task TimeSlotOverrides_KeptWhenTheServiceFails()
+    public async Task TimeSlotOverridesAndTicketTypes_KeptWhenTheServiceFails()
     {
         await Events();
         await Bl<ITimeSlotDefinitionBusinessLogic>().SyncTimeSlotDefinitionsOfEvent(2);
         await Bl<ITimeSlotAvailabilityOverrideBusinessLogic>().SyncTimeSlotAvailabilityOverridesOfEvent(2);
+        await Bl<ITimeSlotDefinitionTicketTypeBusinessLogic>().SyncTimeSlotDefinitionTicketTypesOfEvent(2);
         Api.Logout();
         await Bl<ITimeSlotAvailabilityOverrideBusinessLogic>().SyncTimeSlotAvailabilityOverridesOfEvent(2);
+        await Bl<ITimeSlotDefinitionTicketTypeBusinessLogic>().SyncTimeSlotDefinitionTicketTypesOfEvent(2);
         using var db = Db();
         Assert.Equal(10, db.TimeSlotAvailabilityOverrides.Single().NumberOfAvailableTickets);
+        Assert.Equal(2, db.TimeSlotDefinitionTicketTypes.Count());
     }
 }
