@@ -31,10 +31,10 @@ namespace Prirerix.PCClient.Repositories.Base
 
         public void Delete<TEntity>(TEntity entity) where TEntity : BaseModel
         {
-            // Any tracked instance with the same Id is detached first; otherwise attaching this
-            // instance would clash with it in the change tracker.
+            // Any tracked instance of the same type with the same Id is detached first; otherwise
+            // attaching this instance would clash with it in the change tracker.
             var contextEntry = DbContext.ChangeTracker
-                .Entries<BaseModel>().FirstOrDefault(x => x.Entity.Id == entity.Id);
+                .Entries<TEntity>().FirstOrDefault(x => x.Entity.Id == entity.Id);
             if (contextEntry != null)
                 contextEntry.State = EntityState.Detached;
 
@@ -44,8 +44,8 @@ namespace Prirerix.PCClient.Repositories.Base
 
         public void Update<TEntity>(TEntity entity) where TEntity : BaseModel
         {
-            // The search here is limited to TEntity entries, unlike Delete and Insert, which
-            // search all BaseModel entries.
+            // The search is limited to TEntity entries, as in Delete and Insert, so an entity of
+            // another type with the same Id keeps its staged changes.
             var contextEntry = DbContext.ChangeTracker
                 .Entries<TEntity>().FirstOrDefault(x => x.Entity.Id == entity.Id);
             if (contextEntry != null)
@@ -60,7 +60,7 @@ namespace Prirerix.PCClient.Repositories.Base
             // A detached duplicate is left out of SaveChanges, so the passed instance is the one
             // that gets saved. Id 0 is a new row whose key the database gives, so it has no duplicate.
             var contextEntry = entity.Id == 0 ? null : DbContext.ChangeTracker
-                .Entries<BaseModel>().FirstOrDefault(x => x.Entity.Id == entity.Id);
+                .Entries<TEntity>().FirstOrDefault(x => x.Entity.Id == entity.Id);
             if (contextEntry != null)
                 contextEntry.State = EntityState.Detached;
 

@@ -156,4 +156,19 @@ public class PcClientDataTests : IDisposable
 
         Assert.Equal([12], new EventRepository(_db).GetEvents(filterText: "1").Keys);
     }
+
+    [Fact]
+    public void Repositories_DeleteKeepsStagedChangesOfAnotherTypeWithTheSameId()
+    {
+        Seed();
+        var order = _db.Orders.Single(o => o.Id == 1);
+        order.InvoiceNr = 999;
+        new OrderRepository(_db).UpdateOrder(order);
+        var localTickets = new LocalTicketRepository(_db);
+        localTickets.DeleteLocalTicket(new LocalTicket { Id = 1 });
+        localTickets.Commit();
+
+        Assert.Equal(999, _db.Orders.Single(o => o.Id == 1).InvoiceNr);
+        Assert.DoesNotContain(_db.LocalTickets, t => t.Id == 1);
+    }
 }
