@@ -218,8 +218,9 @@ namespace Prirerix.PCClient.Views.Cashier
                     return;
                 }
 
-                // This assumes the selected shift is in the current search results.
-                var existingTransaction = _transactions.FirstOrDefault(ct => ct.Id == _cashierViewModel.SelectedCashierTransaction.Id);
+                // A shift that a later search left out is looked up among the open shifts.
+                var existingTransaction = _transactions.FirstOrDefault(ct => ct.Id == _cashierViewModel.SelectedCashierTransaction.Id)
+                    ?? _cashierTransactionBusinessLogic.GetUnCompletedTransactionByOrganizerId(_selectedOrganizerId).FirstOrDefault(ct => ct.Id == _cashierViewModel.SelectedCashierTransaction.Id);
                 existingTransaction.MapCashierTransactionViewModel(_cashierViewModel.SelectedCashierTransaction);
 
                 await _cashierTransactionBusinessLogic.UpdateCashierTransaction(existingTransaction);
