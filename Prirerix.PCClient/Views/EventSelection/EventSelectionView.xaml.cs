@@ -383,10 +383,10 @@ public partial class EventSelectionView
             _eventSelectionViewModel.ActiveEvents.Remove(removableEvent);
         }
 
-        var allEvent = _allEvents[eventId];
-
-        // The shared instance from _allEvents is added directly, not a copy, so later
-        // per-ticket-type moves on this row change the master entry as well.
+        // A copy is added, so later per-ticket-type moves on this row leave the master entry in
+        // _allEvents whole.
+        var allEvent = new EventViewModel();
+        allEvent.Copy(_allEvents[eventId]);
         _eventSelectionViewModel.ActiveEvents.Add(allEvent);
 
         if (!_selectedEventIds.Contains(eventId))
@@ -475,8 +475,11 @@ public partial class EventSelectionView
             _eventSelectionViewModel.InactiveEvents.Remove(removableEvent);
         }
 
-        // The inactive row gets the full event from _allEvents, so any partial split is undone.
-        _eventSelectionViewModel.InactiveEvents.Add(_allEvents[eventId]);
+        // The inactive row gets a copy of the full event from _allEvents, so any partial split is
+        // undone and the master entry stays whole.
+        var inactiveEvent = new EventViewModel();
+        inactiveEvent.Copy(_allEvents[eventId]);
+        _eventSelectionViewModel.InactiveEvents.Add(inactiveEvent);
 
         if (_selectedEventIds.Contains(eventId))
         {
@@ -528,8 +531,13 @@ public partial class EventSelectionView
             _eventSelectionViewModel.ActiveEvents.Remove(selectedActiveEvent);
         }
 
-        // Only the ticket-level id is removed. If the event itself is in _selectedEventIds, it
-        // stays selected as a whole even after all its types are moved back.
+        // An event selected as a whole becomes a selection of the types still active, so
+        // deactivating its types also takes them out of what Select saves.
+        if (_selectedEventIds.Remove(selectedActiveEvent.Id))
+        {
+            _selectedTicketTypeIds.UnionWith(selectedActiveEvent.TicketTypes.Select(tt => tt.Id));
+        }
+
         if (_selectedTicketTypeIds.Contains(ticketTypeId))
         {
             _selectedTicketTypeIds.Remove(ticketTypeId);
