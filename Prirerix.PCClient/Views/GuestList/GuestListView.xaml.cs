@@ -2019,7 +2019,7 @@ namespace Prirerix.PCClient.Views.GuestList
                     },
                     {
                         "@cashBalance",
-                        Math.Round(change).ToString("0.00")
+                        Math.Round(change, 2).ToString("0.00")
                     },
                     { "@paymentMethodId", localOrder.PaymentMethodId?.ToString() ?? "5" },
                     {
@@ -2233,7 +2233,7 @@ namespace Prirerix.PCClient.Views.GuestList
                     },
                     {
                         "@cashBalance",
-                        Math.Round(change).ToString("0.00")
+                        Math.Round(change, 2).ToString("0.00")
                     },
                     { "@paymentMethodId", order.PaymentMethodId?.ToString() ?? "5" },
                     {
