@@ -29,98 +29,101 @@ namespace Prirerix.PCClient.Views.TicketBooking
 
             // This flag blocks re-entry while statuses are rewritten.
             _isSeatStatusSyncing = true;
-
-            // Get current seat occupancies from the API
-            var seatOccupancies = _seatOccupancyBusinessLogic.GetSeatOccupanciesOfEvent(_ticketBookingViewModel.SelectedEvent.Id);
-            // Null while offline: the statuses stay as they are until a later tick.
-            if (seatOccupancies == null)
+            try
             {
-                _isSeatStatusSyncing = false;
-                return;
-            }
-            int forceEmptySeats = _ticketBookingViewModel.SelectedEvent.ForceEmptySeats;
-            string? userSession = _localOrder?.UserSession;
-            string statusHeaderText = _resourceManager.GetString("Status");
-
-            var seats = _ticketBookingViewModel.Seatmap.SelectedZone.Seats;
-            var seatIdsForceEmptySeats = new HashSet<int>();
-            foreach (var seat in seats)
-            {
-
-                if (seatOccupancies.TryGetValue(seat.Id, out var occupancy) && occupancy != null)
+                // Get current seat occupancies from the API
+                var seatOccupancies = _seatOccupancyBusinessLogic.GetSeatOccupanciesOfEvent(_ticketBookingViewModel.SelectedEvent.Id);
+                // Null while offline: the statuses stay as they are until a later tick.
+                if (seatOccupancies == null)
                 {
-                    seat.SeatStatus = (int)occupancy.SeatStatus;
-                    seat.StatusColor = GetSeatStatusColor(occupancy.SeatStatus);
-                    // Only Available and OrganizerReserved seats can be booked. Every other
-                    // status, including unknown ones, is treated as unavailable.
-                    seat.IsBookable = occupancy.SeatStatus == SeatStatusEnum.Leer || occupancy.SeatStatus == SeatStatusEnum.ReserviertVeranstalter;
-                    seat.UserSession = occupancy.UserSession;
-
-                    // Update tooltip
-                    string statusTextPrev = seat.TooltipText.Substring(seat.TooltipText.IndexOf(statusHeaderText + ": "));
-                    seat.TooltipText = seat.TooltipText.Replace(statusTextPrev, statusHeaderText + ": " + GetSeatStatusText(occupancy.SeatStatus));
-
-                    if (!seat.IsBookable)
-                    {
-                        seat.SeatColor = _unavailableSeatColor;
-                    }
-                    //If the local order is already set in application, set seats as selected
-                    if (_ticketSeats != null && _ticketSeats.Count > 0)
-                    {
-                        // Seats already in the local order are matched by (zone, seat) and drawn
-                        // in the selected colour, which overrides the unavailable colour set
-                        // above.
-                        var isSeatUsed = _ticketSeats.Values.Contains(new Tuple<int, int?>(_ticketBookingViewModel.Seatmap.SelectedZone.Id, seat.Id));
-                        if (isSeatUsed)
-                        {
-                            seat.SeatColor = _selectedSeatColor;
-                            seat.StatusColor = _selectedSeatColor;
-                        }
-                    }
-                    if (forceEmptySeats != 0 && !seat.IsBookable)
-                    {
-                        // A seat counts as the user's own only when a session exists and matches.
-                        // A null or empty session never matches, so its seats still force gaps
-                        // around them.
-                        var isUsersSeat = String.IsNullOrEmpty(userSession) ? false : seat.UserSession == userSession;
-                        if (!isUsersSeat)
-                        {
-                            // A non-bookable seat held by another session blocks every seat in the
-                            // same row within ForceEmptySeats positions on either side. With
-                            // ForceEmptySeats = 2 and the occupied seat at position 10, seats at
-                            // positions 8, 9, 11 and 12 are collected. The seat itself is excluded
-                            // by Id.
-                            var collSeats = seats.Where(s => s.Id != seat.Id && s.RowId == seat.RowId && s.SeatPos >= seat.SeatPos - forceEmptySeats && s.SeatPos <= (seat.SeatPos + forceEmptySeats)).Select(s => s.Id).ToList();
-                            collSeats.ForEach(id => seatIdsForceEmptySeats.Add(id));
-                        }
-                    }
+                    _isSeatStatusSyncing = false;
+                    return;
                 }
-            }
+                int forceEmptySeats = _ticketBookingViewModel.SelectedEvent.ForceEmptySeats;
+                string? userSession = _localOrder?.UserSession;
+                string statusHeaderText = _resourceManager.GetString("Status");
 
-            // Gap seats are marked in a second pass, after every occupancy has been applied.
-            // Marking them inside the first loop would let a later seat's occupancy overwrite the
-            // Reserved status. This pass runs last, so a gap seat always ends up Reserved even
-            // when the API reports it as available.
-            if (seatIdsForceEmptySeats.Any())
-            {
-                // Set the seats to reserved
-                var statusEnum = SeatStatusEnum.Reserviert;
+                var seats = _ticketBookingViewModel.Seatmap.SelectedZone.Seats;
+                var seatIdsForceEmptySeats = new HashSet<int>();
                 foreach (var seat in seats)
                 {
-                    if (seatIdsForceEmptySeats.Contains(seat.Id))
+
+                    if (seatOccupancies.TryGetValue(seat.Id, out var occupancy) && occupancy != null)
                     {
-                        seat.SeatStatus = (int)statusEnum;
-                        seat.StatusColor = GetSeatStatusColor(statusEnum);
-                        seat.IsBookable = false;
+                        seat.SeatStatus = (int)occupancy.SeatStatus;
+                        seat.StatusColor = GetSeatStatusColor(occupancy.SeatStatus);
+                        // Only Available and OrganizerReserved seats can be booked. Every other
+                        // status, including unknown ones, is treated as unavailable.
+                        seat.IsBookable = occupancy.SeatStatus == SeatStatusEnum.Leer || occupancy.SeatStatus == SeatStatusEnum.ReserviertVeranstalter;
+                        seat.UserSession = occupancy.UserSession;
+
+                        // Update tooltip
                         string statusTextPrev = seat.TooltipText.Substring(seat.TooltipText.IndexOf(statusHeaderText + ": "));
-                        seat.TooltipText = seat.TooltipText.Replace(statusTextPrev, statusHeaderText + ": " + GetSeatStatusText(statusEnum));
+                        seat.TooltipText = seat.TooltipText.Replace(statusTextPrev, statusHeaderText + ": " + GetSeatStatusText(occupancy.SeatStatus));
+
+                        if (!seat.IsBookable)
+                        {
+                            seat.SeatColor = _unavailableSeatColor;
+                        }
+                        //If the local order is already set in application, set seats as selected
+                        if (_ticketSeats != null && _ticketSeats.Count > 0)
+                        {
+                            // Seats already in the local order are matched by (zone, seat) and drawn
+                            // in the selected colour, which overrides the unavailable colour set
+                            // above.
+                            var isSeatUsed = _ticketSeats.Values.Contains(new Tuple<int, int?>(_ticketBookingViewModel.Seatmap.SelectedZone.Id, seat.Id));
+                            if (isSeatUsed)
+                            {
+                                seat.SeatColor = _selectedSeatColor;
+                                seat.StatusColor = _selectedSeatColor;
+                            }
+                        }
+                        if (forceEmptySeats != 0 && !seat.IsBookable)
+                        {
+                            // A seat counts as the user's own only when a session exists and matches.
+                            // A null or empty session never matches, so its seats still force gaps
+                            // around them.
+                            var isUsersSeat = String.IsNullOrEmpty(userSession) ? false : seat.UserSession == userSession;
+                            if (!isUsersSeat)
+                            {
+                                // A non-bookable seat held by another session blocks every seat in the
+                                // same row within ForceEmptySeats positions on either side. With
+                                // ForceEmptySeats = 2 and the occupied seat at position 10, seats at
+                                // positions 8, 9, 11 and 12 are collected. The seat itself is excluded
+                                // by Id.
+                                var collSeats = seats.Where(s => s.Id != seat.Id && s.RowId == seat.RowId && s.SeatPos >= seat.SeatPos - forceEmptySeats && s.SeatPos <= (seat.SeatPos + forceEmptySeats)).Select(s => s.Id).ToList();
+                                collSeats.ForEach(id => seatIdsForceEmptySeats.Add(id));
+                            }
+                        }
+                    }
+                }
+
+                // Gap seats are marked in a second pass, after every occupancy has been applied.
+                // Marking them inside the first loop would let a later seat's occupancy overwrite the
+                // Reserved status. This pass runs last, so a gap seat always ends up Reserved even
+                // when the API reports it as available.
+                if (seatIdsForceEmptySeats.Any())
+                {
+                    // Set the seats to reserved
+                    var statusEnum = SeatStatusEnum.Reserviert;
+                    foreach (var seat in seats)
+                    {
+                        if (seatIdsForceEmptySeats.Contains(seat.Id))
+                        {
+                            seat.SeatStatus = (int)statusEnum;
+                            seat.StatusColor = GetSeatStatusColor(statusEnum);
+                            seat.IsBookable = false;
+                            string statusTextPrev = seat.TooltipText.Substring(seat.TooltipText.IndexOf(statusHeaderText + ": "));
+                            seat.TooltipText = seat.TooltipText.Replace(statusTextPrev, statusHeaderText + ": " + GetSeatStatusText(statusEnum));
+                        }
                     }
                 }
             }
-
-            // The flag is only reset on the normal path. If anything above throws, it stays set
-            // and later calls return at once.
-            _isSeatStatusSyncing = false;
+            finally
+            {
+                // Reset on every path, so a failed service call or a throw lets the next tick run.
+                _isSeatStatusSyncing = false;
+            }
         }
 
         private string GetSeatStatusText(SeatStatusEnum setStatusEnum)
