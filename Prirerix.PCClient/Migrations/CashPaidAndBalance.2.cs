@@ -7,8 +7,6 @@ using Prirerix.PCClient.Repositories.DbContext;
 namespace Prirerix.PCClient.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PcClientDbContext))]
-    [Migration("20240925100735_CashPaidAndBalance")]
     public partial class CashPaidAndBalance : Migration
     {
     }
