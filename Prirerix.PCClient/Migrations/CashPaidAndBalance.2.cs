@@ -1,6 +1,4 @@
-using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Prirerix.PCClient.Repositories.DbContext;
 
 #nullable disable
 

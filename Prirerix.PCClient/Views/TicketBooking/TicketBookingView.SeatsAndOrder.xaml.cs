@@ -36,7 +36,6 @@ namespace Prirerix.PCClient.Views.TicketBooking
                 // Null while offline: the statuses stay as they are until a later tick.
                 if (seatOccupancies == null)
                 {
-                    _isSeatStatusSyncing = false;
                     return;
                 }
                 int forceEmptySeats = _ticketBookingViewModel.SelectedEvent.ForceEmptySeats;
