@@ -1,6 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using Prirerix.Common.Model.Interfaces;
+using Prirerix.Common.DataAccess.EntityFramework.Configurations.Interfaces;
 using Prirerix.PCClient.Models;
 
 namespace Prirerix.PCClient.Repositories.Configurations;
@@ -8,7 +8,7 @@ namespace Prirerix.PCClient.Repositories.Configurations;
 /// <summary>
 /// Maps locally created orders and their tickets to the local database.
 /// </summary>
-public class LocalOrderConfiguration
+public class LocalOrderConfiguration : IEntityMappingConfiguration<LocalOrder>
 {
     public void Map(EntityTypeBuilder<LocalOrder> builder)
     {

@@ -1,6 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using Prirerix.Common.Model.Interfaces;
+using Prirerix.Common.DataAccess.EntityFramework.Configurations.Interfaces;
 using Prirerix.PCClient.Models;
 
 namespace Prirerix.PCClient.Repositories.Configurations;
@@ -8,7 +8,7 @@ namespace Prirerix.PCClient.Repositories.Configurations;
 /// <summary>
 /// Maps orders, their tickets and the buying organizer to the local database.
 /// </summary>
-public class OrderConfiguration
+public class OrderConfiguration : IEntityMappingConfiguration<Order>
 {
     public void Map(EntityTypeBuilder<Order> builder)
     {
