@@ -1,13 +1,10 @@
 using Microsoft.EntityFrameworkCore.Migrations;
-using Prirerix.PCClient.Repositories.DbContext;
 
 #nullable disable
 
 namespace Prirerix.PCClient.Migrations
 {
     /// <inheritdoc />
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(PcClientDbContext))]
-    [Migration("20240914003157_UpdatedDb14092024")]
     public partial class UpdatedDb14092024 : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <inheritdoc />
